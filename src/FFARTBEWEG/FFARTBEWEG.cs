@@ -283,7 +283,7 @@ namespace FFARTBEWEG
 	        if (TTypeInfoHelper.Kind(TPropInfoHelper.PropType(this.glproplist[i])) == TTypeKind.tkInteger)
 	          TypInfo.SetOrdProp(this, this.glproplist[i], (int)netfunc.Units.netfunc.glnetfunc.stringtoint(z));
 	        if (TTypeInfoHelper.Kind(TPropInfoHelper.PropType(this.glproplist[i])) == TTypeKind.tkFloat)
-	          TypInfo.SetFloatProp(this, this.glproplist[i], netfunc.Units.netfunc.glnetfunc.stringtofloat(z));
+	          TypInfo.SetFloatProp(this, this.glproplist[i], global::Cs5func.Units.Cs5func.stringtofloat(z));
 	      }
 	      catch ( Exception excpt00 ){
 	        object E = excpt00 is System.Runtime.CompilerServices.RuntimeWrappedException ? ((System.Runtime.CompilerServices.RuntimeWrappedException) excpt00).WrappedException : excpt00;

@@ -950,7 +950,7 @@ namespace FFEtikett
 								// as well.
 								feldwert = feldwert.Replace('.', System.Convert.ToChar(System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator));
 								feldwert = feldwert.Replace(',', System.Convert.ToChar(System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator));
-								Borland.Vcl.Units.TypInfo.SetFloatProp(this, glproplist[i], netfunc.Units.netfunc.glnetfunc.stringtofloat(feldwert));
+								Borland.Vcl.Units.TypInfo.SetFloatProp(this, glproplist[i], global::Cs5func.Units.Cs5func.stringtofloat(feldwert));
 							}
 							result = true;
 						}
@@ -1132,8 +1132,8 @@ namespace FFEtikett
 			// The sender account number is formatted to 10 characters and stored as a 5-byte
 			// big-endian number at offsets 5 to 9. Each pair of hex digits from DOUBLE2HEX becomes
 			// one byte.
-			w = netfunc.Units.netfunc.glnetfunc.strformat(this.FF_csr_ACC_NO, 10, false);
-			xx = Hex.Units.Hex.DOUBLE2HEX(netfunc.Units.netfunc.glnetfunc.stringtofloat(w), 5);
+			w = global::Cs5func.Units.Cs5func.strformat(this.FF_csr_ACC_NO, 10, false);
+			xx = Hex.Units.Hex.DOUBLE2HEX(global::Cs5func.Units.Cs5func.stringtofloat(w), 5);
 			i1 = 0;
 			do 
 			{
@@ -1169,7 +1169,7 @@ namespace FFEtikett
 			}
 			while (i1 != 2);
 			// Four bytes that are always zero.
-			xx = Hex.Units.Hex.DOUBLE2HEX(netfunc.Units.netfunc.glnetfunc.stringtofloat("00000000"), 4);
+			xx = Hex.Units.Hex.DOUBLE2HEX(global::Cs5func.Units.Cs5func.stringtofloat("00000000"), 4);
 			i1 = 0;
 			do 
 			{
@@ -1181,7 +1181,7 @@ namespace FFEtikett
 			while (i1 != 4);
 			// The identcode running number is stored in 3 bytes, which holds values up to
 			// 16777215.
-			xx = Hex.Units.Hex.DOUBLE2HEX(netfunc.Units.netfunc.glnetfunc.stringtofloat(ff_pos_identcode_runno.ToString()), 3);
+			xx = Hex.Units.Hex.DOUBLE2HEX(global::Cs5func.Units.Cs5func.stringtofloat(ff_pos_identcode_runno.ToString()), 3);
 			i1 = 0;
 			do 
 			{
@@ -1191,7 +1191,7 @@ namespace FFEtikett
 				i1++;
 			}
 			while (i1 != 3);
-			xx = Hex.Units.Hex.DOUBLE2HEX(netfunc.Units.netfunc.glnetfunc.stringtofloat(this.ff_product_ref1), 2);
+			xx = Hex.Units.Hex.DOUBLE2HEX(global::Cs5func.Units.Cs5func.stringtofloat(this.ff_product_ref1), 2);
 			i1 = 0;
 			do 
 			{
@@ -1207,7 +1207,7 @@ namespace FFEtikett
 			w = w.Replace(".", "");
 			w = w.Replace(",", "");
 			w = netfunc.Units.netfunc.glnetfunc.nformat(w, 5, true);
-			xx = Hex.Units.Hex.DOUBLE2HEX(netfunc.Units.netfunc.glnetfunc.stringtofloat(w), 2);
+			xx = Hex.Units.Hex.DOUBLE2HEX(global::Cs5func.Units.Cs5func.stringtofloat(w), 2);
 			i1 = 0;
 			do 
 			{
@@ -1716,7 +1716,7 @@ namespace FFEtikett
 							}
 							if (Borland.Vcl.TTypeInfoHelper.Kind(Borland.Vcl.TPropInfoHelper.PropType(glproplist[i])) == Borland.Vcl.TTypeKind.tkFloat)
 							{
-								Borland.Vcl.Units.TypInfo.SetFloatProp(this, glproplist[i], netfunc.Units.netfunc.glnetfunc.stringtofloat(wert));
+								Borland.Vcl.Units.TypInfo.SetFloatProp(this, glproplist[i], global::Cs5func.Units.Cs5func.stringtofloat(wert));
 							}
 						}
 						catch (System.Exception E)
@@ -1845,7 +1845,7 @@ namespace FFEtikett
 					// Consignee street and house number are only split when sonderfunktionen
 					// allows it. Otherwise the raw street is returned and the house number is
 					// empty.
-					if (netfunc.Units.netfunc.glnetfunc.sonderfunktionen(null))
+					if (netfunc.Units.netfunc.glnetfunc.darfsonderfunktionen)
 					{
 						Cs5func.Units.Cs5func.hausnummer(ff_cse_street, ref Cs5func.Units.Cs5func.ff_cse_street_netto, ref w1, ref Cs5func.Units.Cs5func.zzusatz);
 						Cs5func.Units.Cs5func.ff_cse_hnr = w1.ToString();
@@ -1866,7 +1866,7 @@ namespace FFEtikett
 				}
 				if (Pascal.Compare(feldname.ToUpper(), "FF_CSE_HNR") == 0)
 				{
-					if (netfunc.Units.netfunc.glnetfunc.sonderfunktionen(null))
+					if (netfunc.Units.netfunc.glnetfunc.darfsonderfunktionen)
 					{
 						Cs5func.Units.Cs5func.hausnummer(ff_cse_street, ref Cs5func.Units.Cs5func.ff_cse_street_netto, ref w1, ref Cs5func.Units.Cs5func.zzusatz);
 						Cs5func.Units.Cs5func.ff_cse_hnr = w1.ToString();

@@ -46,6 +46,11 @@ namespace IFTMIN
       formatstartchar = '[';
       formatendchar = ']';
     }
+
+    public void Free()
+    {
+      TObjectHelper.Free(this);
+    }
     
     /// <summary>
     /// Compares sstr with the left side of each "from=to" entry after PhoneticKey level 1. A match

@@ -2,15 +2,9 @@ using Borland.Delphi;
 using Borland.Vcl;
 using ffeditvl2;
 using FF_CSE_FORM1;
-using FFAdrLib;
 using FFEtikett;
-using FFTransfer;
-using FFVar;
 using IFTMIN;
-using Microsoft.mshtml;
 using netfunc;
-using PCList;
-using sortiere;
 using System;
 using System.Drawing.Printing;
 using System.IO;
@@ -657,13 +651,13 @@ namespace Mainform
 					labeltable.set_Strings(lpos, worklabel.get_string());
 					// List row layout is name 15, zip 8, town 15 and weight 8 characters, followed
 					// by " Kg ".
-					ListBox1.Items[lpos] = netfunc.strformat(worklabel.ff_cse_name1 + " " + worklabel.ff_cse_name2, 15, false) + " " + netfunc.strformat(worklabel.ff_cse_zip, 8, true) + " " + netfunc.strformat(worklabel.ff_cse_town, 15, true) + " " + netfunc.strformat(Convert.ToString(worklabel.ff_pos_weight), 8, true) + " Kg ";
+					ListBox1.Items[lpos] = global::Cs5func.Units.Cs5func.strformat(worklabel.ff_cse_name1 + " " + worklabel.ff_cse_name2, 15, false) + " " + global::Cs5func.Units.Cs5func.strformat(worklabel.ff_cse_zip, 8, true) + " " + global::Cs5func.Units.Cs5func.strformat(worklabel.ff_cse_town, 15, true) + " " + global::Cs5func.Units.Cs5func.strformat(Convert.ToString(worklabel.ff_pos_weight), 8, true) + " Kg ";
 					savetolastjob(sender, e);
 					refreshlistbox(sender, e);
 				}
 				return;
 			}
-			ShippingLabelDialog tffetikettdlg = new ShippingLabelDialog();
+			TFFETIKETTDLG tffetikettdlg = new TFFETIKETTDLG();
 			tffetikettdlg.netfunc.Cipher = netfunc.Cipher;
 			// Defaults are set first so the dialog starts from defaults plus the stored string
 			// rather than from the previous label.
@@ -681,7 +675,7 @@ namespace Mainform
 				// queued entry.
 				worklabel = tffetikettdlg.llabel;
 				labeltable.set_Strings(lpos, tffetikettdlg.llabel.get_string());
-				ListBox1.Items[lpos] = netfunc.strformat(worklabel.ff_cse_name1 + " " + worklabel.ff_cse_name2, 15, false) + " " + netfunc.strformat(worklabel.ff_cse_zip, 8, true) + " " + netfunc.strformat(worklabel.ff_cse_town, 15, true) + " " + netfunc.strformat(Convert.ToString(worklabel.ff_pos_weight), 8, true) + " Kg ";
+				ListBox1.Items[lpos] = global::Cs5func.Units.Cs5func.strformat(worklabel.ff_cse_name1 + " " + worklabel.ff_cse_name2, 15, false) + " " + global::Cs5func.Units.Cs5func.strformat(worklabel.ff_cse_zip, 8, true) + " " + global::Cs5func.Units.Cs5func.strformat(worklabel.ff_cse_town, 15, true) + " " + global::Cs5func.Units.Cs5func.strformat(Convert.ToString(worklabel.ff_pos_weight), 8, true) + " Kg ";
 				savetolastjob(sender, e);
 			}
 			Borland.Delphi.TObjectHelper.Free(tffetikettdlg);

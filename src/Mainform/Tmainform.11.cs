@@ -238,7 +238,7 @@ namespace Mainform
                                         text2 = this.netfunc.strinput(externals.Units.externals.gettext(0x26), externals.Units.externals.gettext(0x27) + " " + num1.ToString() + externals.Units.externals.gettext(0x28) + " " + mb.ToString(), "0", false);
                                         try
                                         {
-                                            num = (float)((double)this.netfunc.stringtofloat(text2));
+                                            num = (float)((double)global::Cs5func.Units.Cs5func.stringtofloat(text2));
                                             if (num == 0f)
                                             {
                                                 MessageBox.Show(externals.Units.externals.gettext(15));

@@ -87,8 +87,8 @@ namespace Mainform
 								{
 									if (Borland.Delphi.Units.System.CompareStrings(proxypassword, "") != 0)
 									{
-										global::netfunc.Units.netfunc.glnetfunc.set_inistring(global::netfunc.Units.netfunc.glnetfunc.ProgramIniPath,"PROXY", "PROXYUSER",proxyuser);
-										global::netfunc.Units.netfunc.glnetfunc.set_inistring(global::netfunc.Units.netfunc.glnetfunc.ProgramIniPath,"PROXY", "proxypasswort","crypt:" + global::netfunc.Units.netfunc.glnetfunc.tobase64(proxypassword));
+										global::Cs5func.Units.Cs5func.set_inistring(global::netfunc.Units.netfunc.glnetfunc.ProgramIniPath,"PROXY", "PROXYUSER",proxyuser);
+										global::Cs5func.Units.Cs5func.set_inistring(global::netfunc.Units.netfunc.glnetfunc.ProgramIniPath,"PROXY", "proxypasswort","crypt:" + global::netfunc.Units.netfunc.glnetfunc.tobase64(proxypassword));
 									}
 								}
 							}
@@ -129,7 +129,7 @@ namespace Mainform
 						{
 							WProxy = new	System.Net.WebProxy (proxyserver, true);
 						} else {
-						WProxy = new	System.Net.WebProxy (proxyserver, global::netfunc.Units.netfunc.glnetfunc.stringtoint(proxyport) );
+						WProxy = new	System.Net.WebProxy (proxyserver, (int)global::netfunc.Units.netfunc.glnetfunc.stringtoint(proxyport) );
 						}
 						if (Borland.Delphi.Units.System.CompareStrings(proxyuser, "") != 0)
 						{
@@ -193,7 +193,7 @@ namespace Mainform
 
 			if (QuadView == null)
 			{
-				QuadView = new quadview01.QuadView();
+				QuadView = new quadview01.Tquadview();
 			}
 			QuadView.Height = 200;
 			QuadView.Show();
@@ -642,7 +642,7 @@ namespace Mainform
 		    string ox01,sidnow;
 		    sidnow = global::netfunc.Units.netfunc.glnetfunc.SessionId;
 		    result = false;
-		    global::netfunc.Units.netfunc.glnetfunc.set_inistring(global::netfunc.Units.netfunc.glnetfunc.ProgramIniPath,"SESSIONRENEW","EXCEPTION" , "");
+		    global::Cs5func.Units.Cs5func.set_inistring(global::netfunc.Units.netfunc.glnetfunc.ProgramIniPath,"SESSIONRENEW","EXCEPTION" , "");
 		    ox01 = global::netfunc.Units.netfunc.glnetfunc.decodemr(global::netfunc.Units.netfunc.glnetfunc.WebService.get_webusermr(global::netfunc.Units.netfunc.glnetfunc.SessionId, Borland.Delphi.Units.System.VariantToString(global::netfunc.Units.netfunc.glnetfunc.UserId.Data)));
 		    if (Borland.Delphi.Units.System.CompareStrings(ox01, "") == 0)
 		    {
@@ -650,7 +650,7 @@ namespace Mainform
 		    }
 		    else {
 		       Borland.Delphi.TDateTime checktime = TDateTime.Now();
-		       global::netfunc.Units.netfunc.glnetfunc.set_inistring(global::netfunc.Units.netfunc.glnetfunc.ProgramIniPath,"SESSIONRENEW" , "LASTPOSITIVECHECK" , Borland.Vcl.Units.SysUtils.DateTimeToStr(checktime) + " sid :" + sidnow);
+		       global::Cs5func.Units.Cs5func.set_inistring(global::netfunc.Units.netfunc.glnetfunc.ProgramIniPath,"SESSIONRENEW" , "LASTPOSITIVECHECK" , Borland.Vcl.Units.SysUtils.DateTimeToStr(checktime) + " sid :" + sidnow);
 		       result = true;
 		    }
 	  	}
@@ -659,7 +659,7 @@ namespace Mainform
 			  Borland.Delphi.Units.System.CurrentException = E2;
 			  Exception msgexc = E2;
 			  Borland.Delphi.TDateTime failtime = TDateTime.Now();
-			  global::netfunc.Units.netfunc.glnetfunc.set_inistring(global::netfunc.Units.netfunc.glnetfunc.ProgramIniPath,"SESSIONRENEW" , "EXCEPTION" ,  Borland.Vcl.Units.SysUtils.DateTimeToStr(failtime) + " " +  msgexc.Message );
+			  global::Cs5func.Units.Cs5func.set_inistring(global::netfunc.Units.netfunc.glnetfunc.ProgramIniPath,"SESSIONRENEW" , "EXCEPTION" ,  Borland.Vcl.Units.SysUtils.DateTimeToStr(failtime) + " " +  msgexc.Message );
 			  Borland.Delphi.Units.System.CurrentException = null;
 	  	}
 	  	return result;

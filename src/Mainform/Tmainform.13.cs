@@ -63,11 +63,11 @@ public partial class Tmainform : System.Windows.Forms.Form
         if (f)
         {
           TDateTime p2 = TDateTime.Now();
-          global::netfunc.Units.netfunc.glnetfunc.set_inistring(global::netfunc.Units.netfunc.glnetfunc.ProgramIniPath
+          global::Cs5func.Units.Cs5func.set_inistring(global::netfunc.Units.netfunc.glnetfunc.ProgramIniPath
           , "SESSIONRENEW", "OLDSID", Borland.Vcl.Units.SysUtils.DateTimeToStr(p2) + " " + i
           );
           TDateTime r2 = TDateTime.Now();
-          global::netfunc.Units.netfunc.glnetfunc.set_inistring(global::netfunc.Units.netfunc.glnetfunc.ProgramIniPath
+          global::Cs5func.Units.Cs5func.set_inistring(global::netfunc.Units.netfunc.glnetfunc.ProgramIniPath
           , "SESSIONRENEW", "NEWSID", Borland.Vcl.Units.SysUtils.DateTimeToStr(r2) + " " + 
           l);
         }
@@ -76,7 +76,7 @@ public partial class Tmainform : System.Windows.Forms.Form
       {
         b = E;
         TDateTime s2 = TDateTime.Now();
-        global::netfunc.Units.netfunc.glnetfunc.set_inistring(global::netfunc.Units.netfunc.glnetfunc.ProgramIniPath
+        global::Cs5func.Units.Cs5func.set_inistring(global::netfunc.Units.netfunc.glnetfunc.ProgramIniPath
         , "SESSIONRENEW", "EXCEPTION", Borland.Vcl.Units.SysUtils.DateTimeToStr(s2) + " " + 
         b.Message);
       }

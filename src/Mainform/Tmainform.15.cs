@@ -2,7 +2,6 @@ namespace Mainform
 {
 	using Borland.Vcl;
 	using Borland.Vcl.Units;
-	using Borland.Vcl.Designtime;
 	using System;
 	using System.Drawing;
 	using System.Windows.Forms;
@@ -463,7 +462,7 @@ namespace Mainform
 				// after 10 s, whichever comes first.
 				if (!string.IsNullOrEmpty(this.mailto))
 					System.Threading.ThreadPool.RegisterWaitForSingleObject(wsresult.AsyncWaitHandle, 
-						new System.Threading.WaitOrTimerCallback(WaitProc), WebService, 10000, true);
+						new System.Threading.WaitOrTimerCallback(WaitProc), new Taskinfo(), 10000, true);
 
 				bool calldone;
 				calldone = false;
@@ -659,7 +658,7 @@ namespace Mainform
 				this.mailto = zw;
 				try
 				{
-					this.netfunc.set_inistring(global::netfunc.Units.netfunc.glnetfunc.ProgramIniPath, "CONFIG", "MAILTO", zw);
+					global::Cs5func.Units.Cs5func.set_inistring(global::netfunc.Units.netfunc.glnetfunc.ProgramIniPath, "CONFIG", "MAILTO", zw);
 				}
 				catch (Exception)
 				{

@@ -15,9 +15,7 @@ namespace Mainform
     using Borland.Vcl.Units;
     using cs5frmd.Units;
     using DevComponents.DotNetBar.Controls;
-    using Microsoft.mshtml;
     using netfunc.Units;
-    using exec.Units;
     using externals.Units;
     using Mainform.Units;
 
@@ -255,7 +253,7 @@ namespace Mainform
                 {
                     // Mail mode only: WaitProc runs once, either when the request finishes or
                     // after 10000 ms, whichever comes first.
-                    ThreadPool.RegisterWaitForSingleObject(wsresult.AsyncWaitHandle, new WaitOrTimerCallback(this.WaitProc), WebService, 10000, true);
+                    ThreadPool.RegisterWaitForSingleObject(wsresult.AsyncWaitHandle, new WaitOrTimerCallback(this.WaitProc), new Taskinfo(), 10000, true);
                 }
 
                 // Outside mail mode, only calledback ends this loop. In mail mode, IsCompleted on

@@ -167,16 +167,16 @@ using DelphiSystem = Borland.Delphi.Units.System;
                         }
                     }
                     i = 3;
-                    this.netfunc.mr.GenerateKey();
+                    this.netfunc.Cipher.GenerateKey();
                     i = 4;
-                    this.netfunc.mr.GenerateIV();
+                    this.netfunc.Cipher.GenerateIV();
                     i = 5;
                     Button_MouseLeave(this.Button5, e);
                     Button_MouseLeave(this.Button1, e);
                     i = 6;
                     StatusBar1.Text = System.Environment.OSVersion.ToString();
                     i = 7;
-                    s = this.netfunc.get_inistring(global::netfunc.Units.netfunc.glnetfunc.vlpgmini, "CONFIG", "MITPLOTTEN");
+                    s = this.netfunc.get_inistring(global::netfunc.Units.netfunc.glnetfunc.ProgramIniPath, "CONFIG", "MITPLOTTEN");
                     if (String.Compare(s, "")!=0 && String.Compare(s.ToUpper(), "JA")==0) {
                         plotten = true;
                         MenuItem92.Checked = true;
@@ -185,7 +185,7 @@ using DelphiSystem = Borland.Delphi.Units.System;
                     }
                     if (String.Compare(startparamuser, "")!=0 && String.Compare(startparampassword, "")!=0) {
                         i = 8;
-                        this.netfunc.usr.Data = startparamuser;
+                        this.netfunc.UserId.Data = Borland.Delphi.Units.System.cjo(startparamuser);
                         i = 9;
                         if (System.IO.File.Exists(global::netfunc.Units.netfunc.glnetfunc.get_tempdir_name() + "vlsession.xml")) {
                             System.IO.File.Delete(global::netfunc.Units.netfunc.glnetfunc.get_tempdir_name() + "vlsession.xml");
@@ -199,8 +199,8 @@ using DelphiSystem = Borland.Delphi.Units.System;
                     i = 12;
                     if (wantstimer && !hasdblogin) {
                         i = 13;
-                        if (String.Compare( this.netfunc.get_inistring(global::netfunc.Units.netfunc.glnetfunc.vlpgmini, "AUTOLOGIN", "USER"),"")!=0
-                           && String.Compare( this.netfunc.get_inistring(global::netfunc.Units.netfunc.glnetfunc.vlpgmini, "AUTOLOGIN", "PASSWORD"),"")!=0) { 
+                        if (String.Compare( this.netfunc.get_inistring(global::netfunc.Units.netfunc.glnetfunc.ProgramIniPath, "AUTOLOGIN", "USER"),"")!=0
+                           && String.Compare( this.netfunc.get_inistring(global::netfunc.Units.netfunc.glnetfunc.ProgramIniPath, "AUTOLOGIN", "PASSWORD"),"")!=0) { 
                             hasdblogin = loginok(sender, e);
                         }
                         i = 14;
@@ -282,9 +282,9 @@ using DelphiSystem = Borland.Delphi.Units.System;
                                 "processing dayclose carrier :" + System.Convert.ToString(wantsdayclose), false, true);
                                 this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
                                 if (wantsdayclose == 9999) {
-                                    s = WebService.ffdayclose(global::netfunc.Units.netfunc.glnetfunc.sid, "0", System.Convert.ToString(global::netfunc.Units.netfunc.glnetfunc.usr.Data), 0);
+                                    s = WebService.ffdayclose(global::netfunc.Units.netfunc.glnetfunc.SessionId, "0", System.Convert.ToString(global::netfunc.Units.netfunc.glnetfunc.UserId.Data), 0);
                                 } else {
-                                    s = WebService.ffdayclose(global::netfunc.Units.netfunc.glnetfunc.sid, "0", System.Convert.ToString(global::netfunc.Units.netfunc.glnetfunc.usr.Data), wantsdayclose);
+                                    s = WebService.ffdayclose(global::netfunc.Units.netfunc.glnetfunc.SessionId, "0", System.Convert.ToString(global::netfunc.Units.netfunc.glnetfunc.UserId.Data), wantsdayclose);
                                 }
                                 this.Cursor = System.Windows.Forms.Cursors.Arrow;
                                 global::netfunc.Units.netfunc.glnetfunc.file_plot(Application.StartupPath +
@@ -443,7 +443,7 @@ using DelphiSystem = Borland.Delphi.Units.System;
                     strtext = strtext.Substring(0, 2);
                 }
                 plot_protokoll( " refreshlistbox 10.5");
-                ListBox1.Items.Add( this.netfunc.strformat(System.Convert.ToString(ffetikett.ff_ca_id), 3, true) + " " + strtext + " " + this.netfunc.strformat( " " + ffetikett.ff_cse_name1+ " " + ffetikett.ff_cse_name2, 15, false) + " " + this.netfunc.strformat(ffetikett.ff_cse_zip, 8, true) + " " + this.netfunc.strformat(ffetikett.ff_cse_town, 15, true) + " " + this.netfunc.strformat(System.Convert.ToString(ffetikett.ff_pos_weight), 8, true) + " Kg ");
+                ListBox1.Items.Add( global::Cs5func.Units.Cs5func.strformat(System.Convert.ToString(ffetikett.ff_ca_id), 3, true) + " " + strtext + " " + global::Cs5func.Units.Cs5func.strformat( " " + ffetikett.ff_cse_name1+ " " + ffetikett.ff_cse_name2, 15, false) + " " + global::Cs5func.Units.Cs5func.strformat(ffetikett.ff_cse_zip, 8, true) + " " + global::Cs5func.Units.Cs5func.strformat(ffetikett.ff_cse_town, 15, true) + " " + global::Cs5func.Units.Cs5func.strformat(System.Convert.ToString(ffetikett.ff_pos_weight), 8, true) + " Kg ");
                 plot_protokoll( " refreshlistbox 10.6");
 waitbar1.Text = "XML :" + i.ToString() + "/" + labeltable.Count.ToString();
             }
@@ -548,13 +548,13 @@ waitbar1.Text = "XML :" + i.ToString() + "/" + labeltable.Count.ToString();
         }
 
         private void Button2_Click(object sender, System.EventArgs e) {
-            this.netfunc.exec("http://www.parcel-counter.example/cgi-bin/pltcgi.exe/login?kdnr="+ Uri.EscapeDataString(System.Convert.ToString(this.netfunc.usr.Data))+"&passw="+ Uri.EscapeDataString(this.netfunc.decodersa( System.Convert.ToString(this.netfunc.password.Data)) ?? ""), "", false);
+            this.netfunc.RunProcess("http://www.parcel-counter.example/cgi-bin/pltcgi.exe/login?kdnr="+ Uri.EscapeDataString(System.Convert.ToString(this.netfunc.UserId.Data))+"&passw="+ Uri.EscapeDataString(this.netfunc.decodersa( System.Convert.ToString(this.netfunc.password.Data)) ?? ""), "", false);
         }
 
         private void MenuItem10_Click(object sender, EventArgs e) {
             string s;
             s = this.netfunc.strinput("Befehl:", "Befehl", "", false);
-            s = WebService.actionmr(this.netfunc.sid, this.netfunc.encodemr(s)); 
+            s = WebService.actionmr(this.netfunc.SessionId, this.netfunc.encodemr(s)); 
             MessageBox.Show(s);
 
         }
@@ -611,7 +611,7 @@ waitbar1.Text = "XML :" + i.ToString() + "/" + labeltable.Count.ToString();
                         s = s.Replace(".00", "");
                         s = s.Replace(",00", "");
                         s = s.Replace(" ", "");
-                        ret = WebService.delete_package( this.netfunc.sid, s, "", "");    
+                        ret = WebService.delete_package( this.netfunc.SessionId, s, "", "");    
                         Button3.Text = System.Convert.ToString(k)+"/"+ret;
                         Button3.Refresh();
                     }

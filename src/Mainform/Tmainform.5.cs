@@ -415,11 +415,11 @@ namespace Mainform
 							+ kname, "0", false);
 						// finalpayment is only used in the confirmation text. The server receives
 						// just the increment, not this sum.
-						float finalpayment = Convert.ToSingle(Convert.ToDouble(netfunc.stringtofloat(chkamount)) 
-							+ Convert.ToDouble(netfunc.stringtofloat(newpayment)));
+						float finalpayment = Convert.ToSingle(Convert.ToDouble(global::Cs5func.Units.Cs5func.stringtofloat(chkamount)) 
+							+ Convert.ToDouble(global::Cs5func.Units.Cs5func.stringtofloat(newpayment)));
 						// Only positive amounts are sent. Zero, negative or unparsable input falls
 						// through to message 5232.
-						if (netfunc.stringtofloat(newpayment) > 0)
+						if (global::Cs5func.Units.Cs5func.stringtofloat(newpayment) > 0)
 						{
 							if (netfunc.Frage("Prepayedamount " + no + " von " 
 								+ chkamount + " um " + newpayment + " auf " 

@@ -5,7 +5,6 @@ using Borland.Delphi;
 using Borland.Vcl;
 using Borland.Vcl.Units;
 using Borland.Delphi.Units;
-using SHDocVw;
 using mshtml;
 using static Borland.Delphi.Units.System;
 
@@ -15,95 +14,41 @@ using netfunc.Units;
 using externals;
 using externals.Units;
 
-using adr;
-using adr.Units;
 
-using afo;
-using afo.Units;
 
-using adrtr01;
-using adrtr01.Units;
 
-using ordershark;
-using ordershark.Units;
 
-using odberater;
-using odberater.Units;
 
-using kalkulation;
-using kalkulation.Units;
 
-using rechnung;
-using rechnung.Units;
 
-using rech_config01;
-using rech_config01.Units;
 
-using dau_pdf;
-using dau_pdf.Units;
 
 using datenliste2;
 using datenliste2.Units;
 
-using ksrprint;
-using ksrprint.Units;
 
 using cs5frmdtimer;
 using cs5frmdtimer.Units;
 
-using adlerimport;
-using adlerimport.Units;
 
-using smslog;
-using smslog.Units;
 
-using labeladdform;
-using labeladdform.Units;
 
 using pkstat;
 using pkstat.Units;
 
-using adrprint;
-using adrprint.Units;
 
-using fxeinlieferung;
-using fxeinlieferung.Units;
 
-using edifact01;
-using edifact01.Units;
 
-using makeetik;
-using makeetik.Units;
 
-using newuserinput01;
-using newuserinput01.Units;
 
-using mailhandling;
-using mailhandling.Units;
 
-using editform;
-using editform.Units;
 
-using docmanager;
-using docmanager.Units;
 
-using pc_check;
-using pc_check.Units;
 
-using ffziel;
-using ffziel.Units;
 
-using dhlroute1;
-using dhlroute1.Units;
 
-using fftaskman;
-using fftaskman.Units;
 
-using adraddform;
-using adraddform.Units;
 
-using depotprint;
-using depotprint.Units;
 
 using fftourplan;
 using fftourplan.Units;
@@ -117,32 +62,16 @@ using SmsSender.Units;
 using FFEtikett;
 using FFEtikett.Units;
 
-using dbtransfer;
-using dbtransfer.Units;
 
-using fexdepot01;
-using fexdepot01.Units;
 
-using fffax01;
-using fffax01.Units;
 
-using ffoptions;
-using ffoptions.Units;
 
-using asc01;
-using asc01.Units;
 
-using listviewsupport;
-using listviewsupport.Units;
 
 using reroute01;
 using reroute01.Units;
 
-using pk_impexp01;
-using pk_impexp01.Units;
 
-using ffsevdis;
-using ffsevdis.Units;
 
 using regiecenter;
 using regiecenter.Units;
@@ -219,7 +148,7 @@ namespace Mainform
 
         private void MenuItem126_Click(object sender, EventArgs e)
         {
-            if (!global::netfunc.Units.netfunc.glnetfunc.sonderfunktionen(null)) { return; }
+            if (!global::netfunc.Units.netfunc.glnetfunc.darfsonderfunktionen) { return; }
 
             fftourplan.dlg_tourplan fftourplan_dlg;
             fftourplan_dlg = new fftourplan.dlg_tourplan();
@@ -231,21 +160,21 @@ namespace Mainform
 
         private void Einlieferungsdatum_ValueChanged(object sender, EventArgs e)
         {
-            string temp = this.netfunc.datetimetostr(this.Einlieferungsdatum.Value);
+            string temp = this.netfunc.datetimetostr(this.Einlieferungsdatum.Value, 0, 0);
             DateTime dtp_value = (DateTime)SysUtils.StrToDateTime(
-                this.netfunc.datetimetostr(this.Einlieferungsdatum.Value));
+                this.netfunc.datetimetostr(this.Einlieferungsdatum.Value, 0, 0));
             DateTime today_value = (DateTime)SysUtils.StrToDateTime(
-                this.netfunc.datetimetostr(DateTime.Now));
+                this.netfunc.datetimetostr(DateTime.Now, 0, 0));
 
             if (dtp_value >= today_value)
             {
-                this.netfunc.set_inistring(global::netfunc.Units.netfunc.glnetfunc.ProgramIniPath, "CONFIG", "EINLIEFERUNGSDATUM",
-                    this.netfunc.datetimetostr(this.Einlieferungsdatum.Value));
+                global::Cs5func.Units.Cs5func.set_inistring(global::netfunc.Units.netfunc.glnetfunc.ProgramIniPath, "CONFIG", "EINLIEFERUNGSDATUM",
+                    this.netfunc.datetimetostr(this.Einlieferungsdatum.Value, 0, 0));
             }
             else
             {
-                this.netfunc.set_inistring(global::netfunc.Units.netfunc.glnetfunc.ProgramIniPath, "CONFIG", "EINLIEFERUNGSDATUM",
-                    this.netfunc.datetimetostr(DateTime.Now));
+                global::Cs5func.Units.Cs5func.set_inistring(global::netfunc.Units.netfunc.glnetfunc.ProgramIniPath, "CONFIG", "EINLIEFERUNGSDATUM",
+                    this.netfunc.datetimetostr(DateTime.Now, 0, 0));
             }
         }
 
@@ -344,7 +273,7 @@ namespace Mainform
                 ausgabedatei.SaveToFile(global::netfunc.Units.netfunc.glnetfunc.ProgramIniPath);
 
                 textdatei.Free(); ausgabedatei.Free();
-                global::netfunc.Units.netfunc.glnetfunc.set_inistring(global::netfunc.Units.netfunc.glnetfunc.ProgramIniPath, "CONFIG", "URL", url);
+                global::Cs5func.Units.Cs5func.set_inistring(global::netfunc.Units.netfunc.glnetfunc.ProgramIniPath, "CONFIG", "URL", url);
 
                 autouser = user;
                 autopassword = pw;
@@ -699,11 +628,11 @@ namespace Mainform
                         "SELECT MANDANT, KOSTENSTELLE, PAKET_NR, FRACHTFUEHRER, DATUM,IDENTCODE,KEY2 ,EMPFAENGER1 ,EMPFAENGER2 ,STRASSE ,CC ,PLZ ,ORT ,LAND ,GEWICHT ,KOSTENSTELLE ,PORTO,PASSWORT,STATUS";
                     user_sqltext += " FROM PAKETE ";
                     user_sqltext += " WHERE DATUM >= TO_DATE(" +
-                        global::netfunc.Units.netfunc.glnetfunc.quotedstr(global::netfunc.Units.netfunc.glnetfunc.datetimetostr(DateTime.Now)) + "," +
+                        global::netfunc.Units.netfunc.glnetfunc.quotedstr(global::netfunc.Units.netfunc.glnetfunc.datetimetostr(DateTime.Now, 0, 0)) + "," +
                         global::netfunc.Units.netfunc.glnetfunc.quotedstr("dd.mm.yyyy")
                         + ") ";
                     user_sqltext += " AND DATUM <= TO_DATE(" +
-                        global::netfunc.Units.netfunc.glnetfunc.quotedstr(global::netfunc.Units.netfunc.glnetfunc.datetimetostr(enddate)) + "," +
+                        global::netfunc.Units.netfunc.glnetfunc.quotedstr(global::netfunc.Units.netfunc.glnetfunc.datetimetostr(enddate, 0, 0)) + "," +
                         global::netfunc.Units.netfunc.glnetfunc.quotedstr("dd.mm.yyyy")
                         + ") ";
 
@@ -724,11 +653,11 @@ namespace Mainform
                         "SELECT KOSTENSTELLE, PAKET_NR, FRACHTFUEHRER, DATUM,IDENTCODE,KEY2 ,EMPFAENGER1 ,EMPFAENGER2 ,STRASSE ,CC ,PLZ ,ORT ,LAND ,GEWICHT ,KOSTENSTELLE ,PORTO,PASSWORT,STATUS";
                     user_sqltext += " FROM PAKETE ";
                     user_sqltext += " WHERE DATUM >= TO_DATE(" +
-                        global::netfunc.Units.netfunc.glnetfunc.quotedstr(global::netfunc.Units.netfunc.glnetfunc.datetimetostr(DateTime.Now)) + "," +
+                        global::netfunc.Units.netfunc.glnetfunc.quotedstr(global::netfunc.Units.netfunc.glnetfunc.datetimetostr(DateTime.Now, 0, 0)) + "," +
                         global::netfunc.Units.netfunc.glnetfunc.quotedstr("dd.mm.yyyy")
                         + ") ";
                     user_sqltext += " AND DATUM <= TO_DATE(" +
-                        global::netfunc.Units.netfunc.glnetfunc.quotedstr(global::netfunc.Units.netfunc.glnetfunc.datetimetostr(enddate)) + "," +
+                        global::netfunc.Units.netfunc.glnetfunc.quotedstr(global::netfunc.Units.netfunc.glnetfunc.datetimetostr(enddate, 0, 0)) + "," +
                         global::netfunc.Units.netfunc.glnetfunc.quotedstr("dd.mm.yyyy")
                         + ") ";
                     user_sqltext += " AND MANDANT = " +
@@ -748,11 +677,11 @@ namespace Mainform
                         "SELECT KOSTENSTELLE, PAKET_NR, FRACHTFUEHRER, DATUM,IDENTCODE,KEY2 ,EMPFAENGER1 ,EMPFAENGER2 ,STRASSE ,CC ,PLZ ,ORT ,LAND ,GEWICHT ,KOSTENSTELLE ,PORTO,PASSWORT,STATUS";
                     user_sqltext += " FROM PAKETE ";
                     user_sqltext += " WHERE DATUM >= TO_DATE(" +
-                        global::netfunc.Units.netfunc.glnetfunc.quotedstr(global::netfunc.Units.netfunc.glnetfunc.datetimetostr(DateTime.Now)) + "," +
+                        global::netfunc.Units.netfunc.glnetfunc.quotedstr(global::netfunc.Units.netfunc.glnetfunc.datetimetostr(DateTime.Now, 0, 0)) + "," +
                         global::netfunc.Units.netfunc.glnetfunc.quotedstr("dd.mm.yyyy")
                         + ") ";
                     user_sqltext += " AND DATUM <= TO_DATE(" +
-                        global::netfunc.Units.netfunc.glnetfunc.quotedstr(global::netfunc.Units.netfunc.glnetfunc.datetimetostr(enddate)) + "," +
+                        global::netfunc.Units.netfunc.glnetfunc.quotedstr(global::netfunc.Units.netfunc.glnetfunc.datetimetostr(enddate, 0, 0)) + "," +
                         global::netfunc.Units.netfunc.glnetfunc.quotedstr("dd.mm.yyyy")
                         + ") ";
                     if (ciw(plz, "") != 0)
@@ -774,11 +703,11 @@ namespace Mainform
                         "SELECT PAKET_NR, FRACHTFUEHRER, DATUM,IDENTCODE,KEY2 ,EMPFAENGER1 ,EMPFAENGER2 ,STRASSE ,CC ,PLZ ,ORT ,LAND ,GEWICHT ,KOSTENSTELLE ,PORTO,PASSWORT,STATUS";
                     user_sqltext += " FROM PAKETE ";
                     user_sqltext += " WHERE DATUM >= TO_DATE(" +
-                        global::netfunc.Units.netfunc.glnetfunc.quotedstr(global::netfunc.Units.netfunc.glnetfunc.datetimetostr(DateTime.Now)) + "," +
+                        global::netfunc.Units.netfunc.glnetfunc.quotedstr(global::netfunc.Units.netfunc.glnetfunc.datetimetostr(DateTime.Now, 0, 0)) + "," +
                         global::netfunc.Units.netfunc.glnetfunc.quotedstr("dd.mm.yyyy")
                         + ") ";
                     user_sqltext += " AND DATUM <= TO_DATE(" +
-                        global::netfunc.Units.netfunc.glnetfunc.quotedstr(global::netfunc.Units.netfunc.glnetfunc.datetimetostr(enddate)) + "," +
+                        global::netfunc.Units.netfunc.glnetfunc.quotedstr(global::netfunc.Units.netfunc.glnetfunc.datetimetostr(enddate, 0, 0)) + "," +
                         global::netfunc.Units.netfunc.glnetfunc.quotedstr("dd.mm.yyyy")
                         + ") ";
                     user_sqltext += " AND MANDANT = " +

@@ -17,23 +17,9 @@ using System.Globalization;
 
 using Borland.Vcl;
 using Borland.Delphi;
-using Zpl_Etikett;
 using netfunc;
-using CodekatChart;
-using ffetikett;
 using FFEtikett;
-using shippingprovider;
-using sgagv;
-using ipc;
-using DotnetTelesales;
-using labeltcp;
-using GlabelTCP;
-using shippingprovider.Units;
 using Microsoft.Win32;
-using SuperficialServer;
-using CoolImports;
-using Intraship;
-using Intraship.Units;
 
 
 namespace Mainform 
@@ -235,7 +221,7 @@ namespace Mainform
                     etemp = (float)((double)lWParam / 1000d);
                     worklabel.ff_pos_weight = etemp;
                     string padtxt = netfunc.floattostrf(etemp, 3, 3);
-                    padtxt = netfunc.strformat(padtxt, 7, true);
+                    padtxt = global::Cs5func.Units.Cs5func.strformat(padtxt, 7, true);
                     if (etemp < (float)1000)
                     {
                         // Each of the seven characters of the padded text maps to one picture box.
@@ -455,9 +441,9 @@ namespace Mainform
                     }
                     wr = "000";
                     var tmpVar = wr;
-                    wr = tmpVar + "|" + global::netfunc.Units.netfunc.glnetfunc.strformat(managementObject["name"].ToString(), 10, true) + "|";
+                    wr = tmpVar + "|" + global::Cs5func.Units.Cs5func.strformat(managementObject["name"].ToString(), 10, true) + "|";
                     processidstr = Convert.ToString(idproc);
-                    wr = wr + global::netfunc.Units.netfunc.glnetfunc.strformat(processidstr, 6, true) + "|";
+                    wr = wr + global::Cs5func.Units.Cs5func.strformat(processidstr, 6, true) + "|";
 
                     result_l.Add(wr);
                 }

@@ -3,9 +3,9 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Net;
-using Borland.Delphi.System;
 using Borland.Vcl;
 using Borland.Delphi;
+using dalvonex;
 namespace Mainform
 {
 [Borland.Delphi.TUnitName("Mainform")]
@@ -37,7 +37,7 @@ public partial class Tmainform : System.Windows.Forms.Form
 	private System.Windows.Forms.MenuItem MenuItem1;
 	private System.Windows.Forms.MenuItem MenuItem5;
 	private System.Windows.Forms.MenuItem MenuItem6;
-	public QuadView QuadView;
+	public quadview01.Tquadview QuadView;
 	private System.Windows.Forms.TabControl TabControl1;
 	private System.Windows.Forms.Panel ToolBar1;
 	private System.Windows.Forms.Button LogBtn;

@@ -795,7 +795,7 @@ namespace Paketkarte {
         private void tbszreur_TextChanged(System.Object sender, System.EventArgs e) {
             float temp_szr;
             if ((string.Compare(this.tbszreur.Text, "") != 0)) {
-                temp_szr = ((float)((netfunc.Units.netfunc.glnetfunc.stringtofloat(this.tbszreur.Text) * this.exchangeRate)));
+                temp_szr = ((float)((global::Cs5func.Units.Cs5func.stringtofloat(this.tbszreur.Text) * this.exchangeRate)));
                 this.lbszr.Text = ("=> " 
                             + (netfunc.Units.netfunc.glnetfunc.floattostrf(temp_szr, 5, 2) + " SZR"));
             }

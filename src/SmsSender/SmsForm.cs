@@ -245,9 +245,9 @@ namespace SmsSender {
 			if (netfunc.Units.netfunc.glnetfunc.Frage(externals.Units.externals.gettext(0x804))) {
 				string mrreq;
 				string betreff = "von " + tbname.Text + "(" + tbnummer.Text + ") ";
-				string info = Borland.Delphi.Units.System.cjp(netfunc.Units.netfunc.glnetfunc.usr.Data);
+				string info = Borland.Delphi.Units.System.cjp(netfunc.Units.netfunc.glnetfunc.UserId.Data);
 				mrreq = "SMS via Dalvonex von " + info + "|" + betreff + tbtext.Text + "|" + tbhandynr.Text + "|" + "YDNAHSMS" + "|";
-				mrreq = netfunc.Units.netfunc.glnetfunc.ws.send_smsmr(netfunc.Units.netfunc.glnetfunc.sid, mrreq);
+				mrreq = netfunc.Units.netfunc.glnetfunc.WebService.send_smsmr(netfunc.Units.netfunc.glnetfunc.SessionId, mrreq);
 				// Success only when the upper-cased reply has "OK" at index 0; any other reply,
 				// including a longer one merely containing OK, shows the failure text.
 				if (0 == Borland.Delphi.Units.System.ciw(mrreq.ToUpper(), "OK") ) {

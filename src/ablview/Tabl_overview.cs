@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
+using dalvonex;
 namespace ablview
 {
 	public class Tabl_overview:System.Windows.Forms.Form
@@ -924,7 +925,7 @@ namespace ablview
 			Icon = maindlg.Icon;
 			string sql = "SELECT DISTINCT ABLDP_DRUCKDEPOT";
 			sql = sql + " FROM FFABLDP";
-			sql = sql + " WHERE ABLDP_MANDANT = " + netfunc.quotedstr(Strings.Trim(netfunc.mandant.Data));
+			sql = sql + " WHERE ABLDP_MANDANT = " + netfunc.quotedstr(Strings.Trim(Borland.Delphi.Units.System.cjp(netfunc.mandant.Data)));
 			sql = sql + " AND ABLDP_CA_ID = " + netfunc.ff_base_id.ToString();
 			string s = "";
 			if (s != "")
@@ -955,13 +956,13 @@ namespace ablview
 			// init listenfelder
 			TBListID.Select();
 			
-			if (Strings.Trim(global::netfunc.Units.netfunc.glnetfunc.mandant.Data) == "114881")
+			if (Strings.Trim(Borland.Delphi.Units.System.cjp(global::netfunc.Units.netfunc.glnetfunc.mandant.Data)) == "114881")
 			{
 				tbscandepot.Text = "VT001";
 			}
 			else
 			{
-				tbscandepot.Text = Strings.Trim(global::netfunc.Units.netfunc.glnetfunc.depot.Data);
+				tbscandepot.Text = Strings.Trim(Borland.Delphi.Units.System.cjp(global::netfunc.Units.netfunc.glnetfunc.depot.Data));
 				tbscantour.Text = "000";
 				lbscanstatus.Text = "211";
 				Label15.Text = "Eingang Tourabholung";
@@ -1401,7 +1402,7 @@ namespace ablview
 			System.Windows.Forms.TreeNode ltn2 = null;
 			System.Windows.Forms.TreeNode ltn3 = null;
 			
-			if (Strings.Trim(global::netfunc.Units.netfunc.glnetfunc.mandant.Data) == "114881")
+			if (Strings.Trim(Borland.Delphi.Units.System.cjp(global::netfunc.Units.netfunc.glnetfunc.mandant.Data)) == "114881")
 			{
 				netfunc.waiton(this);
 				tvabl.Nodes.Clear();

@@ -6,7 +6,6 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Borland.Delphi;
 using Borland.Delphi.Units;
-using Borland.Delphi.Components;
 using Borland.Vcl;
 using netfunc;
 using adrfeldctrl;

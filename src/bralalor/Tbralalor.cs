@@ -950,7 +950,7 @@ namespace bralalor
 			// The editor becomes a child window only when ciw returns 0 for the upper-cased MDI
 			// entry of the CONFIG section against "JA". Any other result, including a missing
 			// entry, leaves it a free top-level window.
-			if (Borland.Delphi.Units.System.ciw(netfunc.Units.netfunc.glnetfunc.get_inistring(netfunc.Units.netfunc.glnetfunc.vlpgmini, "CONFIG", "MDI").ToUpper(), "JA") == 0)
+			if (Borland.Delphi.Units.System.ciw(netfunc.Units.netfunc.glnetfunc.get_inistring(netfunc.Units.netfunc.glnetfunc.ProgramIniPath, "CONFIG", "MDI").ToUpper(), "JA") == 0)
 			{
 				temp.MdiParent = this;
 			}

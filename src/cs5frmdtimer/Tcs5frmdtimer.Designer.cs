@@ -475,18 +475,18 @@ namespace cs5frmdtimer
 		{
 			if (cbminimize.Checked)
 			{
-				glnetfunc.set_inistring(glnetfunc.vlpgmini, "timer", "minimize", "NEIN");
+				global::Cs5func.Units.Cs5func.set_inistring(glnetfunc.ProgramIniPath, "timer", "minimize", "NEIN");
 			}
 			else
 			{
-				glnetfunc.set_inistring(glnetfunc.vlpgmini, "timer", "minimize", "JA");
+				global::Cs5func.Units.Cs5func.set_inistring(glnetfunc.ProgramIniPath, "timer", "minimize", "JA");
 			}
 		}
 
 
 		private void tbtimer_TextChanged(object sender, System.EventArgs e)
 		{
-			glnetfunc.set_inistring(glnetfunc.vlpgmini, "timer", "interval",tbtimer.Text);
+			global::Cs5func.Units.Cs5func.set_inistring(glnetfunc.ProgramIniPath, "timer", "interval",tbtimer.Text);
 
 		}
 
@@ -529,8 +529,8 @@ namespace cs5frmdtimer
 			zyklusrunning = false;
 			try
 			{
-				tmpString = glnetfunc.get_inistring(glnetfunc.vlpgmini, "timer", "interval");
-				if (glnetfunc.stringtofloat(tmpString) > 0f)
+				tmpString = glnetfunc.get_inistring(glnetfunc.ProgramIniPath, "timer", "interval");
+				if (global::Cs5func.Units.Cs5func.stringtofloat(tmpString) > 0f)
 				{
 					tbtimer.Text = tmpString;
 				}
@@ -544,7 +544,7 @@ namespace cs5frmdtimer
 			}
 			try
 			{
-				tmpString = glnetfunc.get_inistring(glnetfunc.vlpgmini, "timer", "minimize");
+				tmpString = glnetfunc.get_inistring(glnetfunc.ProgramIniPath, "timer", "minimize");
 				if (string.Compare(tmpString.ToUpper(), "JA") == 0)
 				{
 					cbminimize.Checked = true;

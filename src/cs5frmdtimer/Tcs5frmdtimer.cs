@@ -23,7 +23,7 @@ namespace cs5frmdtimer
 				Timer1.Enabled = false;
 				// Inputs below 0.001 seconds, which includes text that parses to zero, fall back
 				// to 2.5 s. Example: "1.5" gives an Interval of 1500 ms.
-				double seconds = glnetfunc.stringtofloat(tbtimer.Text);
+				double seconds = global::Cs5func.Units.Cs5func.stringtofloat(tbtimer.Text);
 				if (seconds < 0.001d)
 				{
 					seconds = 2.5d;
@@ -169,13 +169,13 @@ namespace cs5frmdtimer
 										// The per-carrier key "dayclose_<nr>" selects the mode:
 										// "JA" closes without asking, "DIALOG" asks first; any
 										// other value does nothing for that carrier.
-										hsdayclose = glnetfunc.get_inistring(glnetfunc.vlpgmini, "timer", "dayclose_" + hs2);
+										hsdayclose = glnetfunc.get_inistring(glnetfunc.ProgramIniPath, "timer", "dayclose_" + hs2);
 										if (string.Compare(hsdayclose.ToUpper(), "JA") == 0)
 										{
 											string erg;
 											lbinfo.Text = "processing dayclose carrier :" + hs2;
 											glnetfunc.file_plot(Application.StartupPath + "\\dblog.txt", "processing dayclose carrier :" + hs2, false, true);
-											erg = ((Tmainform)owner).ws.ffdayclose(glnetfunc.sid, "0", Borland.Delphi.Units.System.cjp(glnetfunc.usr.Data), ffirma);
+											erg = ((Tmainform)owner).WebService.ffdayclose(glnetfunc.SessionId, "0", Borland.Delphi.Units.System.cjp(glnetfunc.UserId.Data), ffirma);
 											lbinfo.Text = "dayclose carrier :" + hs2 + " finished:" + erg;
 											glnetfunc.file_plot(Application.StartupPath + "\\dblog.txt", "dayclose carrier :" + hs2 + " finished erg:" + erg, false, true);
 										}
@@ -184,11 +184,11 @@ namespace cs5frmdtimer
 
 											string erg;
 											MessageBox.Show("techn.info hs:"+hs+"\r"+"hs2:"+hs2);
-											if (glnetfunc.Frage("Tagesabschluss für " + Borland.Delphi.Units.System.cjp(glnetfunc.usr.Data) + " Frachtführer " + ffirma.ToString() + " ausführen ?"))
+											if (glnetfunc.Frage("Tagesabschluss für " + Borland.Delphi.Units.System.cjp(glnetfunc.UserId.Data) + " Frachtführer " + ffirma.ToString() + " ausführen ?"))
 											{
 												lbinfo.Text = "processing dayclose carrier :" + hs2;
 												glnetfunc.file_plot(Application.StartupPath + "\\dblog.txt", "processing dayclose carrier :" + hs2, false, true);
-												erg = ((Tmainform)owner).ws.ffdayclose(glnetfunc.sid, "0", Borland.Delphi.Units.System.cjp(glnetfunc.usr.Data), ffirma);
+												erg = ((Tmainform)owner).WebService.ffdayclose(glnetfunc.SessionId, "0", Borland.Delphi.Units.System.cjp(glnetfunc.UserId.Data), ffirma);
 												glnetfunc.file_plot(Application.StartupPath + "\\dblog.txt", "dayclose carrier :" + hs2 + " finished erg:" + erg, false, true);
 												lbinfo.Text = "dayclose carrier :" + hs2 + " finished:" + erg;
 												MessageBox.Show("Ergebnis Tagesabschluss " + hs2 + " :>>" + erg + "<<");

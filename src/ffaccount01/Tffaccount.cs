@@ -1809,7 +1809,7 @@ namespace ffaccount01
 
 			netfunc.Units.netfunc.glnetfunc.waiton(this);
 			this.accountno = kontonr;
-			this.adrstr = netfunc.Units.netfunc.glnetfunc.ws.getwebuser(netfunc.Units.netfunc.glnetfunc.sid, this.accountno);
+			this.adrstr = netfunc.Units.netfunc.glnetfunc.WebService.getwebuser(netfunc.Units.netfunc.glnetfunc.SessionId, this.accountno);
 			// The service returns an encoded record. It is decoded here and encoded again in
 			// saveadr before sending.
 			this.adrstr = netfunc.Units.netfunc.glnetfunc.decodemr(this.adrstr);
@@ -1829,7 +1829,7 @@ namespace ffaccount01
 		{
 			string tmp1, buf;
 			tmp1 = netfunc.Units.netfunc.glnetfunc.encodemr(this.adrstr);
-			tmp1 = netfunc.Units.netfunc.glnetfunc.ws.setwebuser(netfunc.Units.netfunc.glnetfunc.sid, tmp1);
+			tmp1 = netfunc.Units.netfunc.glnetfunc.WebService.setwebuser(netfunc.Units.netfunc.glnetfunc.SessionId, tmp1);
 			// The reply is compared case-insensitively with "OK". Any other reply is shown to the
 			// user as is, and the save button stays enabled so the edits remain pending.
 			if (Borland.Delphi.Units.System.ciw(tmp1.ToUpper(), (string)"OK") == 0)

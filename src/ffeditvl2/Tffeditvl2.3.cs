@@ -3,27 +3,17 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Data;
-using Borland.Engine.DBExplorer;
 using System.Web.Services.Protocols;
-using Borland.Data;
-using Borland.Data.Common;
 using Borland.Delphi.Units;
 using Borland.Vcl;
-using Borland.Data.Provider;
-using Borland.Data.TDBXClient;
-using Borland.Data.Schema;
 using DevComponents.DotNetBar;
 using DevComponents.Configuration;
 using netfunc.Units;
-using fflabsvc.Units;
 using ffSelProdukt.Units;
 using FFEtikett;
-using fconfirmchange.Units;
-using yamato.Units;
 using externals.Units;
 using tadrchecker;
 using adrlist;
-using fgebuehrenbeiauftrag.Units;
 
 namespace ffeditvl2
 {
@@ -38,8 +28,8 @@ namespace ffeditvl2
 			ButtonX2.Left = this.Width - 100;
 			if (System.Windows.Forms.Control.ModifierKeys == System.Windows.Forms.Keys.Control)
 			{
-				netfunc.Units.netfunc.glnetfunc.set_inistring( ininame, "CONFIG", "HEIGHT", this.Height.ToString());
-				netfunc.Units.netfunc.glnetfunc.set_inistring( ininame, "CONFIG", "WIDTH", this.Width.ToString());
+				global::Cs5func.Units.Cs5func.set_inistring( ininame, "CONFIG", "HEIGHT", this.Height.ToString());
+				global::Cs5func.Units.Cs5func.set_inistring( ininame, "CONFIG", "WIDTH", this.Width.ToString());
 			}
 		}
 		private void MenuItem1_Click(System.Object sender, System.EventArgs e)
@@ -58,7 +48,7 @@ namespace ffeditvl2
 			if (Borland.Delphi.Units.System.ciw(Prompt, Value) != 0)
 			{
 				Value = Prompt;
-				netfunc.Units.netfunc.glnetfunc.set_inistring(ininame, Sec, Ctrl, Value);
+				global::Cs5func.Units.Cs5func.set_inistring(ininame, Sec, Ctrl, Value);
 				try
 				{
 					// A missing LBL_ component ends in the empty catch. The ini value is already
@@ -87,8 +77,8 @@ namespace ffeditvl2
 				Value = Prompt;
 				// The width is written under both FIELD_WIDTH and WIDTH in the control's own
 				// section. The answer must parse as an Int16 (-32768 to 32767), or ToInt16 throws.
-				netfunc.Units.netfunc.glnetfunc.set_inistring(ininame, Ctrl, "FIELD_WIDTH", Value);
-				netfunc.Units.netfunc.glnetfunc.set_inistring(ininame, Ctrl, "WIDTH", Value);
+				global::Cs5func.Units.Cs5func.set_inistring(ininame, Ctrl, "FIELD_WIDTH", Value);
+				global::Cs5func.Units.Cs5func.set_inistring(ininame, Ctrl, "WIDTH", Value);
 				((System.Windows.Forms.MenuItem) sender).Parent.GetContextMenu().SourceControl.Width = (int) (System.Convert.ToInt16(Value));
 			}
 		}
@@ -106,7 +96,7 @@ namespace ffeditvl2
 			if (Borland.Delphi.Units.System.ciw(Prompt, Value) != 0)
 			{
 				Value = Prompt;
-				netfunc.Units.netfunc.glnetfunc.set_inistring(ininame, Ctrl, "FIELD_DEFAULT", Value);
+				global::Cs5func.Units.Cs5func.set_inistring(ininame, Ctrl, "FIELD_DEFAULT", Value);
 				((System.Windows.Forms.MenuItem) sender).Parent.GetContextMenu().SourceControl.Text = Value;
 			}
 		}
@@ -124,7 +114,7 @@ namespace ffeditvl2
 			if (Borland.Delphi.Units.System.ciw(Prompt, Value) != 0)
 			{
 				Value = Prompt;
-				netfunc.Units.netfunc.glnetfunc.set_inistring(ininame, Ctrl, "FIELD_LEFT", Value);
+				global::Cs5func.Units.Cs5func.set_inistring(ininame, Ctrl, "FIELD_LEFT", Value);
 
 				((System.Windows.Forms.MenuItem) sender).Parent.GetContextMenu().SourceControl.Left = (int) (System.Convert.ToInt16(Value));
 			}
@@ -634,7 +624,7 @@ namespace ffeditvl2
 					// TEXTALIGN. Only the six listed properties are written to the control's ini
 					// section.
 					if (Borland.Delphi.Units.System.Pos("," + theName.ToUpper() + ",", SL.Text) > 0)
-						netfunc.Units.netfunc.glnetfunc.set_inistring(ininame, ((System.Windows.Forms.MenuItem) sender).Parent.GetContextMenu().SourceControl.Name, theName, theValue);
+						global::Cs5func.Units.Cs5func.set_inistring(ininame, ((System.Windows.Forms.MenuItem) sender).Parent.GetContextMenu().SourceControl.Name, theName, theValue);
 					if (Borland.Delphi.Units.System.Pos(theName.ToUpper(), SL.Text) > 0)
 						ini_section.Add(theName + "=" + theValue);
 					// This is set for every property that reads without throwing, so closing the
@@ -699,9 +689,9 @@ namespace ffeditvl2
 
 			try
 			{
-				if (Borland.Delphi.Units.System.ciw(netfunc.Units.netfunc.glnetfunc.webuser.MATCHKDNR, "") != 0)
+				if (Borland.Delphi.Units.System.ciw(netfunc.Units.netfunc.glnetfunc.webuser.MatchCustomerNumber, "") != 0)
 				{
-					templabel.ff_in_acc_no = netfunc.Units.netfunc.glnetfunc.webuser.MATCHKDNR;
+					templabel.ff_in_acc_no = netfunc.Units.netfunc.glnetfunc.webuser.MatchCustomerNumber;
 					// The text is uppercased before "AG_" is removed, so "ag_12345" becomes
 					// "12345".
 					templabel.ff_in_acc_no = templabel.ff_in_acc_no.ToUpper();
@@ -736,7 +726,7 @@ namespace ffeditvl2
                     adrchecker.FreeOnTerminate = true;
                     adrchecker.owner = this;
                     adrchecker.adr_sl = new Borland.Vcl.TStringList();
-                    adrchecker.ws = netfunc.Units.netfunc.glnetfunc.ws;
+                    adrchecker.ws = netfunc.Units.netfunc.glnetfunc.WebService;
                     adrchecker.netfunc = netfunc.Units.netfunc.glnetfunc;
                     adrchecker.suchfelderchanged = false;
                     if (adressliste == null)

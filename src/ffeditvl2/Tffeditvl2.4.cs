@@ -145,11 +145,11 @@ namespace ffeditvl2
             // Checked saves GEO, unchecked saves GEE, as CONFIG20/ROUTINGMODE in the program ini.
             if (Menuitem19.Checked)
             {
-                netfunc.Units.netfunc.glnetfunc.set_inistring(netfunc.Units.netfunc.glnetfunc.vlpgmini, "CONFIG20", "ROUTINGMODE", "GEO");
+                global::Cs5func.Units.Cs5func.set_inistring(netfunc.Units.netfunc.glnetfunc.ProgramIniPath, "CONFIG20", "ROUTINGMODE", "GEO");
             }
             else
             {
-                netfunc.Units.netfunc.glnetfunc.set_inistring(netfunc.Units.netfunc.glnetfunc.vlpgmini, "CONFIG20", "ROUTINGMODE", "GEE");
+                global::Cs5func.Units.Cs5func.set_inistring(netfunc.Units.netfunc.glnetfunc.ProgramIniPath, "CONFIG20", "ROUTINGMODE", "GEE");
             }
         }
 
@@ -475,9 +475,9 @@ namespace ffeditvl2
                     // The position is saved under the field's own name as LEFT and TOP, and
                     // recalc_object applies these keys over FIELD_LEFT/FIELD_TOP on the next
                     // layout.
-                    netfunc.Units.netfunc.glnetfunc.set_inistring(ininame, name, "LEFT", val);
+                    global::Cs5func.Units.Cs5func.set_inistring(ininame, name, "LEFT", val);
                     val = Convert.ToString(((Control)((ComboBox)sender)).Top);
-                    netfunc.Units.netfunc.glnetfunc.set_inistring(ininame, name, "TOP", val);
+                    global::Cs5func.Units.Cs5func.set_inistring(ininame, name, "TOP", val);
                     this.ffeditchanged = true;
                 }
                 catch (Exception E)
@@ -506,7 +506,7 @@ namespace ffeditvl2
                 DevComponents.DotNetBar.ButtonX bt;
                 string iw;
                 int mu;
-                var boldfont = netfunc.Units.netfunc.glnetfunc.get_inistring(netfunc.Units.netfunc.glnetfunc.vlpgmini, "FFEDIT", "BOLDFONT");
+                var boldfont = netfunc.Units.netfunc.glnetfunc.get_inistring(netfunc.Units.netfunc.glnetfunc.ProgramIniPath, "FFEDIT", "BOLDFONT");
                 if (Borland.Delphi.Units.System.ciw(boldfont, "") != 0)
                 {
                     if (Borland.Delphi.Units.System.ciw(boldfont.ToUpper(), "NEIN") == 0)
@@ -550,7 +550,7 @@ namespace ffeditvl2
                     }
                     else
                     {
-                        netfunc.Units.netfunc.glnetfunc.set_inistring(ininame, ((Control)((ComboBox)ed)).Name, "FIELD_WIDTH", Convert.ToString(((Control)((ComboBox)ed)).Width));
+                        global::Cs5func.Units.Cs5func.set_inistring(ininame, ((Control)((ComboBox)ed)).Name, "FIELD_WIDTH", Convert.ToString(((Control)((ComboBox)ed)).Width));
                     }
                     a = (int)netfunc.Units.netfunc.glnetfunc.get_ini_int(ininame, ((Control)((ComboBox)ed)).Name, "DESCR_LEFT");
                     if (a > -1)
@@ -559,7 +559,7 @@ namespace ffeditvl2
                     }
                     else
                     {
-                        netfunc.Units.netfunc.glnetfunc.set_inistring(ininame, ((Control)((ComboBox)ed)).Name, "DESCR_LEFT", Convert.ToString(((Control)lb).Left));
+                        global::Cs5func.Units.Cs5func.set_inistring(ininame, ((Control)((ComboBox)ed)).Name, "DESCR_LEFT", Convert.ToString(((Control)lb).Left));
                     }
                     a = (int)netfunc.Units.netfunc.glnetfunc.get_ini_int(ininame, ((Control)((ComboBox)ed)).Name, "DESCR_TOP");
                     if (a > -1)
@@ -568,7 +568,7 @@ namespace ffeditvl2
                     }
                     else
                     {
-                        netfunc.Units.netfunc.glnetfunc.set_inistring(ininame, ((Control)((ComboBox)ed)).Name, "DESCR_TOP", Convert.ToString(((Control)lb).Top));
+                        global::Cs5func.Units.Cs5func.set_inistring(ininame, ((Control)((ComboBox)ed)).Name, "DESCR_TOP", Convert.ToString(((Control)lb).Top));
                     }
                     a = (int)netfunc.Units.netfunc.glnetfunc.get_ini_int(ininame, ((Control)((ComboBox)ed)).Name, "FIELD_LEFT");
                     if (a > -1)
@@ -577,7 +577,7 @@ namespace ffeditvl2
                     }
                     else
                     {
-                        netfunc.Units.netfunc.glnetfunc.set_inistring(ininame, ((Control)((ComboBox)ed)).Name, "FIELD_LEFT", Convert.ToString(((Control)((ComboBox)ed)).Left));
+                        global::Cs5func.Units.Cs5func.set_inistring(ininame, ((Control)((ComboBox)ed)).Name, "FIELD_LEFT", Convert.ToString(((Control)((ComboBox)ed)).Left));
                     }
                     a = (int)netfunc.Units.netfunc.glnetfunc.get_ini_int(ininame, ((Control)((ComboBox)ed)).Name, "FIELD_TOP");
                     if (a > -1)
@@ -586,7 +586,7 @@ namespace ffeditvl2
                     }
                     else
                     {
-                        netfunc.Units.netfunc.glnetfunc.set_inistring(ininame, ((Control)((ComboBox)ed)).Name, "FIELD_TOP", Convert.ToString(((Control)((ComboBox)ed)).Top));
+                        global::Cs5func.Units.Cs5func.set_inistring(ininame, ((Control)((ComboBox)ed)).Name, "FIELD_TOP", Convert.ToString(((Control)((ComboBox)ed)).Top));
                     }
                     a = (int)netfunc.Units.netfunc.glnetfunc.get_ini_int(ininame, ((Control)((ComboBox)ed)).Name, "MAXLENGTH");
                     if (a > -1)
@@ -802,7 +802,7 @@ namespace ffeditvl2
                 Sl.LoadFromFile(sendfile);
                 if (Sl.Count > 4)
                 {
-                    netfunc.Units.netfunc.glnetfunc.ws.set_ffeditfile(netfunc.Units.netfunc.glnetfunc.encodersa(netfunc.Units.netfunc.glnetfunc.sid, false), netfunc.Units.netfunc.glnetfunc.encodemr((Sl.Text)));
+                    netfunc.Units.netfunc.glnetfunc.WebService.set_ffeditfile(netfunc.Units.netfunc.glnetfunc.encodersa(netfunc.Units.netfunc.glnetfunc.SessionId, false), netfunc.Units.netfunc.glnetfunc.encodemr((Sl.Text)));
                 }
                 Sl.Free();
             }

@@ -15,9 +15,7 @@ namespace ffeditvl2 {
 using ffinhalt;
 using netfunc;
 using externals;
-using externals2;
 using adrfeldctrl;
-using readgoodsnotes;
 using FFEtikett;
 using adrlist;
 using ffselcountry;
@@ -33,7 +31,7 @@ using Paketkarte;
             // empty entry ends the loop.
             while (Borland.Delphi.Units.System.ciw(s1, "") != 0) {
                 this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
-                s1 = netfunc.Units.netfunc.glnetfunc.ws.getlabelstrmr(netfunc.Units.netfunc.glnetfunc.sid, 0, s1);
+                s1 = netfunc.Units.netfunc.glnetfunc.WebService.getlabelstrmr(netfunc.Units.netfunc.glnetfunc.SessionId, 0, s1);
                 s1 = netfunc.Units.netfunc.glnetfunc.decodemr(s1);
                 // If the fetched and decoded result is empty, the label is left untouched and the
                 // prompt is shown again.
@@ -84,7 +82,7 @@ using Paketkarte;
         }
         
         protected void select_country(object sender, System.EventArgs e) {
-            string s1 = ffselcountry.Units.ffselcountry.get_country(netfunc.Units.netfunc.glnetfunc, netfunc.Units.netfunc.glnetfunc.ws, this.templabel.ff_cse_cc, this.templabel.ff_ca_id, true);
+            string s1 = ffselcountry.Units.ffselcountry.get_country(netfunc.Units.netfunc.glnetfunc, netfunc.Units.netfunc.glnetfunc.WebService, this.templabel.ff_cse_cc, this.templabel.ff_ca_id, true);
             // A null result or one that is not two characters long leaves the country unchanged. A
             // valid code is written to both country fields.
             if (((s1?.Length ?? 0) == 2)) {
@@ -136,7 +134,7 @@ using Paketkarte;
             if ((netfunc.Units.netfunc.glnetfunc.ff_base_id == 20)) {
                 this.Menuitem19.Visible = true;
                 this.Menuitem19.Checked = false;
-                string s1 = netfunc.Units.netfunc.glnetfunc.get_inistring(netfunc.Units.netfunc.glnetfunc.vlpgmini, "CONFIG20", "ROUTINGMODE");
+                string s1 = netfunc.Units.netfunc.glnetfunc.get_inistring(netfunc.Units.netfunc.glnetfunc.ProgramIniPath, "CONFIG20", "ROUTINGMODE");
                 if ((Borland.Delphi.Units.System.ciw(s1.ToUpper(), "GEO") == 0)) {
                     this.Menuitem19.Checked = true;
                 }
@@ -149,8 +147,8 @@ using Paketkarte;
                 this.Menuitem19.Visible = false;
             }
             this.mit_inhalte = false;
-            if (((Borland.Delphi.Units.System.ciw(Borland.Delphi.Units.System.cjp(netfunc.Units.netfunc.glnetfunc.usr.Data), "117386") == 0) 
-                        || (Borland.Delphi.Units.System.ciw(Borland.Delphi.Units.System.cjp(netfunc.Units.netfunc.glnetfunc.usr.Data), "118171") == 0))) {
+            if (((Borland.Delphi.Units.System.ciw(Borland.Delphi.Units.System.cjp(netfunc.Units.netfunc.glnetfunc.UserId.Data), "117386") == 0) 
+                        || (Borland.Delphi.Units.System.ciw(Borland.Delphi.Units.System.cjp(netfunc.Units.netfunc.glnetfunc.UserId.Data), "118171") == 0))) {
                 this.mit_inhalte = true;
             }
             // paket_artbeweg exists only when mit_inhalte is true. Any use of the list must test
@@ -268,7 +266,7 @@ using Paketkarte;
                                 }
                                 // getwahl returns -1 when nothing is chosen. In that case choice
                                 // stays -1, fails the test at 244, and ff_ca_id is kept.
-                                int choice = netfunc.Units.netfunc.glnetfunc.getwahl(carriers, 1, "Alternativcarrier");
+                                int choice = netfunc.Units.netfunc.glnetfunc.GetChoice(carriers, 1, "Alternativcarrier");
                                 if ((choice > -1)) {
                                     string s3 = netfunc.Units.netfunc.glnetfunc.str_getfield(carriers.get_Strings(choice), '|', 1);
                                     choice = System.Convert.ToInt32(s3);

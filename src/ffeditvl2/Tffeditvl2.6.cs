@@ -85,7 +85,7 @@ namespace ffeditvl2
 							value = dummy.Substring(dieser + 1 - 1,dummy.Length - dieser);
 						}
 						bool useitem=true;
-						if((glnetfunc.acc_kind.Data.ToUpper() != "DEPOT") && (glnetfunc.acc_kind.Data.ToUpper() != "MASTER") && (key.ToUpper() == "MC"))
+						if((Borland.Delphi.Units.System.cjp(glnetfunc.acc_kind.Data).ToUpper() != "DEPOT") && (Borland.Delphi.Units.System.cjp(glnetfunc.acc_kind.Data).ToUpper() != "MASTER") && (key.ToUpper() == "MC"))
 						{
 							useitem = false;
 						}
@@ -197,7 +197,7 @@ namespace ffeditvl2
 				{
 					if(!glnetfunc.hdc_sub_kunde() || (glnetfunc.str_getfield(glnetfunc.carrierlist[DIndex],'|',1) != "22"))
 					{
-						if((glnetfunc.acc_kind.Data.ToUpper() != "LABORTOF") || (glnetfunc.str_getfield(glnetfunc.carrierlist[DIndex],'|',1) == "12"))
+						if((Borland.Delphi.Units.System.cjp(glnetfunc.acc_kind.Data).ToUpper() != "LABORTOF") || (glnetfunc.str_getfield(glnetfunc.carrierlist[DIndex],'|',1) == "12"))
 						{
 							var button = new DevComponents.DotNetBar.ButtonItem();;
 							button.FixedSize = new Size(45, 70);
@@ -320,7 +320,7 @@ namespace ffeditvl2
 		string inp;
 		inp = templabel.get_string();
 		inp = glnetfunc.encodemr(inp);
-		inp = glnetfunc.ws.get_portomr(glnetfunc.sid,inp);
+		inp = glnetfunc.WebService.get_portomr(glnetfunc.SessionId,inp);
 		inp = glnetfunc.decodemr(inp);
 		templabel.Insertstr(inp);
 		MessageBox.Show("EK: "+templabel.ff_pos_postage.ToString() +"  VK:" +templabel.ff_pos_sell_postage.ToString());
@@ -339,12 +339,12 @@ namespace ffeditvl2
 		if(Borland.Delphi.Units.System.Pos("RECALC:",inp) > 0)
 		{
 			inp = inp.Replace("RECALC:","");
-			glnetfunc.ws.Beginrecalc_invoicemr(glnetfunc.sid,inp,new System.AsyncCallback(recalcinvoicecallback),glnetfunc.ws);
+			glnetfunc.WebService.Beginrecalc_invoicemr(glnetfunc.SessionId,inp,new System.AsyncCallback(recalcinvoicecallback),glnetfunc.WebService);
 			MessageBox.Show("Prozess gestartet");
 			return;
 		}
 		inp = glnetfunc.encodemr(inp);
-		inp = glnetfunc.ws.get_portomr(glnetfunc.sid,inp);
+		inp = glnetfunc.WebService.get_portomr(glnetfunc.SessionId,inp);
 		inp = glnetfunc.decodemr(inp);
 		templabel.Insertstr(inp);
 		MessageBox.Show("EK: "+templabel.ff_pos_postage.ToString() +"  VK:" +templabel.ff_pos_sell_postage.ToString());

@@ -1,6 +1,5 @@
 using Buffer = System.Array;
 using Borland.Vcl;
-using Borland.Vcl.Runtime;
 namespace ffeditvl2
 {
 

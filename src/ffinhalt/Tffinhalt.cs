@@ -846,7 +846,7 @@ namespace ffinhalt
 
 		private void tb_pos_weight_Leave(object sender, System.EventArgs e)
 		{
-			dlglabel.ff_pos_weight = (float) glnetfunc.stringtofloat(tb_pos_weight.Text);
+			dlglabel.ff_pos_weight = (float) global::Cs5func.Units.Cs5func.stringtofloat(tb_pos_weight.Text);
 		}
 
 		private void ed_artbw_art_no_Leave(object sender, System.EventArgs e)
@@ -1053,7 +1053,7 @@ namespace ffinhalt
 				if (gl_ffartbeweg.FF_artbw_id <= 0)
 				{
 					gl_ffartbeweg.setdefaults();
-					string sRet = glnetfunc.ws.get_next_seqvalue(glnetfunc.encodersa(glnetfunc.sid,false),glnetfunc.encodemr("ARTBW_SEQ"));
+					string sRet = glnetfunc.WebService.get_next_seqvalue(glnetfunc.encodersa(glnetfunc.SessionId,false),glnetfunc.encodemr("ARTBW_SEQ"));
 					gl_ffartbeweg.FF_artbw_id = (int) glnetfunc.stringtoint(sRet);
 					FFInsert = true;
 				}
@@ -1071,7 +1071,7 @@ namespace ffinhalt
 				}
 				else
 				{
-					gl_ffartbeweg.FF_artbw_ppcustno = System.Convert.ToString(glnetfunc.usr.Data);
+					gl_ffartbeweg.FF_artbw_ppcustno = System.Convert.ToString(glnetfunc.UserId.Data);
 				}
 				gl_ffartbeweg.FF_artbw_art_id = (int) glnetfunc.stringtoint(rw_artstamm["art_id"].ToString());
 				gl_ffartbeweg.FF_artbw_art_no = ed_artbw_art_no.Text;
@@ -1083,10 +1083,10 @@ namespace ffinhalt
 				gl_ffartbeweg.FF_artbw_rgpos_id = 0;
 				gl_ffartbeweg.FF_artbw_status = 0;
 				gl_ffartbeweg.ff_artbw_uom = rw_artstamm["art_uom"].ToString();
-				gl_ffartbeweg.ff_artbw_weight = (float) glnetfunc.stringtofloat(rw_artstamm["art_weight"].ToString());
-				gl_ffartbeweg.ff_artbw_epreis = (float) glnetfunc.stringtofloat(rw_artstamm["art_vk"].ToString());
+				gl_ffartbeweg.ff_artbw_weight = (float) global::Cs5func.Units.Cs5func.stringtofloat(rw_artstamm["art_weight"].ToString());
+				gl_ffartbeweg.ff_artbw_epreis = (float) global::Cs5func.Units.Cs5func.stringtofloat(rw_artstamm["art_vk"].ToString());
 				gl_ffartbeweg.ff_artbw_gpreis = gl_ffartbeweg.ff_artbw_epreis * gl_ffartbeweg.FF_artbw_menge;
-				gl_ffartbeweg.ff_artbw_dang_weight = (float) glnetfunc.stringtofloat(rw_artstamm["art_dang_weight"].ToString());
+				gl_ffartbeweg.ff_artbw_dang_weight = (float) global::Cs5func.Units.Cs5func.stringtofloat(rw_artstamm["art_dang_weight"].ToString());
 			}
 			catch
 			{
@@ -1348,7 +1348,7 @@ namespace ffinhalt
 					tb_artstamm = new System.Data.DataTable("FFARTSTAMM");
 				}
 				tb_artstamm.Clear();
-				dv_artstamm = glnetfunc.datasetfromstr(glnetfunc.ws.get_artstammrecordsmr(glnetfunc.encodersa(glnetfunc.sid,false), glnetfunc.encodemr("SELECT * FROM FFARTSTAMM WHERE ART_ART_NO = "+glnetfunc.quotedstr(artnr)+" $PGMINSERT "), "FFARTSTAMM"), true);
+				dv_artstamm = glnetfunc.datasetfromstr(glnetfunc.WebService.get_artstammrecordsmr(glnetfunc.encodersa(glnetfunc.SessionId,false), glnetfunc.encodemr("SELECT * FROM FFARTSTAMM WHERE ART_ART_NO = "+glnetfunc.quotedstr(artnr)+" $PGMINSERT "), "FFARTSTAMM"), true);
 				if (! (dv_artstamm == null))
 				{
 					rc = dv_artstamm.Tables.Count;

@@ -1,6 +1,7 @@
 namespace fflviewdlg {
 	using Borland.Vcl;
 	using System;
+	using dalvonex;
 	
 	[Borland.Delphi.TUnitName("fflviewdlg")]
 	public class Tfflview : System.Windows.Forms.Form {
@@ -467,7 +468,7 @@ namespace fflviewdlg {
 			this.ResumeLayout(false);
 		}
 		
-		public class FormFactory : ClassRef {
+		public class FormFactory : Borland.Delphi.ClassRef {
 			public static fflviewdlg.Tfflview.FormFactory Instance = new fflviewdlg.Tfflview.FormFactory();
 			
 			public FormFactory() {

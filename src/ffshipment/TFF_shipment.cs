@@ -265,7 +265,7 @@ namespace ffshipment
 							{
 								if (TTypeInfoHelper.Kind(TPropInfoHelper.PropType(this.glproplist[num])) == TTypeKind.tkFloat)
 								{
-									TypInfo.SetFloatProp(this, this.glproplist[num], netfunc.Units.netfunc.glnetfunc.stringtofloat(text));
+									TypInfo.SetFloatProp(this, this.glproplist[num], global::Cs5func.Units.Cs5func.stringtofloat(text));
 								}
 							}
 							catch (Exception ex2)

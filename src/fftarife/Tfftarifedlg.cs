@@ -408,11 +408,11 @@ namespace fftarife {
 					     calcart = "0";
 				    	}
 
-				    if (glnetfunc.stringtofloat (bisgewicht) <= 0f)
+				    if (global::Cs5func.Units.Cs5func.stringtofloat (bisgewicht) <= 0f)
 				       {
 					    MessageBox.Show (externals.gettext (15));
 				       }
-				    else if (glnetfunc.stringtofloat (frachttarif) <= 0f)
+				    else if (global::Cs5func.Units.Cs5func.stringtofloat (frachttarif) <= 0f)
 				       {
 					    MessageBox.Show (externals.gettext (57));
 				       }

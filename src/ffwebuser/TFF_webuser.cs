@@ -165,7 +165,7 @@ namespace ffwebuser
                 		if (TTypeInfoHelper.Kind(TPropInfoHelper.PropType(glproplist[i])) == TTypeKind.tkString) TypInfo.SetStrProp(this,glproplist[i], tstr);
                 		if (TTypeInfoHelper.Kind(TPropInfoHelper.PropType(glproplist[i])) == TTypeKind.tkWString) TypInfo.SetStrProp(this,glproplist[i], tstr);
                 		if (TTypeInfoHelper.Kind(TPropInfoHelper.PropType(glproplist[i])) == TTypeKind.tkInteger) TypInfo.SetOrdProp(this,glproplist[i], (int) netfunc.Units.netfunc.glnetfunc.stringtoint(tstr));
-                		if (TTypeInfoHelper.Kind(TPropInfoHelper.PropType(glproplist[i])) == TTypeKind.tkFloat) TypInfo.SetFloatProp(this,glproplist[i], netfunc.Units.netfunc.glnetfunc.stringtofloat(tstr));
+                		if (TTypeInfoHelper.Kind(TPropInfoHelper.PropType(glproplist[i])) == TTypeKind.tkFloat) TypInfo.SetFloatProp(this,glproplist[i], global::Cs5func.Units.Cs5func.stringtofloat(tstr));
                 	}
                 	catch(Exception ex)
                   {
@@ -257,7 +257,7 @@ namespace ffwebuser
                       {
                         feldwert = feldwert.Replace('.', Convert.ToChar(System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator));
                     		feldwert = feldwert.Replace(',', Convert.ToChar(System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator));
-                			  TypInfo.SetFloatProp(this,glproplist[i], netfunc.Units.netfunc.glnetfunc.stringtofloat(feldwert));
+                			  TypInfo.SetFloatProp(this,glproplist[i], global::Cs5func.Units.Cs5func.stringtofloat(feldwert));
                       }
                 			Result = true;
                 		}

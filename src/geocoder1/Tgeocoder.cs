@@ -10,6 +10,7 @@ using Borland.Vcl;
 using Borland.Delphi;
 using AxSHDocVw;
 using Strings = Borland.Delphi.Units.System;
+using dalvonex;
 
 namespace geocoder1
 {
@@ -547,7 +548,7 @@ namespace geocoder1
 				// the town (4) padded to 5 and the street (4) padded to 8.
 				string s1 =  "0004900049" 
 										+ netfunc.nformat(netfunc.Soundex(gc_zip.Text,3),8,true)
-										+ netfunc.strformat(netfunc.Soundex(gc_town.Text,4),5,false)+ netfunc.strformat(netfunc.Soundex(gc_street.Text,4),8,false)
+										+ global::Cs5func.Units.Cs5func.strformat(netfunc.Soundex(gc_town.Text,4),5,false)+ global::Cs5func.Units.Cs5func.strformat(netfunc.Soundex(gc_street.Text,4),8,false)
 										;
 				s1 = s1.Trim();
 				gc_key.Text = s1;
@@ -828,10 +829,10 @@ namespace geocoder1
 						&& is_coord(lang.Replace(',','.')) && is_coord(breit.Replace(',','.'))) {
 						lang = lang.Replace(',','.');
 						breit = breit.Replace(',','.');
-						if (netfunc.stringtofloat(lang)<minlang) minlang = (float)netfunc.stringtofloat(lang);
-						if (netfunc.stringtofloat(lang)>maxlang) maxlang = (float)netfunc.stringtofloat(lang);
-						if (netfunc.stringtofloat(breit)<minbreit) minbreit = (float)netfunc.stringtofloat(breit);
-						if (netfunc.stringtofloat(breit)>maxbreit) maxbreit = (float)netfunc.stringtofloat(breit);
+						if (global::Cs5func.Units.Cs5func.stringtofloat(lang)<minlang) minlang = (float)global::Cs5func.Units.Cs5func.stringtofloat(lang);
+						if (global::Cs5func.Units.Cs5func.stringtofloat(lang)>maxlang) maxlang = (float)global::Cs5func.Units.Cs5func.stringtofloat(lang);
+						if (global::Cs5func.Units.Cs5func.stringtofloat(breit)<minbreit) minbreit = (float)global::Cs5func.Units.Cs5func.stringtofloat(breit);
+						if (global::Cs5func.Units.Cs5func.stringtofloat(breit)>maxbreit) maxbreit = (float)global::Cs5func.Units.Cs5func.stringtofloat(breit);
 						// GLatLng takes latitude first, so breit comes before lang.
 						SL.Add("        var marker"+i+" = new GMarker(new GLatLng("+breit+", "+lang+"),gmarkeroptions);");
 					}
@@ -991,7 +992,7 @@ namespace geocoder1
 				gc_ref_id.Text = netfunc.str_getfield(myouts, '|',(int)16);
 				// Only values above zero count as present coordinates; zero or negative ones
 				// trigger a new lookup.
-				if (netfunc.stringtofloat(gc_lang.Text)>0 && netfunc.stringtofloat(gc_breit.Text)>0) {
+				if (global::Cs5func.Units.Cs5func.stringtofloat(gc_lang.Text)>0 && global::Cs5func.Units.Cs5func.stringtofloat(gc_breit.Text)>0) {
 					refresh_map(sender,e);
 					try {
 						// Tag "1" marks a batch run from code_tour. In that mode, known

@@ -73,7 +73,7 @@ namespace linechart01
 			// The second '|' field is the value and the first is the label. This pass reads it as
 			// a float only to find the scale. The drawing pass reads it as an int, so the two
 			// passes can differ for fractional text.
-			yy = (float) netfunc.Units.netfunc.glnetfunc.stringtofloat(netfunc.Units.netfunc.glnetfunc.str_getfield(DataLines.get_Strings(i), '|', 2));
+			yy = (float) global::Cs5func.Units.Cs5func.stringtofloat(netfunc.Units.netfunc.glnetfunc.str_getfield(DataLines.get_Strings(i), '|', 2));
 			if (yy < maxval)
 			{
 				maxval = (int) Math.Round(yy);
@@ -160,7 +160,7 @@ namespace linechart01
 			// the text position passes a negated height as x and the bar's left edge as y. The
 			// label runs upward from the bottom of the bar.
 			e.Graphics.RotateTransform((float) 270);
-			string sss = netfunc.Units.netfunc.glnetfunc.strformat(yy.ToString(), 6, true);
+			string sss = global::Cs5func.Units.Cs5func.strformat(yy.ToString(), 6, true);
 			// A black copy drawn one pixel offset sits under the yellow bold text and acts as a
 			// shadow. Draw order matters: the later text is on top.
 			e.Graphics.DrawString(sss, fontmain, new SolidBrush(System.Drawing.Color.Black), (float) ((this.Height - 3) * -1), (float) (lasta + 2));

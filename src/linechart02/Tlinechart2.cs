@@ -126,7 +126,7 @@ private System.ComponentModel.Container Components = null;
 
 		for (i = 0; i <= DataLines.Count - 1; i++)
 		{
-			yy = (float) netfunc.Units.netfunc.glnetfunc.stringtofloat(netfunc.Units.netfunc.glnetfunc.str_getfield(DataLines.get_Strings(i), '|', 2));
+			yy = (float) global::Cs5func.Units.Cs5func.stringtofloat(netfunc.Units.netfunc.glnetfunc.str_getfield(DataLines.get_Strings(i), '|', 2));
 			if (yy < maxval)
 			{
 				maxval = (int) Math.Round(yy);
@@ -345,7 +345,7 @@ private System.ComponentModel.Container Components = null;
 			if (yy > 0)
 			{
 				e.Graphics.RotateTransform(270);
-				string sss = netfunc.Units.netfunc.glnetfunc.strformat(yy.ToString(), 6, true);
+				string sss = global::Cs5func.Units.Cs5func.strformat(yy.ToString(), 6, true);
 				e.Graphics.DrawString(sss, fontmain, new SolidBrush(System.Drawing.Color.Yellow), (float) ((double) (TopInternal + HeightInternal - 2) * -1), oposx + 1);
 				e.Graphics.DrawString(sss, fontmain, new SolidBrush(System.Drawing.Color.Black), (float) ((TopInternal + HeightInternal - 3) * -1), oposx + 2);
 				e.Graphics.ResetTransform();

@@ -20,7 +20,7 @@ namespace netfunc {
 			datenliste.Tdatenliste dl = new datenliste.Tdatenliste();
 			dl.owner = this.owner;
 			dl.netfunc = this;
-			dl.ws = this.WebService;
+			dl.WebService = this.WebService;
 			dl.kind = kkind;
 			dl.tabname = "AUSWERTUNG";
 			// tabname stays "AUSWERTUNG" for any kind not listed below.

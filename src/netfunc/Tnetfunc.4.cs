@@ -306,7 +306,7 @@ public string get_ffedit(bool aufjedenfallneuladen)
 			{
 				// For these two users the setting is written back to the ini file as well, so it
 				// stays in place for later runs.
-				set_inistring(ProgramIniPath, "CONFIG", "GEWICHT_FRAGEN", "NEIN");
+				global::Cs5func.Units.Cs5func.set_inistring(ProgramIniPath, "CONFIG", "GEWICHT_FRAGEN", "NEIN");
 			}
 			catch(Exception E)
 			{
@@ -459,7 +459,7 @@ public string get_ffedit(bool aufjedenfallneuladen)
 	{
 		int result = 0;
 		// The address lookup runs only when sonderfunktionen allows it. Otherwise the result is 0.
-		if (sonderfunktionen(llabel))
+		if (darfsonderfunktionen)
 		{
 			routingonl.TRoutingonl testform ;
 			testform = new routingonl.TRoutingonl();

@@ -169,8 +169,8 @@ namespace netfunc
 			if (System.IO.File.Exists(global_vlpgmini) && !System.IO.File.Exists(ProgramIniPath))
 			{
 				System.IO.File.Copy(global_vlpgmini, ProgramIniPath);
-				set_inistring(ProgramIniPath, "PROXY", "PROXYUSER", userprofile);
-				set_inistring(ProgramIniPath, "PROXY", "PROXYPASSWORT", "");
+				global::Cs5func.Units.Cs5func.set_inistring(ProgramIniPath, "PROXY", "PROXYUSER", userprofile);
+				global::Cs5func.Units.Cs5func.set_inistring(ProgramIniPath, "PROXY", "PROXYPASSWORT", "");
 			}
 			if (System.IO.File.Exists(ffeditiniallusers) && !System.IO.File.Exists(ffeditini))
 			{

@@ -990,7 +990,7 @@ namespace pkstat
             }
             else if (CompareStrings(ltyp, "DEPOT") == 0)
             {
-                netfunc.Units.netfunc.glnetfunc.get_report_01(sender, e, FieldText(netfunc.Units.netfunc.glnetfunc.usr.Data), "", "");
+                netfunc.Units.netfunc.glnetfunc.get_report_01(sender, e, FieldText(netfunc.Units.netfunc.glnetfunc.UserId.Data), "", "");
             }
             else
             {
@@ -1015,7 +1015,7 @@ namespace pkstat
 
             if (CompareStrings(ltyp, "DEPOT") == 0)
             {
-                netfunc.Units.netfunc.glnetfunc.get_report_02(sender, e, FieldText(netfunc.Units.netfunc.glnetfunc.usr.Data), "", "");
+                netfunc.Units.netfunc.glnetfunc.get_report_02(sender, e, FieldText(netfunc.Units.netfunc.glnetfunc.UserId.Data), "", "");
             }
             else
             {
@@ -1044,7 +1044,7 @@ namespace pkstat
         //-----------------------------------------------------------
         internal void commoncallback(IAsyncResult ar)
         {
-            commoncallbackstring = netfunc.Units.netfunc.glnetfunc.ws.Endget_datasetmr(ar);
+            commoncallbackstring = netfunc.Units.netfunc.glnetfunc.WebService.Endget_datasetmr(ar);
             commoncallbackready = true;
         }
 
@@ -1062,7 +1062,7 @@ namespace pkstat
             {
 
                 lroot = new DevComponents.AdvTree.Node();
-                lroot.Text = FieldText(netfunc.Units.netfunc.glnetfunc.usr.Data);
+                lroot.Text = FieldText(netfunc.Units.netfunc.glnetfunc.UserId.Data);
                 lroot.Tag = netfunc.Units.netfunc.glnetfunc.acc_kind;
                 lroot.NodeClick += new EventHandler(Node_Click);
 
@@ -1115,7 +1115,7 @@ namespace pkstat
             else
             {
                 pb = new DevComponents.AdvTree.Node();
-                pb.Text = FieldText(netfunc.Units.netfunc.glnetfunc.usr.Data);
+                pb.Text = FieldText(netfunc.Units.netfunc.glnetfunc.UserId.Data);
                 pb.Tag = "";
                 pb.NodeClick += new EventHandler(Node_Click);
                 zelle = new DevComponents.AdvTree.Cell(netfunc.Units.netfunc.glnetfunc.webuser.USERNAME1);
@@ -1282,13 +1282,13 @@ namespace pkstat
                 else
                 {
                     ltyp = FieldText(netfunc.Units.netfunc.glnetfunc.acc_kind.Data);
-                    lhs = FieldText(netfunc.Units.netfunc.glnetfunc.usr.Data);
+                    lhs = FieldText(netfunc.Units.netfunc.glnetfunc.UserId.Data);
                 }
             }
             catch (System.Exception)
             {
                 ltyp = FieldText(netfunc.Units.netfunc.glnetfunc.acc_kind.Data);
-                lhs = FieldText(netfunc.Units.netfunc.glnetfunc.usr.Data);
+                lhs = FieldText(netfunc.Units.netfunc.glnetfunc.UserId.Data);
             }//end catch1
 
             if (CompareStrings(ltyp, "") != 0) { ltyp = ltyp.ToUpper(); }
@@ -1458,7 +1458,7 @@ namespace pkstat
             } //-----------case
 
 
-            if (CompareStrings(mmaster, "") == 0 && CompareStrings(FieldText(netfunc.Units.netfunc.glnetfunc.usr.Data), "900001") != 0)
+            if (CompareStrings(mmaster, "") == 0 && CompareStrings(FieldText(netfunc.Units.netfunc.glnetfunc.UserId.Data), "900001") != 0)
             {
                 MessageBox.Show(externals.Units.externals.gettext(5231));
             }
@@ -1466,18 +1466,18 @@ namespace pkstat
             {
                 netfunc.Units.netfunc.glnetfunc.waiton(this);
                 string responsestring = netfunc.Units.netfunc.glnetfunc.encodemr(par2);
-                string lusr = netfunc.Units.netfunc.glnetfunc.encodersa(netfunc.Units.netfunc.glnetfunc.sid, false);
+                string lusr = netfunc.Units.netfunc.glnetfunc.encodersa(netfunc.Units.netfunc.glnetfunc.SessionId, false);
                 string datfile = "PKSTAT";
 
                 responsestring = "";
 
                 netfunc.Units.netfunc.glnetfunc.waiton(this);
 
-                netfunc.Units.netfunc.glnetfunc.ws.Timeout = 90 * 60 * 1000;
+                netfunc.Units.netfunc.glnetfunc.WebService.Timeout = 90 * 60 * 1000;
                 commoncallbackready = false;
                 System.AsyncCallback callback = new System.AsyncCallback(this.commoncallback);
-                netfunc.Units.netfunc.glnetfunc.ws.Beginget_datasetmr(netfunc.Units.netfunc.glnetfunc.encodersa(netfunc.Units.netfunc.glnetfunc.sid, false), netfunc.Units.netfunc.glnetfunc.encodemr(par2), datfile,
-                   callback, netfunc.Units.netfunc.glnetfunc.ws);
+                netfunc.Units.netfunc.glnetfunc.WebService.Beginget_datasetmr(netfunc.Units.netfunc.glnetfunc.encodersa(netfunc.Units.netfunc.glnetfunc.SessionId, false), netfunc.Units.netfunc.glnetfunc.encodemr(par2), datfile,
+                   callback, netfunc.Units.netfunc.glnetfunc.WebService);
 
 
                 do
@@ -1636,9 +1636,9 @@ namespace pkstat
                     }
 
                     pksum = (int)(pksum + netfunc.Units.netfunc.glnetfunc.stringtoint(pkrow1[5].ToString()));
-                    sgewaddvk = (float)(sgewaddvk + netfunc.Units.netfunc.glnetfunc.stringtofloat(pkrow1[6].ToString()));
-                    ssummevk = (float)(ssummevk + netfunc.Units.netfunc.glnetfunc.stringtofloat(pkrow1[7].ToString()));
-                    sgesamtvk = (float)(sgesamtvk + netfunc.Units.netfunc.glnetfunc.stringtofloat(pkrow1[8].ToString()));
+                    sgewaddvk = (float)(sgewaddvk + global::Cs5func.Units.Cs5func.stringtofloat(pkrow1[6].ToString()));
+                    ssummevk = (float)(ssummevk + global::Cs5func.Units.Cs5func.stringtofloat(pkrow1[7].ToString()));
+                    sgesamtvk = (float)(sgesamtvk + global::Cs5func.Units.Cs5func.stringtofloat(pkrow1[8].ToString()));
 
                     //---find the month of the record and store its count there
                     i9 = 0;
@@ -1742,7 +1742,7 @@ namespace pkstat
                         //---total count of the account
                         button = new DevComponents.DotNetBar.ButtonItem("btn" + p.ToString() + "_" + "02");
                         button.FixedSize = new System.Drawing.Size(50, 32);
-                        button.Text = netfunc.Units.netfunc.glnetfunc.strformat(pksum.ToString(), 9, true);
+                        button.Text = global::Cs5func.Units.Cs5func.strformat(pksum.ToString(), 9, true);
                         button.Tooltip = "Anzahl";
                         button.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
                         button.MouseLeave += new EventHandler(ItemContainer2_MouseLeave);

@@ -16,20 +16,20 @@ namespace regiecenter
         private void ButtonItem14_Click(object sender, EventArgs e)
         {
             lastshowinvoicemode = 0;
-            show_invoices(Borland.Delphi.Units.System.cjp(netfunc.usr.Data), "", lastshowinvoicemode, "", "");
+            show_invoices(Borland.Delphi.Units.System.cjp(netfunc.UserId.Data), "", lastshowinvoicemode, "", "");
 
         }
 
         private void ButtonItem15_Click(object sender, EventArgs e)
         {
             lastshowinvoicemode = 1;
-            show_invoices(Borland.Delphi.Units.System.cjp(netfunc.usr.Data), kdnrselected, lastshowinvoicemode, "", "");
+            show_invoices(Borland.Delphi.Units.System.cjp(netfunc.UserId.Data), kdnrselected, lastshowinvoicemode, "", "");
         }
 
         private void ButtonItem16_Click(object sender, EventArgs e)
         {
             lastshowinvoicemode = 3;
-            show_invoices(Borland.Delphi.Units.System.cjp(netfunc.usr.Data), kdnrselected, lastshowinvoicemode, "", "");
+            show_invoices(Borland.Delphi.Units.System.cjp(netfunc.UserId.Data), kdnrselected, lastshowinvoicemode, "", "");
         }
 
         private void ButtonItem17_Click(object sender, EventArgs e)
@@ -337,7 +337,7 @@ namespace regiecenter
 
         private void check_recalc_state(string sid, string invoid)
         {
-            string result = DataWebService.check_recalc_state(netfunc.sid, invoid);
+            string result = DataWebService.check_recalc_state(netfunc.SessionId, invoid);
             statuslabel.Text = result;
         }
 
@@ -367,7 +367,7 @@ namespace regiecenter
                     if (global::netfunc.Units.netfunc.glnetfunc.stringtoint(ai) > 1)
                     {
                         commoncallbackready = false;
-                        DataWebService.Beginrecalc_invoicemr(netfunc.sid, ai, recalcinvoicecallback, DataWebService);
+                        DataWebService.Beginrecalc_invoicemr(netfunc.SessionId, ai, recalcinvoicecallback, DataWebService);
                         I = 0;
                         do
                         {
@@ -375,17 +375,17 @@ namespace regiecenter
                             I++;
                             if (I % 3 == 0)
                             {
-                                check_recalc_state(netfunc.sid, rgid);
+                                check_recalc_state(netfunc.SessionId, rgid);
                             }
                         } while (!(commoncallbackready));
-                        check_recalc_state(netfunc.sid, rgid);
+                        check_recalc_state(netfunc.SessionId, rgid);
 
                     }
                     else
                     {
                         MessageBox.Show(externals.Units.externals.gettext(102));
                     }
-                    show_invoices(Borland.Delphi.Units.System.cjp(netfunc.usr.Data), "", lastshowinvoicemode, "", "");
+                    show_invoices(Borland.Delphi.Units.System.cjp(netfunc.UserId.Data), "", lastshowinvoicemode, "", "");
                     statuslabel.Text = "";
                     global::netfunc.Units.netfunc.glnetfunc.waitoff(this);
                 }
@@ -506,7 +506,7 @@ namespace regiecenter
             {
                 tb_pos_betrag.Text = tb_pos_betrag.Text.Replace(',', '.');
                 string urlmr = rgidselected + "|" + "0" + "|" + tb_pos_text.ControlText + "|" + tb_pos_betrag.ControlText + "|";
-                urlmr = global::netfunc.Units.netfunc.glnetfunc.ws.modify_invoice_positionmr(global::netfunc.Units.netfunc.glnetfunc.sid, global::netfunc.Units.netfunc.glnetfunc.encodemr(urlmr), 1);
+                urlmr = global::netfunc.Units.netfunc.glnetfunc.WebService.modify_invoice_positionmr(global::netfunc.Units.netfunc.glnetfunc.SessionId, global::netfunc.Units.netfunc.glnetfunc.encodemr(urlmr), 1);
                 show_invoice_positions();
                 if (urlmr == "")
                 {
@@ -533,10 +533,10 @@ namespace regiecenter
             {
             case 1:
             case 2:
-                show_invoices(Borland.Delphi.Units.System.cjp(netfunc.usr.Data), kdnrselected, lastinvoiceaction, "", "");
+                show_invoices(Borland.Delphi.Units.System.cjp(netfunc.UserId.Data), kdnrselected, lastinvoiceaction, "", "");
                 break;
             case 3:
-                show_invoices(Borland.Delphi.Units.System.cjp(netfunc.usr.Data), kdnrselected, 2, "", "");
+                show_invoices(Borland.Delphi.Units.System.cjp(netfunc.UserId.Data), kdnrselected, 2, "", "");
                 break;
             default:
                 lastinvoiceaction = 0;
@@ -633,7 +633,7 @@ namespace regiecenter
                 if (global::netfunc.Units.netfunc.glnetfunc.Frage(externals.Units.externals.gettext(2053)) == true)
                 {
                     global::netfunc.Units.netfunc.glnetfunc.waiton(this);
-                    global::netfunc.Units.netfunc.glnetfunc.exec("http://www.invoiceportal.example/cgi-bin/ppcgi.exe/bookloop?SID=" + global::netfunc.Units.netfunc.glnetfunc.sid, "", false);
+                    global::netfunc.Units.netfunc.glnetfunc.RunProcess("http://www.invoiceportal.example/cgi-bin/ppcgi.exe/bookloop?SID=" + global::netfunc.Units.netfunc.glnetfunc.SessionId, "", false);
                     global::netfunc.Units.netfunc.glnetfunc.waitoff(this);
                 }
                 else
@@ -711,7 +711,7 @@ namespace regiecenter
         internal void show_pdf_invoice(string rgid, System.Int32 kdnrvon, System.Int32 kdnrbis, System.Int32 statusvon, System.Int32 statusbis, System.Int32 umfang, System.Boolean original)
         {
             string url = "http://www.invoiceportal.example/cgi-bin/stscan.exe/rechnung?SID=";
-            url += netfunc.sid;
+            url += netfunc.SessionId;
             url += "&statusvon=" + statusvon.ToString();
             url += "&statusbis=" + statusbis.ToString();
             if (rgid != "")
@@ -723,7 +723,7 @@ namespace regiecenter
                 url += "&ORIGINAL=JA";
             else
                 url += "&ORIGINAL=NEIN";
-            netfunc.exec(url, "", false);
+            netfunc.RunProcess(url, "", false);
         }
     }
 }

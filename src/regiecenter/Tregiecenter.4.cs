@@ -192,7 +192,7 @@ namespace regiecenter {
                     string amountText = row[6].ToString();
                     // The amount goes through float, which carries about seven significant digits,
                     // before it is formatted with the arguments 5 and 2.
-                    float amount = (float)global::netfunc.Units.netfunc.glnetfunc.stringtofloat(amountText);
+                    float amount = (float)global::Cs5func.Units.Cs5func.stringtofloat(amountText);
                     amountText = global::netfunc.Units.netfunc.glnetfunc.floattostrf(amount, 5, 2);
                     label.Text = amountText;
                     label.Width = amountWidth;

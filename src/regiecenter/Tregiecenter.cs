@@ -1,5 +1,4 @@
 using Borland.Delphi;
-using Borland.Delphi.System;
 using Borland.Vcl;
 using System.ComponentModel;
 using System.Data;
@@ -7,6 +6,7 @@ using System.Management;
 using System.Web.Services.Protocols;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
+using dalvonex;
 namespace regiecenter
 {
 	[Borland.Delphi.TUnitName("regiecenter")]

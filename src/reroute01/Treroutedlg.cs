@@ -809,10 +809,10 @@ namespace reroute01
 
 		private void take_weight()
 		{
-			double newweight = netfunc.Units.netfunc.glnetfunc.stringtofloat(this.tb_weight_new.Text);
+			double newweight = global::Cs5func.Units.Cs5func.stringtofloat(this.tb_weight_new.Text);
 			// The new weight is taken only when it is positive and differs from the old one, so an
 			// empty or zero entry keeps the label weight.
-			if (newweight > 0f && newweight != netfunc.Units.netfunc.glnetfunc.stringtofloat(this.lb_weight_old.Text))
+			if (newweight > 0f && newweight != global::Cs5func.Units.Cs5func.stringtofloat(this.lb_weight_old.Text))
 			{
 				rrlabel.ff_pos_weight = (float)newweight;
 			}
@@ -954,7 +954,7 @@ namespace reroute01
 				protokoll("reroute step 1.1 getting labelstr ");
 				protokoll("reroute step 1.2 identcode : " + oldlabel.ff_pos_identcode);
 				// This fetch only feeds the log; teststr is not used afterwards.
-				string teststr = Service.getlabelstrmr(netfunc.Units.netfunc.glnetfunc.sid, 0, oldlabel.ff_pos_identcode);
+				string teststr = Service.getlabelstrmr(netfunc.Units.netfunc.glnetfunc.SessionId, 0, oldlabel.ff_pos_identcode);
 				protokoll("reroute step 1.3 teststr 1 : " + teststr);
 				teststr = netfunc.Units.netfunc.glnetfunc.decodemr(teststr);
 				protokoll("reroute step 1.4 teststr 2 : " + teststr);
@@ -968,7 +968,7 @@ namespace reroute01
 				protokoll("reroute hsnew coded : " + netfunc.Units.netfunc.glnetfunc.encodemr(newstr));
 				// Old and new label strings are sent encoded, and the reply is decoded before it
 				// is read.
-				string result = Service.change_labelmr(netfunc.Units.netfunc.glnetfunc.sid, netfunc.Units.netfunc.glnetfunc.encodemr(oldstr), netfunc.Units.netfunc.glnetfunc.encodemr(newstr));
+				string result = Service.change_labelmr(netfunc.Units.netfunc.glnetfunc.SessionId, netfunc.Units.netfunc.glnetfunc.encodemr(oldstr), netfunc.Units.netfunc.glnetfunc.encodemr(newstr));
 				protokoll("reroute step 4 ");
 				result = netfunc.Units.netfunc.glnetfunc.decodemr(result);
 				protokoll("reroute step 5 hsresult:" + result);
@@ -1151,10 +1151,10 @@ namespace reroute01
 				take_weight();
 				string newstr = rrlabel.get_string();
 				protokoll("reroute 2 step 2.1 ");
-				string result = ((Mainform.Tmainform)owner).ws.test2("SESSION_ID_PLACEHOLDER", "", "");
+				string result = ((Mainform.Tmainform)owner).WebService.test2("SESSION_ID_PLACEHOLDER", "", "");
 				protokoll("reroute 2 step 2.2 result :" + result);
 				protokoll("reroute 2 step 3 ");
-				result = Service.test2(netfunc.Units.netfunc.glnetfunc.sid, "", "");
+				result = Service.test2(netfunc.Units.netfunc.glnetfunc.SessionId, "", "");
 				protokoll("reroute 2 step 3.01 result :" + result);
 				// '&' and '~' are replaced before sending, so these calls never carry either
 				// character.
@@ -1163,11 +1163,11 @@ namespace reroute01
 				oldstr = oldstr.Replace('~', 'x');
 				newstr = newstr.Replace('~', 'x');
 				int len = 230;
-				int total = (netfunc.Units.netfunc.glnetfunc.sid ?? "").Length + len + len;
+				int total = (netfunc.Units.netfunc.glnetfunc.SessionId ?? "").Length + len + len;
 				protokoll("reroute 2 step 3.1 hsold (" + len.ToString() + "/" + total.ToString() + "):" + left_str(oldstr, len));
 				try
 				{
-					result = Service.test2(netfunc.Units.netfunc.glnetfunc.sid, left_str(oldstr, len), left_str(newstr, len));
+					result = Service.test2(netfunc.Units.netfunc.glnetfunc.SessionId, left_str(oldstr, len), left_str(newstr, len));
 					protokoll("reroute 2 step 3.2 result (" + len.ToString() + "):" + result);
 				}
 				catch (System.Exception)
@@ -1180,11 +1180,11 @@ namespace reroute01
 				{
 					// The logged total is the session id length plus two label prefixes, e.g. a
 					// 32-character sid with len 490 gives 1012.
-					total = (netfunc.Units.netfunc.glnetfunc.sid ?? "").Length + len + len;
+					total = (netfunc.Units.netfunc.glnetfunc.SessionId ?? "").Length + len + len;
 					protokoll("reroute 2 loop hsold (" + len.ToString() + "/" + total.ToString() + "):" + left_str(oldstr, len));
 					try
 					{
-						result = Service.test2(netfunc.Units.netfunc.glnetfunc.sid, left_str(oldstr, len), left_str(newstr, len));
+						result = Service.test2(netfunc.Units.netfunc.glnetfunc.SessionId, left_str(oldstr, len), left_str(newstr, len));
 						protokoll("reroute 2 loop result (" + len.ToString() + "):" + result);
 					}
 					catch (System.Exception)
@@ -1382,7 +1382,7 @@ namespace reroute01
 					netfunc.Units.netfunc.glnetfunc.waiton(this);
 					this.lb_status.Text = externals.Units.externals.gettext(23);
 					this.lb_status.Refresh();
-					string labelstr = Service.getlabelstrmr(netfunc.Units.netfunc.glnetfunc.sid, 0, this.tb_identcode.Text);
+					string labelstr = Service.getlabelstrmr(netfunc.Units.netfunc.glnetfunc.SessionId, 0, this.tb_identcode.Text);
 					labelstr = netfunc.Units.netfunc.glnetfunc.decodemr(labelstr);
 					netfunc.Units.netfunc.glnetfunc.waitoff(this);
 					this.lb_status.Text = "";
@@ -1428,7 +1428,7 @@ namespace reroute01
 				this.lb_status.Refresh();
 				Service.Timeout = 5400000;
 				commoncallbackready = false;
-				Service.Beginget_datasetmr(netfunc.Units.netfunc.glnetfunc.encodersa(netfunc.Units.netfunc.glnetfunc.sid, false), netfunc.Units.netfunc.glnetfunc.encodemr(sql), tablename, new System.AsyncCallback(commoncallback), Service);
+				Service.Beginget_datasetmr(netfunc.Units.netfunc.glnetfunc.encodersa(netfunc.Units.netfunc.glnetfunc.SessionId, false), netfunc.Units.netfunc.glnetfunc.encodemr(sql), tablename, new System.AsyncCallback(commoncallback), Service);
 				// Busy-waits in short pauses until commoncallback sets the flag; the flag must be
 				// cleared before the Begin call or a stale true from an earlier request ends the
 				// wait at once with old data.
@@ -1486,7 +1486,7 @@ namespace reroute01
 				this.lb_status.Refresh();
 				Service.Timeout = 5400000;
 				commoncallbackready = false;
-				Service.Beginget_datasetmr(netfunc.Units.netfunc.glnetfunc.encodersa(netfunc.Units.netfunc.glnetfunc.sid, false), netfunc.Units.netfunc.glnetfunc.encodemr(sql), tablename, new System.AsyncCallback(commoncallback), Service);
+				Service.Beginget_datasetmr(netfunc.Units.netfunc.glnetfunc.encodersa(netfunc.Units.netfunc.glnetfunc.SessionId, false), netfunc.Units.netfunc.glnetfunc.encodemr(sql), tablename, new System.AsyncCallback(commoncallback), Service);
 				// Same wait as in dp_refresh; the tour list is read from commoncallbackstring only
 				// after the flag is set.
 				do

@@ -1,6 +1,6 @@
 using Borland.Delphi;
 using netfunc;
-using netfunc.Units.netfunc;
+using static netfunc.Units.netfunc;
 
 namespace sqlwheredlg
 {
@@ -567,7 +567,7 @@ namespace sqlwheredlg
 			{
 				case 1:  return "'" + escapequote(value) + "'" + " ";
 				case 2:  return glnetfunc.inttostring(glnetfunc.stringtoint(value));
-				case 3:  return glnetfunc.floattostring(glnetfunc.stringtofloat(value));
+				case 3:  return glnetfunc.floattostring(global::Cs5func.Units.Cs5func.stringtofloat(value));
 			}
 			return "";
 		}

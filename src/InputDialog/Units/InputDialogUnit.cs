@@ -24,7 +24,7 @@ namespace InputDialog.Units
 		
 		private class InputDialogHolder
 		{
-			private Inputbox Inputbox;
+			private Inputdlg.Inputbox Inputbox;
 		}
 	}
 }

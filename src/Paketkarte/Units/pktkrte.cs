@@ -53,13 +53,13 @@ namespace Paketkarte.Units
 			}
 			glpaketkarte.templabel.Insertstr(llabel.get_string());
 			// An empty rate string leaves the rate at 0, so the fixed default below is used.
-			string s = glnetfunc.ws.get_cur("EURXDR");
+			string s = glnetfunc.WebService.get_cur("EURXDR");
 			glpaketkarte.label2screen(sender, null);
 			float d;
 			if (!string.IsNullOrEmpty(s))
 			{
 				// A NaN or infinite parse result raises OverflowException and is not caught here.
-				glpaketkarte.exchangeRate = (!float.IsNaN(d = (float)glnetfunc.stringtofloat(s)) && !float.IsInfinity(d) ? d : throw new OverflowException());
+				glpaketkarte.exchangeRate = (!float.IsNaN(d = (float)global::Cs5func.Units.Cs5func.stringtofloat(s)) && !float.IsInfinity(d) ? d : throw new OverflowException());
 			}
 			// A rate of zero, from an empty string or from a parsed 0, falls back to this
 			// constant.

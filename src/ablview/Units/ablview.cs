@@ -18,7 +18,7 @@ namespace ablview.Units
 		public static void show_abliefernachweise(Form maindlg, object sender, int mode)
 		{
 			glnetfunc.waiton(null);
-			var g = new Tabl_overview() { maindlg = maindlg, ws = glnetfunc.ws, netfunc = glnetfunc };
+			var g = new Tabl_overview() { maindlg = maindlg, ws = glnetfunc.WebService, netfunc = glnetfunc };
 			g.CBdruckdepot.Text = Borland.Delphi.Units.System.ShortStringToString(glnetfunc.depot.Data);
 			g.dtddvon.Value = DateTime.Today;
 			// The "from" date starts at yesterday, while the "to" date is today.

@@ -23,14 +23,14 @@ namespace basedlg1.Units
 			// and InputDialogUnit pull in their own dependencies too.
 			RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
 			RuntimeHelpers.RunClassConstructor(typeof(dalvonex.Units.LogService).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(FFEtikett.Units.FFEtikett).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::FFEtikett.Units.FFEtikett).TypeHandle);
 			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.XmlDoc).TypeHandle);
 			RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.XmlIntf).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(netfunc.Units.netfunc).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(editdlg1.Units.editdlg1).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::netfunc.Units.netfunc).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::editdlg1.Units.editdlg1).TypeHandle);
 			// externals was already initialised through editdlg1 above, so this call changes
 			// nothing.
-			RuntimeHelpers.RunClassConstructor(typeof(externals.Units.externals).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::externals.Units.externals).TypeHandle);
 			RuntimeHelpers.RunClassConstructor(typeof(InputDialog.Units.InputDialogUnit).TypeHandle);
 			InitializeBaseDialog();
 		}

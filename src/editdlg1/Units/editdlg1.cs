@@ -21,8 +21,8 @@ namespace editdlg1.Units
 			// already initialised are skipped, so order matters only on first use.
 			RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
 			RuntimeHelpers.RunClassConstructor(typeof(dalvonex.Units.LogService).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(netfunc.Units.netfunc).TypeHandle);
-			RuntimeHelpers.RunClassConstructor(typeof(externals.Units.externals).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::netfunc.Units.netfunc).TypeHandle);
+			RuntimeHelpers.RunClassConstructor(typeof(global::externals.Units.externals).TypeHandle);
 			InitializeEditDialog();
 		}
 		public static void InitializeEditDialog()

@@ -101,7 +101,7 @@ namespace ffeditvl2.Units {
 						if (llabel.ff_ca_id == 20) {
 							if (!string.IsNullOrEmpty(llabel.ff_pos_routingcode1)) {
 								if (string.IsNullOrEmpty(llabel.ff_pos_routing_depot)) {
-									if ((Borland.Delphi.Units.System.cjp(netfunc.Units.netfunc.glnetfunc.acc_kind.Data) == "DEPOT") || (Borland.Delphi.Units.System.cjp(netfunc.Units.netfunc.glnetfunc.usr.Data) == "100001"))
+									if ((Borland.Delphi.Units.System.cjp(netfunc.Units.netfunc.glnetfunc.acc_kind.Data) == "DEPOT") || (Borland.Delphi.Units.System.cjp(netfunc.Units.netfunc.glnetfunc.UserId.Data) == "100001"))
 									{
 										s = netfunc.Units.netfunc.glnetfunc.strinput(externals.Units.externals.gettext(2030), externals.Units.externals.gettext(2030), Borland.Delphi.Units.System.cjp(netfunc.Units.netfunc.glnetfunc.depot.Data), false);
 										if (!string.IsNullOrEmpty(s)) {

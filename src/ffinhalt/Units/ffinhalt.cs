@@ -28,12 +28,12 @@ namespace ffinhalt.Units
 				// otherwise its stored content is loaded.
 				if (glnetfunc.stringtoint(llabel.ff_paket_nr) <= 0)
 				{
-					containers = glnetfunc.ws.get_next_seqvalue(glnetfunc.encodersa(glnetfunc.sid, false), glnetfunc.encodemr("PAKETE_SEQ"));
+					containers = glnetfunc.WebService.get_next_seqvalue(glnetfunc.encodersa(glnetfunc.SessionId, false), glnetfunc.encodemr("PAKETE_SEQ"));
 					llabel.ff_paket_nr = containers;
 				}
 				else
 				{
-					containers = glnetfunc.ws.get_parcelcontentmr(glnetfunc.encodersa(glnetfunc.sid, false), llabel.ff_paket_nr);
+					containers = glnetfunc.WebService.get_parcelcontentmr(glnetfunc.encodersa(glnetfunc.SessionId, false), llabel.ff_paket_nr);
 					if (!string.IsNullOrEmpty(containers))
 					{
 						containers = glnetfunc.frombase64neu(containers);
@@ -61,7 +61,7 @@ namespace ffinhalt.Units
 				f = new Tffinhalt(ref llabel);
 				if (l.Count > 0)
 				{
-					f.sl_artbw.Text = l.Text;
+					f.movementLines.Text = l.Text;
 					f.refresh_artbeweg();
 				}
 				glnetfunc.waitoff(null);
@@ -70,18 +70,18 @@ namespace ffinhalt.Units
 				if (f.ShowDialog() == DialogResult.OK)
 				{
 					llabel = f.dlglabel;
-					if (f.sl_artbw.Count > 0)
+					if (f.movementLines.Count > 0)
 					{
 						string containers;
 						glnetfunc.waiton(null);
-						containers = glnetfunc.ws.set_parcelcontentmr(glnetfunc.encodersa(glnetfunc.sid, false), glnetfunc.tobase64neu(f.sl_artbw.Text));
+						containers = glnetfunc.WebService.set_parcelcontentmr(glnetfunc.encodersa(glnetfunc.SessionId, false), glnetfunc.tobase64neu(f.movementLines.Text));
 						glnetfunc.waitoff(null);
 					}
 					else if (l.Count > 0 && glnetfunc.Frage(gettext(2062)))
 					{
 						string containers;
 						glnetfunc.waiton(null);
-						containers = glnetfunc.ws.set_parcelcontentmr(glnetfunc.encodersa(glnetfunc.sid, false), glnetfunc.tobase64neu("clear all|" + llabel.ff_paket_nr));
+						containers = glnetfunc.WebService.set_parcelcontentmr(glnetfunc.encodersa(glnetfunc.SessionId, false), glnetfunc.tobase64neu("clear all|" + llabel.ff_paket_nr));
 						glnetfunc.waitoff(null);
 					}
 					add_inhalt = "ok";

@@ -5,8 +5,6 @@ using dalvonex.Units;
 using Borland.Vcl;
 using FFEtikett.Units;
 using externals.Units;
-using auswahldlg1.Units;
-using getdate.Units;
 using ffwebuser.Units;
 using dualselect.Units;
 using dbgrid.Units;

@@ -22,7 +22,7 @@ namespace pkstat.Units
         /// Single shared statistics window; null means none is open, and close_statistikmodul
         /// resets it to null.
         /// </summary>
-        public static Tpkstatdlg StatisticsDialog;
+        public static PkstatDialog StatisticsDialog;
 
         static pkstat()
         {
@@ -69,7 +69,7 @@ namespace pkstat.Units
                     netfunc.Units.netfunc.glnetfunc.check_ddvonbis();
                     // The sender must be a Tmainform, or the owner cast throws and the catch below
                     // shows the message.
-                    StatisticsDialog = new Tpkstatdlg();
+                    StatisticsDialog = new PkstatDialog();
                     ((Form)(StatisticsDialog)).Owner = ((Mainform.Tmainform)(sender));
 
                     // Role comparisons use ciw against 0, so a blank or unknown kind falls through
@@ -157,7 +157,7 @@ namespace pkstat.Units
         private static class StatisticsHolder
         {
 
-            public static Tpkstatdlg Tpkstatdlg;
+            public static PkstatDialog Tpkstatdlg;
 
         }
 

@@ -141,7 +141,7 @@ namespace regiecenter.Units
                 k = 1;
                 glregiecenter.netfunc = netfunc.Units.netfunc.glnetfunc;
                 k = 2;
-                glregiecenter.ws = netfunc.Units.netfunc.glnetfunc.WebService;
+                glregiecenter.DataWebService = netfunc.Units.netfunc.glnetfunc.WebService;
                 k = 3;
                 // The owner is set on every call, so the latest caller becomes the owner.
                 glregiecenter.owner = sender;

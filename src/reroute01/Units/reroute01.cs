@@ -30,7 +30,7 @@ namespace reroute01.Units {
 			try {
 				// wenn bereits bestehend, dann aktualisieren
 				RerouteDialog.owner = (Mainform.Tmainform)sender;
-				RerouteDialog.Service = netfunc.Units.netfunc.glnetfunc.ws;
+				RerouteDialog.Service = netfunc.Units.netfunc.glnetfunc.WebService;
 			} catch (Exception E) {
 				Exception SE = E as Exception;
 				Borland.Delphi.Units.System.chf = SE;
@@ -43,7 +43,7 @@ namespace reroute01.Units {
 				RerouteDialog.owner = (Mainform.Tmainform)sender;
 			}
 			// immer neu aktualisieren
-			RerouteDialog.Service = netfunc.Units.netfunc.glnetfunc.ws;
+			RerouteDialog.Service = netfunc.Units.netfunc.glnetfunc.WebService;
 			RerouteDialog.Show();
 		}
 		public static void InitReroute01() {

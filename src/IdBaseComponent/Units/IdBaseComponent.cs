@@ -1,0 +1,14 @@
+namespace IdBaseComponent.Units
+{
+	public sealed class IdBaseComponent
+	{
+		static IdBaseComponent()
+		{
+			InitializeIdBaseComponent();
+		}
+
+		public static void InitializeIdBaseComponent()
+		{
+		}
+	}
+}

@@ -1,0 +1,14 @@
+namespace dalvonex.Units
+{
+	public sealed class LogService
+	{
+		static LogService()
+		{
+			InitializeLogService();
+		}
+
+		public static void InitializeLogService()
+		{
+		}
+	}
+}

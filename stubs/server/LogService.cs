@@ -1,0 +1,231 @@
+// Stand-in back end: the web methods, named as the client's proxy (dalvonex.LabelConfigService) calls them.
+using System.Data;
+using System.ServiceModel;
+using System.Text.RegularExpressions;
+using Microsoft.AspNetCore.Http;
+
+[ServiceContract(Namespace = "http://tempuri.org/")]
+public class LogService(Db db, Sessions sessions, IHttpContextAccessor http)
+{
+    // The web user record's fields in the client's order (ffwebuser.TFF_webuser).
+    const string WebuserCols = "CUSTNO,PASSWORD,BELONGSTOCUSTNO,KOSTENSTELLE,MANDANT,LANGUAGE,ACTIVE,USERNAME1,USERNAME2,USERNAME3,USERSTREET,USERZIPCODE,USERTOWN,USERPHONE,USERPHONEMOBILE,USERFAX,USERMAIL,BANKNAME,BANKBLZ,BANKACCOUNT,PAKETTARIF,ADRCHECKTARIF,GUTSCHRIFT,ABGERECHNETBIS,SENDER1,SENDER2,SENDER3,SENDERSTREET,SENDERZIPCODE,SENDERTOWN,SENDERLOGO,FRACHTFUEHRER,ZUSATZLEISTUNG,PAKETCOUNTER,ADRCHECKCOUNTER,PROVNO,DUMMY1,DUMMY2,ADRESSHTM,PCNAME,LASTVISIT,MAXLOADINGS,LOADINGSTODAY,MAXIDENTCODESPERLOADING,TTUSER,TTPW,TTSOURCEFILE,EMAILTARIF,EMAILREPLYTO,EMAILSRACHE,EMAILTERMIN,TTMODE,MAKLERNO,MO_CUSTNO,DEPOT,LOGOLINK,MATCHCODE,MATCHKDNR,ACC_KIND,PREPAYED,PREPAYEDACCOUNT,BANK_ACCOUNT_NAME,EMAILCC";
+
+    Session S(string sid) => sessions.Find(sid) ?? throw new FaultException("invalid session");
+    static string Lines(IEnumerable<object[]> rows) => string.Concat(rows.Select(r => string.Concat(r.Select(v => Str(v) + "|")) + "\r\n"));
+    static string Str(object v) => v switch { null => "", decimal d => d.ToString(System.Globalization.CultureInfo.InvariantCulture), DateTime t => t.ToString("dd.MM.yyyy HH:mm:ss"), _ => v.ToString() };
+    static string Sql(Session s, string sql) => sql.Replace("$PGMINSERT", "");
+    static Exception NotImpl() => new FaultException("not implemented");
+
+    [OperationContract] public string Hello_World() => "Hello World OK " + db.Scalar("SELECT VERSION()");
+    [OperationContract] public string ping() => "OK IP:" + http.HttpContext?.Connection.RemoteIpAddress;
+    // "sid|sonderfunktionen" answers the account's SONDERFUNKTIONEN setting (JA grants them); anything else comes back.
+    [OperationContract] public string echo(string s)
+    {
+        var p = (s ?? "").Split('|');
+        var ses = p.Length == 2 && p[1].ToLowerInvariant() == "sonderfunktionen" ? sessions.Find(p[0]) : null;
+        return ses == null ? s : Str(db.Scalar("SELECT SONDERFUNKTIONEN FROM WEBUSER WHERE CUSTNO = @p0", ses.User));
+    }
+
+    // Login: userid plain; password encodemr with the client's new key; key and IV RSA-encrypted (see Sessions.Open).
+    // Answers encodemr("SESSIONID|CUSTNO|MANDANT|DEPOT|ACC_KIND|FRACHTFUEHRER|"), or "" when refused.
+    [OperationContract] public string loginmr(string userid, string password, string key, string iv)
+    {
+        var s = sessions.Open(key, iv);
+        var r = db.Rows("SELECT CUSTNO, PASSWORD, MANDANT, DEPOT, ACC_KIND, FRACHTFUEHRER FROM WEBUSER WHERE CUSTNO = @p0 AND (ACTIVE IS NULL OR ACTIVE <> 'N')", userid);
+        if (r.Count == 0 || Str(r[0][1]) != s.Dec(password)) return "";
+        (s.User, s.Mandant, s.Depot, s.AccKind) = (Str(r[0][0]), Str(r[0][2]), Str(r[0][3]), Str(r[0][4]));
+        sessions.Add(s);
+        db.Exec("UPDATE WEBUSER SET LASTVISIT = @p0 WHERE CUSTNO = @p1", DateTime.Now.ToString("dd.MM.yyyy HH:mm:ss"), s.User);
+        return s.Enc(string.Join("|", s.Id, s.User, s.Mandant, s.Depot, s.AccKind, Str(r[0][5])) + "|");
+    }
+    [OperationContract] public string logout(string sid) => sessions.Remove(sid) ? "OK" : "";
+
+    // An unknown session answers "": the client's session check reads that as a lost session.
+    [OperationContract] public string get_webusermr(string sid, string userid)
+    {
+        var s = sessions.Find(sid);
+        if (s == null) return "";
+        var r = db.Rows($"SELECT {WebuserCols} FROM WEBUSER WHERE CUSTNO = @p0", userid);
+        return r.Count == 0 ? "" : s.Enc(Lines(r).TrimEnd());
+    }
+
+    [OperationContract] public string get_datasetmr(string sid, string sql, string table)
+    {
+        var s = S(sid);
+        return s.Enc(Text.DsText(db.Fill(Sql(s, s.Dec(sql)), table)));
+    }
+    [OperationContract] public string set_datasetmr(string sid, string sql, string dataset, string table)
+    {
+        var s = S(sid);
+        var ds = Text.DsFrom(s.Dec(dataset));
+        var dt = ds.Tables.Contains(table) ? ds.Tables[table] : ds.Tables[0];
+        var known = db.Scalar("SELECT COUNT(*) FROM information_schema.TABLES WHERE TABLE_SCHEMA = DATABASE() AND TABLE_NAME = @p0", table);
+        var target = Convert.ToInt32(known) > 0 ? table : Regex.Match(s.Dec(sql), @"\bFROM\s+(\w+)", RegexOptions.IgnoreCase).Groups[1].Value;
+        db.Save(dt, target);
+        return s.Enc(Text.DsText(ds));
+    }
+
+    [OperationContract] public string get_next_seqvalue(string sid, string seqname)
+    {
+        var s = S(sid);
+        var n = s.Dec(seqname);
+        using var c = db.Open();
+        using var t = c.BeginTransaction();
+        var cmd = new MySqlConnector.MySqlCommand("INSERT INTO SEQUENCES (SEQNAME, SEQVALUE) VALUES (@n, 1) ON DUPLICATE KEY UPDATE SEQVALUE = SEQVALUE + 1", c, t);
+        cmd.Parameters.AddWithValue("@n", n); cmd.ExecuteNonQuery();
+        cmd.CommandText = "SELECT SEQVALUE FROM SEQUENCES WHERE SEQNAME = @n";
+        var v = cmd.ExecuteScalar();
+        t.Commit();
+        return Str(v);
+    }
+
+    string GetConfig(string section, string name) => (string)db.Scalar("SELECT CONTENT FROM CONFIGFILES WHERE SECTION = @p0 AND NAME = @p1", section, name) ?? "";
+    void SetConfig(string section, string name, string text) =>
+        db.Exec("REPLACE INTO CONFIGFILES (SECTION, NAME, CONTENT) VALUES (@p0, @p1, @p2)", section, name, text);
+
+    // MACHINE and ACCOUNT configurations: set_configfile stores under the name last asked for in the section.
+    [OperationContract] public string get_configfile(string sid, string section, string name)
+    {
+        var s = S(sid);
+        string sec = s.DecB64(section), n = s.Dec(name);
+        s.ConfigName[sec] = n;
+        var c = GetConfig(sec, n);
+        return c == "" ? "" : s.Enc(c);
+    }
+    [OperationContract] public string set_configfile(string sid, string section, string xml)
+    {
+        var s = S(sid);
+        var sec = s.DecB64(section);
+        SetConfig(sec, s.ConfigName.GetValueOrDefault(sec, s.User), s.Dec(xml));
+        return Text.ToB64("OK");
+    }
+    [OperationContract] public string get_ffeditfile(string sid) { var s = S(sid); return s.Enc(GetConfig("FFEDIT", s.User)); }
+    [OperationContract] public string set_ffeditfile(string sid, string text) { var s = S(sid); SetConfig("FFEDIT", s.User, s.Dec(text)); return "OK"; }
+
+    static string FileName(Session s, string f) => f.Replace("$PROGRAMDIR", "").Replace("$MANDANT", s.Mandant).ToUpperInvariant();
+    [OperationContract] public string get_file(string sid, string fname)
+    {
+        var s = S(sid);
+        return s.Enc((string)db.Scalar("SELECT CONTENT FROM FILES WHERE FNAME = @p0", FileName(s, s.Dec(fname))) ?? "");
+    }
+    [OperationContract] public string set_file(string sid, string fname, string text)
+    {
+        var s = S(sid);
+        db.Exec("REPLACE INTO FILES (FNAME, CONTENT) VALUES (@p0, @p1)", FileName(s, s.Dec(fname)), s.Dec(text));
+        return "OK";
+    }
+
+    // Lists of '|'-terminated fields, one row a line.
+    [OperationContract] public string getcarrierlistmr(string sid, string filter)
+    {
+        var s = S(sid);
+        return s.Enc(Lines(db.Rows("SELECT FF_ID, FF_NAME, FF_BASE_ID FROM FF WHERE FF_NAME LIKE @p0 ORDER BY FF_ID", "%" + s.Dec(filter) + "%")));
+    }
+    [OperationContract] public string getcarrierproductlistmr(string sid, string idlist)
+    {
+        var s = S(sid);
+        var ids = (s.Dec(idlist) ?? "").Split(',', StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries).Select(x => int.TryParse(x, out var i) ? i : -1).ToList();
+        if (ids.Count == 0) return s.Enc("");
+        return s.Enc(Lines(db.Rows($"SELECT PR_FF_ID, PR_GROUP, PR_CODE, PR_NAME FROM FFPRODUKTE WHERE PR_FF_ID IN ({string.Join(",", ids)}) ORDER BY PR_FF_ID, PR_ID")));
+    }
+    [OperationContract] public string getcarriericon(string sid, string size, string carrierid)
+    {
+        S(sid);
+        var b = db.Scalar($"SELECT {(size == "16" ? "ICON16" : "ICON32")} FROM FF WHERE FF_ID = @p0", carrierid) as byte[];
+        return b == null ? "" : Convert.ToBase64String(b);
+    }
+    [OperationContract] public string getlogo(string sid)
+    {
+        var s = S(sid);
+        var b = db.Scalar("SELECT LOGO FROM WEBUSER WHERE CUSTNO = @p0", s.User) as byte[]
+             ?? db.Scalar("SELECT LOGO FROM WEBUSER WHERE CUSTNO = @p0", s.Mandant) as byte[];
+        return b == null ? "" : Convert.ToBase64String(b);
+    }
+    // Depot accounts: every depot of the session's client (all for GOD).
+    [OperationContract] public string getdepotaccountsmr(string sid)
+    {
+        var s = S(sid);
+        return s.Enc(Lines(db.Rows("SELECT CUSTNO, USERNAME1, USERNAME2, DEPOT, USERTOWN FROM WEBUSER WHERE ACC_KIND = 'DEPOT' AND (MANDANT = @p0 OR @p1 = 'GOD') ORDER BY CUSTNO", s.Mandant, s.AccKind)));
+    }
+    [OperationContract] public string getsubaccountsmr(string sid)
+    {
+        var s = S(sid);
+        return s.Enc(Lines(db.Rows("SELECT CUSTNO, USERNAME1, USERNAME2 FROM WEBUSER WHERE BELONGSTOCUSTNO = @p0 AND CUSTNO <> @p0 ORDER BY CUSTNO", s.User)));
+    }
+
+    // Web methods the later jobs answer.
+    [OperationContract] public string Get_routing_dhl_germany(string xml) => throw NotImpl();
+    [OperationContract] public string actionmr(string sid, string cmd) => throw NotImpl();
+    [OperationContract] public string activate_parcels(string sid, string nrs, string date) => throw NotImpl();
+    [OperationContract] public string add_nk(string sid, string kontonr, string ffid, string arg1, string arg2, string arg3) => throw NotImpl();
+    [OperationContract] public string addffaddr(string sid, string @params) => throw NotImpl();
+    [OperationContract] public string change_labelmr(string sid, string old, string @new) => throw NotImpl();
+    [OperationContract] public string check_passwordmr(string sid, string rec) => throw NotImpl();
+    [OperationContract] public string check_recalc_state(string sid, string rgid) => throw NotImpl();
+    [OperationContract] public string check_zzf(string sid, string plz, string option) => throw NotImpl();
+    [OperationContract] public string copy_tarife_country2mr(string sid, string custno, string ffid, string fromcountry, string tocountries, string ddepot, string productcode, int mode) => throw NotImpl();
+    [OperationContract] public string copy_tarife_countrymr(string sid, string custno, string ffid, string fromcountry, string tocountries, string productcode, int mode) => throw NotImpl();
+    [OperationContract] public string copy_tarife_tocustnomr(string sid, string custno, string ffid, string fromcountry, string fromcustno, string tocustno, string productcode, int mode) => throw NotImpl();
+    [OperationContract] public string delete_package(string sid, string nrs, string s, string mode) => throw NotImpl();
+    [OperationContract] public string end_multiprintjob(string sid) => throw NotImpl();
+    [OperationContract] public string fetchorders_available(string sid, string depot) => throw NotImpl();
+    [OperationContract] public string ffdayclose(string sid, string s, string custno, int carrier) => throw NotImpl();
+    [OperationContract] public string ffgetlabelxml(string xml) => throw NotImpl();
+    [OperationContract] public string get_abliefernachweiskoepfemr(string sid, string ffid, string depot, int status, int id, int sortmode, string von, string bis) => throw NotImpl();
+    [OperationContract] public string get_abliefernachweispdfmr(string sid, string ffid, string depots, int mode, int ablid, int sortmode, string von, string bis, string zieldepot) => throw NotImpl();
+    [OperationContract] public string get_abliefernachweissumpdfmr(string sid, string ffid, string depots, int mode, int ablid, int sortmode, string von, string bis, string zieldepot) => throw NotImpl();
+    [OperationContract] public string get_artstammrecordsmr(string sid, string sql, string table) => throw NotImpl();
+    [OperationContract] public string get_cur(string code) => throw NotImpl();
+    [OperationContract] public string get_duplicates_count(string sid, int daysback, int mode, string arg) => throw NotImpl();
+    [OperationContract] public string get_feldzuweisungenfile(string sid) => throw NotImpl();
+    [OperationContract] public string get_fetchorders(string sid, string ffid, string country, string depot, string custno, string func, string table) => throw NotImpl();
+    [OperationContract] public string get_fm_addressmr(string sid, string where) => throw NotImpl();
+    [OperationContract] public string get_geo_coords_adr(string rec) => throw NotImpl();
+    [OperationContract] public string get_geo_coords_tour(string sid, string town, string tour) => throw NotImpl();
+    [OperationContract] public string get_labor_addressmr(string sid, string where) => throw NotImpl();
+    [OperationContract] public string get_parcelcontentmr(string sid, string paketnr) => throw NotImpl();
+    [OperationContract] public string get_portomr(string sid, string label) => throw NotImpl();
+    [OperationContract] public string get_prepayed_amount(string sid, string custno) => throw NotImpl();
+    [OperationContract] public string get_prepayed_reload_link(string sid, string custno) => throw NotImpl();
+    [OperationContract] public string get_tarifemr(string sid, string arg, int func) => throw NotImpl();
+    [OperationContract] public string getcarrierlistpdfmr(string sid, string mode, string name, string year) => throw NotImpl();
+    [OperationContract] public string getcustomersmr(string sid, string arg, int func) => throw NotImpl();
+    [OperationContract] public string getdepotsmr(string sid, string arg, int func) => throw NotImpl();
+    [OperationContract] public string getemailformatfilemr(string sid, string arg) => throw NotImpl();
+    [OperationContract] public string getffaddressesmr(string sid, string arg, int func) => throw NotImpl();
+    [OperationContract] public string getfflnamesmr(string sid, string from, string to, string custno, int carrier) => throw NotImpl();
+    [OperationContract] public string getformular(string sid, string s1, string idcode, string s2, int kind, string form) => throw NotImpl();
+    [OperationContract] public string getlabelformatfilemr(string sid, string arg, int ffid) => throw NotImpl();
+    [OperationContract] public string getlabelstrmr(string sid, int paketnr, string identcode) => throw NotImpl();
+    [OperationContract] public string getmnddp(string sid, string arg) => throw NotImpl();
+    [OperationContract] public string getnummernkreisemr(string sid, string arg, int func) => throw NotImpl();
+    [OperationContract] public string getparceladdressesmr(string sid, string kdnr, string name, string street, string zip, string town) => throw NotImpl();
+    [OperationContract] public string getreportmr(string sid, int reporttyp, string reportname, string sql, string table, int exptyp, string title1, string title2) => throw NotImpl();
+    [OperationContract] public string getstatuskatalog(int caid, string s) => throw NotImpl();
+    [OperationContract] public string getwebuser(string sid, string custno) => throw NotImpl();
+    [OperationContract] public string modify_invoice_positionmr(string sid, string rec, int mode) => throw NotImpl();
+    [OperationContract] public string recalc_abliefernachweis_status(string sid, string ablid) => throw NotImpl();
+    [OperationContract] public string recalc_invoicemr(string sid, string rgid) => throw NotImpl();
+    [OperationContract] public string recalc_portomr(string sid, string arg) => throw NotImpl();
+    [OperationContract] public string send_smsmr(string sid, string rec) => throw NotImpl();
+    [OperationContract] public string set_abliefernachweis_status(string sid, string ffid, string exceptions, string date, string time, int ablid) => throw NotImpl();
+    [OperationContract] public string set_engine(string sid, string engine) => throw NotImpl();
+    [OperationContract] public string set_feldzuweisungenfile(string sid, string text) => throw NotImpl();
+    [OperationContract] public string set_geo_coords_adr(string rec) => throw NotImpl();
+    [OperationContract] public string set_parcelcontentmr(string sid, string b64) => throw NotImpl();
+    [OperationContract] public string set_passwordmr(string sid, string rec) => throw NotImpl();
+    [OperationContract] public string set_prepayed_amount(string sid, string custno, string amount) => throw NotImpl();
+    [OperationContract] public string set_tarifemr(string sid, string sstr) => throw NotImpl();
+    [OperationContract] public string set_tarifrefmr(string sid, string rec) => throw NotImpl();
+    [OperationContract] public string setcustomersmr(string sid, string ds) => throw NotImpl();
+    [OperationContract] public string setdepotsmr(string sid, string sstr) => throw NotImpl();
+    [OperationContract] public string setemailformatfilemr(string sid, string user, string text) => throw NotImpl();
+    [OperationContract] public string setffaddressesmr(string sid, string ds) => throw NotImpl();
+    [OperationContract] public string setlabelformatfilemr(string sid, string arg, int ffid, string ttext) => throw NotImpl();
+    [OperationContract] public string setlabelstrmr(string sid, string label) => throw NotImpl();
+    [OperationContract] public string setnummernkreisemr(string sid, string ds) => throw NotImpl();
+    [OperationContract] public string setwebuser(string sid, string rec) => throw NotImpl();
+    [OperationContract] public string start_multiprintjob(string sid) => throw NotImpl();
+    [OperationContract] public string test2(string sid, string oldlabelstr, string newlabelstr) => throw NotImpl();
+    [OperationContract] public string timeout_check(string sid, string seconds) => throw NotImpl();
+}

@@ -1,0 +1,14 @@
+// Stand-in for the program's back end: the SOAP web service at /logsvc/logsvc1.asmx with its database (MariaDB).
+using SoapCore;
+
+var builder = WebApplication.CreateBuilder(args);
+builder.Services.AddSoapCore();
+builder.Services.AddHttpContextAccessor();
+builder.Services.AddSingleton(new Db(builder.Configuration["db"] ?? "Server=127.0.0.1;Port=3307;User ID=root;Database=logsvc"));
+builder.Services.AddSingleton(new Sessions(builder.Configuration["keyfile"] ?? "cs5svc.private.xml"));
+builder.Services.AddSingleton<LogService>();
+var app = builder.Build();
+// The public half of the session key pair: the client's key file (cs5svc.key) is downloaded from here.
+app.MapGet("/cs5svc.txt", (Sessions s) => s.PublicKeyXml);
+((IApplicationBuilder)app).UseSoapEndpoint<LogService>("/logsvc/logsvc1.asmx", new SoapEncoderOptions(), SoapSerializer.XmlSerializer);
+app.Run();
