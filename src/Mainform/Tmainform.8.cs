@@ -432,7 +432,9 @@ plot_protokoll("getlabelcallback 8");
         fname = this.netfunc.get_tempdir_name()+"cs5svc.key";
         try {
             if (!System.IO.File.Exists(fname)) {
-                Borland.Vcl.Units.UrlMon.URLDownloadToFile(null,"http://downloads.example/cs5svc.txt",fname,0,null);
+                // [CONFIG] KEYURL points the key download elsewhere, e.g. at the stand-in back end.
+                string keyurl = this.netfunc.get_inistring(this.netfunc.ProgramIniPath, "CONFIG", "KEYURL");
+                Borland.Vcl.Units.UrlMon.URLDownloadToFile(null,keyurl != "" ? keyurl : "http://downloads.example/cs5svc.txt",fname,0,null);
             }
         }
         catch (System.Exception exc_catchvar) {

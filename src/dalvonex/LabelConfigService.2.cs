@@ -20,6 +20,15 @@ namespace dalvonex {
       return ((System.String)(results[0]));
         }
 
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/loginmr", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.String loginmr(System.String userid, System.String password, System.String key, System.String iv) {
+      object[] results = this.Invoke("loginmr", new object[4] {userid,
+            password,
+            key,
+            iv});
+      return ((System.String)(results[0]));
+        }
+
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/ping", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public System.String ping() {
       object[] results = this.Invoke("ping", new object[0]);

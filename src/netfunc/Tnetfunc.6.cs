@@ -275,9 +275,12 @@ namespace netfunc
 			if (string.IsNullOrEmpty(sstr))
 				return "";
 			int e = sstr.IndexOf(')');
-			if (e < 0)
-				return "";
-			int b = sstr.LastIndexOf('(', e);
+			int b = e < 0 ? -1 : sstr.LastIndexOf('(', e);
+			while (e >= 0 && b < 0)
+			{
+				e = sstr.IndexOf(')', e + 1);
+				b = e < 0 ? -1 : sstr.LastIndexOf('(', e);
+			}
 			if (b < 0)
 				return "";
 			int a = b;

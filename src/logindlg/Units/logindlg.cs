@@ -35,7 +35,7 @@ namespace logindlg.Units {
 			((Mainform.Tmainform)sender).plot_protokoll("VL_LOGIN 4");
 			netfunc.Units.netfunc.glnetfunc.file_plot("vllogin.log", "VL_LOGIN 4", true, true);
 			string s;
-			string inip = lldlg.NetFunc.vlpgmini;
+			string inip = lldlg.NetFunc.ProgramIniPath;
 			((Mainform.Tmainform)sender).plot_protokoll("VL_LOGIN 5");
 			netfunc.Units.netfunc.glnetfunc.file_plot("vllogin.log", "VL_LOGIN 5", true, true);
 			lldlg.tbproxyserver.Text = lldlg.NetFunc.get_inistring(inip, "PROXY", "proxyserver");
@@ -64,13 +64,13 @@ namespace logindlg.Units {
 				if (lldlg.cbsavelogin.Checked) {
 					s = lldlg.custno.Text;
 					s = s.Replace(":UNCODED", "");
-					lldlg.NetFunc.set_inistring(lldlg.ininame, "AUTOLOGIN", "USER", s);
-					lldlg.NetFunc.set_inistring(lldlg.ininame, "AUTOLOGIN", "PASSWORD", "crypt:" + netfunc.Units.netfunc.glnetfunc.tobase64(lldlg.password.Text));
-					lldlg.NetFunc.set_inistring(lldlg.ininame, "PROXY", "proxyserver", lldlg.tbproxyserver.Text);
-					lldlg.NetFunc.set_inistring(lldlg.ininame, "PROXY", "proxyport", lldlg.tbproxyport.Text);
-					lldlg.NetFunc.set_inistring(lldlg.ininame, "PROXY", "proxyuser", lldlg.tbproxyuser.Text);
-					lldlg.NetFunc.set_inistring(lldlg.ininame, "PROXY", "proxypasswort", "crypt:" + netfunc.Units.netfunc.glnetfunc.tobase64(lldlg.tbproxypassword.Text));
-					lldlg.NetFunc.set_inistring(lldlg.ininame, "PROXY", "proxydomain", lldlg.tbproxydomain.Text);
+					global::Cs5func.Units.Cs5func.set_inistring(lldlg.ininame, "AUTOLOGIN", "USER", s);
+					global::Cs5func.Units.Cs5func.set_inistring(lldlg.ininame, "AUTOLOGIN", "PASSWORD", "crypt:" + netfunc.Units.netfunc.glnetfunc.tobase64(lldlg.password.Text));
+					global::Cs5func.Units.Cs5func.set_inistring(lldlg.ininame, "PROXY", "proxyserver", lldlg.tbproxyserver.Text);
+					global::Cs5func.Units.Cs5func.set_inistring(lldlg.ininame, "PROXY", "proxyport", lldlg.tbproxyport.Text);
+					global::Cs5func.Units.Cs5func.set_inistring(lldlg.ininame, "PROXY", "proxyuser", lldlg.tbproxyuser.Text);
+					global::Cs5func.Units.Cs5func.set_inistring(lldlg.ininame, "PROXY", "proxypasswort", "crypt:" + netfunc.Units.netfunc.glnetfunc.tobase64(lldlg.tbproxypassword.Text));
+					global::Cs5func.Units.Cs5func.set_inistring(lldlg.ininame, "PROXY", "proxydomain", lldlg.tbproxydomain.Text);
 				}
 				((Mainform.Tmainform)sender).plot_protokoll("VL_LOGIN 11");
 				netfunc.Units.netfunc.glnetfunc.file_plot("vllogin.log", "VL_LOGIN 11", true, true);

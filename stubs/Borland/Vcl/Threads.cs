@@ -4,6 +4,9 @@ using System.Collections.Generic;
 using System.Threading;
 using Borland.Delphi;
 
+// The program overrides TThread.Execute as protected internal, as it did when the runtime was one package with it.
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("vlpgm")]
+
 namespace Borland.Vcl
 {
 	public delegate void TThreadMethod();

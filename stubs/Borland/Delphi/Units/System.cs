@@ -11,7 +11,7 @@ namespace Borland.Delphi.Units
 	public static partial class System
 	{
 		/// <summary>Code page of AnsiString bytes.</summary>
-		public static readonly Encoding AnsiEncoding = Encoding.Default;
+		public static readonly Encoding AnsiEncoding = Encoding.GetEncoding(28591); // one byte a character, as the Windows ANSI code page, so binary data survives
 
 		// The unit's "current exception" slot; the converter wrote it under several names.
 		[ThreadStatic] private static object FCurrentException;
