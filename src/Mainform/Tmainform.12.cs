@@ -439,12 +439,12 @@ namespace Mainform
 				}
 				stage = 5;
 				global::netfunc.Units.netfunc.glnetfunc.fileplot_on = false;
-				stri = this.netfunc.get_inistring(global::netfunc.Units.netfunc.glnetfunc.ProgramIniPath,"CONFIG", "FILEPLOT");
+				stri = global::netfunc.Units.netfunc.glnetfunc.get_inistring(global::netfunc.Units.netfunc.glnetfunc.ProgramIniPath,"CONFIG", "FILEPLOT");
 				if ((Borland.Delphi.Units.System.CompareStrings(stri, "JA") == 0) )
 				{
 					global::netfunc.Units.netfunc.glnetfunc.fileplot_on = true;
 				}
-				stri = this.netfunc.get_inistring(global::netfunc.Units.netfunc.glnetfunc.ProgramIniPath,"CONFIG", "Expect100Continue");
+				stri = global::netfunc.Units.netfunc.glnetfunc.get_inistring(global::netfunc.Units.netfunc.glnetfunc.ProgramIniPath,"CONFIG", "Expect100Continue");
 				if ((Borland.Delphi.Units.System.CompareStrings(stri, "NEIN") == 0) )
 				{
 					System.Net.ServicePointManager.Expect100Continue = false;
