@@ -8,18 +8,17 @@ for p in stubs/Borland/Borland.csproj stubs/DotNetBar/DotNetBar.csproj stubs/Ind
          stubs/WebBrowser/mshtml/mshtml.csproj stubs/WebBrowser/AxSHDocVw/AxSHDocVw.csproj stubs/WebBrowser/SHDocVw/SHDocVw.csproj; do
   dotnet build "$p" -v q -nologo -clp:ErrorsOnly || { echo "build of $p failed"; echo "0 passed, 1 failed"; exit 1; }
 done
-if ! dotnet build src/vlpgm.csproj -v q -nologo -clp:ErrorsOnly > .build-program.log 2>&1; then
-  # Until the whole program compiles, only the stub libraries are built (see README).
-  echo "program: $(grep -c ' error ' .build-program.log) compile errors (see .build-program.log)"
-  echo "0 passed, 0 failed"
-  exit 0
-fi
 dotnet build tests/vlpgm.Tests/vlpgm.Tests.csproj -v q -nologo -clp:ErrorsOnly || { echo "0 passed, 1 failed"; exit 1; }
+# The stand-in back end (MariaDB and the SOAP server) the tests talk to.
+export VLPGM_URL=$(bash stubs/server/start.sh | tail -1) VLPGM_DBSOCK="$ROOT/.run/mariadb.sock"
+case "$VLPGM_URL" in http*) ;; *) echo "back end did not start: $VLPGM_URL"; echo "0 passed, 1 failed"; exit 1;; esac
 export MONO_IOMAP=all
-mkdir -p "$ROOT/.run/profile" "$ROOT/.run/allusers"
+rm -rf "$ROOT/.run/profile" "$ROOT/.run/allusers"; mkdir -p "$ROOT/.run/profile" "$ROOT/.run/allusers"
 export USERPROFILE="$ROOT/.run/profile" AllUsersProfile="$ROOT/.run/allusers"
-RUNNER=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
-OUT=$(xvfb-run -a mono "$RUNNER" tests/vlpgm.Tests/bin/Debug/net48/vlpgm.Tests.dll -noshadow -parallel none 2>&1 | tee /dev/stderr)
+# The runner is started from the program's folder, so that the program finds its files beside it (Application.StartupPath).
+BIN=tests/vlpgm.Tests/bin/Debug/net48
+cp ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/* $BIN/
+OUT=$(cd $BIN && xvfb-run -a -s "-screen 0 1280x1024x24" mono xunit.console.exe vlpgm.Tests.dll -noshadow -parallel none 2>&1 | tee /dev/stderr)
 TOTAL=$(echo "$OUT" | grep -oE 'Total: [0-9]+' | tail -1 | grep -oE '[0-9]+')
 FAILED=$(echo "$OUT" | grep -oE 'Failed: [0-9]+' | tail -1 | grep -oE '[0-9]+')
 ERRS=$(echo "$OUT" | grep -oE 'Errors: [0-9]+' | tail -1 | grep -oE '[0-9]+')

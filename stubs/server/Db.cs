@@ -98,21 +98,23 @@ public static class Text
     public static string ToB64(string s) => Convert.ToBase64String(Enc.GetBytes(s));
     public static string FromB64(string s) => Enc.GetString(Convert.FromBase64String(s));
 
+    // The client's DataSet text (netfunc.dataset2str / datasetfromstr): a DATASET element holding the schema and the
+    // DiffGram, so that row states survive.
     public static string DsText(DataSet ds)
     {
         var sw = new StringWriter();
-        ds.WriteXmlSchema(sw);
-        var sw2 = new StringWriter();
-        ds.WriteXml(sw2, XmlWriteMode.DiffGram);
-        return sw + "\n" + sw2;
+        var w = new System.Xml.XmlTextWriter(sw);
+        w.WriteStartElement("DATASET");
+        ds.WriteXmlSchema(w);
+        ds.WriteXml(w, XmlWriteMode.DiffGram);
+        w.WriteEndElement();
+        w.Flush();
+        return sw.ToString();
     }
     public static DataSet DsFrom(string s)
     {
-        int i = s.IndexOf("<diffgr:diffgram", StringComparison.Ordinal);
         var ds = new DataSet();
-        int j = s.LastIndexOf("<?xml", i, StringComparison.Ordinal);
-        ds.ReadXmlSchema(new StringReader(s[..(j > 0 ? j : i)]));
-        ds.ReadXml(new StringReader(s[i..]), XmlReadMode.DiffGram);
+        ds.ReadXml(new StringReader(s));
         return ds;
     }
 }

@@ -5,7 +5,7 @@ using System.Text.RegularExpressions;
 using Microsoft.AspNetCore.Http;
 
 [ServiceContract(Namespace = "http://tempuri.org/")]
-public class LogService(Db db, Sessions sessions, IHttpContextAccessor http)
+public partial class LogService(Db db, Sessions sessions, IHttpContextAccessor http)
 {
     // The web user record's fields in the client's order (ffwebuser.TFF_webuser).
     const string WebuserCols = "CUSTNO,PASSWORD,BELONGSTOCUSTNO,KOSTENSTELLE,MANDANT,LANGUAGE,ACTIVE,USERNAME1,USERNAME2,USERNAME3,USERSTREET,USERZIPCODE,USERTOWN,USERPHONE,USERPHONEMOBILE,USERFAX,USERMAIL,BANKNAME,BANKBLZ,BANKACCOUNT,PAKETTARIF,ADRCHECKTARIF,GUTSCHRIFT,ABGERECHNETBIS,SENDER1,SENDER2,SENDER3,SENDERSTREET,SENDERZIPCODE,SENDERTOWN,SENDERLOGO,FRACHTFUEHRER,ZUSATZLEISTUNG,PAKETCOUNTER,ADRCHECKCOUNTER,PROVNO,DUMMY1,DUMMY2,ADRESSHTM,PCNAME,LASTVISIT,MAXLOADINGS,LOADINGSTODAY,MAXIDENTCODESPERLOADING,TTUSER,TTPW,TTSOURCEFILE,EMAILTARIF,EMAILREPLYTO,EMAILSRACHE,EMAILTERMIN,TTMODE,MAKLERNO,MO_CUSTNO,DEPOT,LOGOLINK,MATCHCODE,MATCHKDNR,ACC_KIND,PREPAYED,PREPAYEDACCOUNT,BANK_ACCOUNT_NAME,EMAILCC";
@@ -14,7 +14,6 @@ public class LogService(Db db, Sessions sessions, IHttpContextAccessor http)
     static string Lines(IEnumerable<object[]> rows) => string.Concat(rows.Select(r => string.Concat(r.Select(v => Str(v) + "|")) + "\r\n"));
     static string Str(object v) => v switch { null => "", decimal d => d.ToString(System.Globalization.CultureInfo.InvariantCulture), DateTime t => t.ToString("dd.MM.yyyy HH:mm:ss"), _ => v.ToString() };
     static string Sql(Session s, string sql) => sql.Replace("$PGMINSERT", "");
-    static Exception NotImpl() => new FaultException("not implemented");
 
     [OperationContract] public string Hello_World() => "Hello World OK " + db.Scalar("SELECT VERSION()");
     [OperationContract] public string ping() => "OK IP:" + http.HttpContext?.Connection.RemoteIpAddress;
@@ -152,80 +151,4 @@ public class LogService(Db db, Sessions sessions, IHttpContextAccessor http)
         var s = S(sid);
         return s.Enc(Lines(db.Rows("SELECT CUSTNO, USERNAME1, USERNAME2 FROM WEBUSER WHERE BELONGSTOCUSTNO = @p0 AND CUSTNO <> @p0 ORDER BY CUSTNO", s.User)));
     }
-
-    // Web methods the later jobs answer.
-    [OperationContract] public string Get_routing_dhl_germany(string xml) => throw NotImpl();
-    [OperationContract] public string actionmr(string sid, string cmd) => throw NotImpl();
-    [OperationContract] public string activate_parcels(string sid, string nrs, string date) => throw NotImpl();
-    [OperationContract] public string add_nk(string sid, string kontonr, string ffid, string arg1, string arg2, string arg3) => throw NotImpl();
-    [OperationContract] public string addffaddr(string sid, string @params) => throw NotImpl();
-    [OperationContract] public string change_labelmr(string sid, string old, string @new) => throw NotImpl();
-    [OperationContract] public string check_passwordmr(string sid, string rec) => throw NotImpl();
-    [OperationContract] public string check_recalc_state(string sid, string rgid) => throw NotImpl();
-    [OperationContract] public string check_zzf(string sid, string plz, string option) => throw NotImpl();
-    [OperationContract] public string copy_tarife_country2mr(string sid, string custno, string ffid, string fromcountry, string tocountries, string ddepot, string productcode, int mode) => throw NotImpl();
-    [OperationContract] public string copy_tarife_countrymr(string sid, string custno, string ffid, string fromcountry, string tocountries, string productcode, int mode) => throw NotImpl();
-    [OperationContract] public string copy_tarife_tocustnomr(string sid, string custno, string ffid, string fromcountry, string fromcustno, string tocustno, string productcode, int mode) => throw NotImpl();
-    [OperationContract] public string delete_package(string sid, string nrs, string s, string mode) => throw NotImpl();
-    [OperationContract] public string end_multiprintjob(string sid) => throw NotImpl();
-    [OperationContract] public string fetchorders_available(string sid, string depot) => throw NotImpl();
-    [OperationContract] public string ffdayclose(string sid, string s, string custno, int carrier) => throw NotImpl();
-    [OperationContract] public string ffgetlabelxml(string xml) => throw NotImpl();
-    [OperationContract] public string get_abliefernachweiskoepfemr(string sid, string ffid, string depot, int status, int id, int sortmode, string von, string bis) => throw NotImpl();
-    [OperationContract] public string get_abliefernachweispdfmr(string sid, string ffid, string depots, int mode, int ablid, int sortmode, string von, string bis, string zieldepot) => throw NotImpl();
-    [OperationContract] public string get_abliefernachweissumpdfmr(string sid, string ffid, string depots, int mode, int ablid, int sortmode, string von, string bis, string zieldepot) => throw NotImpl();
-    [OperationContract] public string get_artstammrecordsmr(string sid, string sql, string table) => throw NotImpl();
-    [OperationContract] public string get_cur(string code) => throw NotImpl();
-    [OperationContract] public string get_duplicates_count(string sid, int daysback, int mode, string arg) => throw NotImpl();
-    [OperationContract] public string get_feldzuweisungenfile(string sid) => throw NotImpl();
-    [OperationContract] public string get_fetchorders(string sid, string ffid, string country, string depot, string custno, string func, string table) => throw NotImpl();
-    [OperationContract] public string get_fm_addressmr(string sid, string where) => throw NotImpl();
-    [OperationContract] public string get_geo_coords_adr(string rec) => throw NotImpl();
-    [OperationContract] public string get_geo_coords_tour(string sid, string town, string tour) => throw NotImpl();
-    [OperationContract] public string get_labor_addressmr(string sid, string where) => throw NotImpl();
-    [OperationContract] public string get_parcelcontentmr(string sid, string paketnr) => throw NotImpl();
-    [OperationContract] public string get_portomr(string sid, string label) => throw NotImpl();
-    [OperationContract] public string get_prepayed_amount(string sid, string custno) => throw NotImpl();
-    [OperationContract] public string get_prepayed_reload_link(string sid, string custno) => throw NotImpl();
-    [OperationContract] public string get_tarifemr(string sid, string arg, int func) => throw NotImpl();
-    [OperationContract] public string getcarrierlistpdfmr(string sid, string mode, string name, string year) => throw NotImpl();
-    [OperationContract] public string getcustomersmr(string sid, string arg, int func) => throw NotImpl();
-    [OperationContract] public string getdepotsmr(string sid, string arg, int func) => throw NotImpl();
-    [OperationContract] public string getemailformatfilemr(string sid, string arg) => throw NotImpl();
-    [OperationContract] public string getffaddressesmr(string sid, string arg, int func) => throw NotImpl();
-    [OperationContract] public string getfflnamesmr(string sid, string from, string to, string custno, int carrier) => throw NotImpl();
-    [OperationContract] public string getformular(string sid, string s1, string idcode, string s2, int kind, string form) => throw NotImpl();
-    [OperationContract] public string getlabelformatfilemr(string sid, string arg, int ffid) => throw NotImpl();
-    [OperationContract] public string getlabelstrmr(string sid, int paketnr, string identcode) => throw NotImpl();
-    [OperationContract] public string getmnddp(string sid, string arg) => throw NotImpl();
-    [OperationContract] public string getnummernkreisemr(string sid, string arg, int func) => throw NotImpl();
-    [OperationContract] public string getparceladdressesmr(string sid, string kdnr, string name, string street, string zip, string town) => throw NotImpl();
-    [OperationContract] public string getreportmr(string sid, int reporttyp, string reportname, string sql, string table, int exptyp, string title1, string title2) => throw NotImpl();
-    [OperationContract] public string getstatuskatalog(int caid, string s) => throw NotImpl();
-    [OperationContract] public string getwebuser(string sid, string custno) => throw NotImpl();
-    [OperationContract] public string modify_invoice_positionmr(string sid, string rec, int mode) => throw NotImpl();
-    [OperationContract] public string recalc_abliefernachweis_status(string sid, string ablid) => throw NotImpl();
-    [OperationContract] public string recalc_invoicemr(string sid, string rgid) => throw NotImpl();
-    [OperationContract] public string recalc_portomr(string sid, string arg) => throw NotImpl();
-    [OperationContract] public string send_smsmr(string sid, string rec) => throw NotImpl();
-    [OperationContract] public string set_abliefernachweis_status(string sid, string ffid, string exceptions, string date, string time, int ablid) => throw NotImpl();
-    [OperationContract] public string set_engine(string sid, string engine) => throw NotImpl();
-    [OperationContract] public string set_feldzuweisungenfile(string sid, string text) => throw NotImpl();
-    [OperationContract] public string set_geo_coords_adr(string rec) => throw NotImpl();
-    [OperationContract] public string set_parcelcontentmr(string sid, string b64) => throw NotImpl();
-    [OperationContract] public string set_passwordmr(string sid, string rec) => throw NotImpl();
-    [OperationContract] public string set_prepayed_amount(string sid, string custno, string amount) => throw NotImpl();
-    [OperationContract] public string set_tarifemr(string sid, string sstr) => throw NotImpl();
-    [OperationContract] public string set_tarifrefmr(string sid, string rec) => throw NotImpl();
-    [OperationContract] public string setcustomersmr(string sid, string ds) => throw NotImpl();
-    [OperationContract] public string setdepotsmr(string sid, string sstr) => throw NotImpl();
-    [OperationContract] public string setemailformatfilemr(string sid, string user, string text) => throw NotImpl();
-    [OperationContract] public string setffaddressesmr(string sid, string ds) => throw NotImpl();
-    [OperationContract] public string setlabelformatfilemr(string sid, string arg, int ffid, string ttext) => throw NotImpl();
-    [OperationContract] public string setlabelstrmr(string sid, string label) => throw NotImpl();
-    [OperationContract] public string setnummernkreisemr(string sid, string ds) => throw NotImpl();
-    [OperationContract] public string setwebuser(string sid, string rec) => throw NotImpl();
-    [OperationContract] public string start_multiprintjob(string sid) => throw NotImpl();
-    [OperationContract] public string test2(string sid, string oldlabelstr, string newlabelstr) => throw NotImpl();
-    [OperationContract] public string timeout_check(string sid, string seconds) => throw NotImpl();
 }
