@@ -1,6 +1,6 @@
 #!/bin/bash
 # Builds the stub libraries, the program and its tests, then runs the tests under Mono in a virtual display.
-# Ends with one line "N passed, N failed".
+# Ends with one line "N passed, N failed". Arguments go to the xunit runner (e.g. -class vlpgm.Tests.LoginTests).
 cd "$(dirname "$0")/.."
 ROOT=$PWD
 set -o pipefail
@@ -18,7 +18,7 @@ export USERPROFILE="$ROOT/.run/profile" AllUsersProfile="$ROOT/.run/allusers"
 # The runner is started from the program's folder, so that the program finds its files beside it (Application.StartupPath).
 BIN=tests/vlpgm.Tests/bin/Debug/net48
 cp ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/* $BIN/
-OUT=$(cd $BIN && xvfb-run -a -s "-screen 0 1280x1024x24" mono xunit.console.exe vlpgm.Tests.dll -noshadow -parallel none 2>&1 | tee /dev/stderr)
+OUT=$(cd $BIN && xvfb-run -a -s "-screen 0 1280x1024x24" mono xunit.console.exe vlpgm.Tests.dll -noshadow -parallel none "$@" 2>&1 | tee /dev/stderr)
 TOTAL=$(echo "$OUT" | grep -oE 'Total: [0-9]+' | tail -1 | grep -oE '[0-9]+')
 FAILED=$(echo "$OUT" | grep -oE 'Failed: [0-9]+' | tail -1 | grep -oE '[0-9]+')
 ERRS=$(echo "$OUT" | grep -oE 'Errors: [0-9]+' | tail -1 | grep -oE '[0-9]+')

@@ -10,7 +10,7 @@ using Mainform;
 
 namespace vlpgm.Tests
 {
-    public static class TestEnv
+    public static partial class TestEnv
     {
         public static readonly string Url = Environment.GetEnvironmentVariable("VLPGM_URL") ?? "http://127.0.0.1:5080/logsvc/logsvc1.asmx";
         public static readonly string IniPath = Path.Combine(Environment.GetEnvironmentVariable("USERPROFILE"), "Dalvonex", "vlpgm.ini");
