@@ -7,7 +7,8 @@ URL=$(bash "$ROOT/stubs/server/start.sh" | tail -1)
 BASE=${URL%/logsvc/logsvc1.asmx}
 dotnet build "$ROOT/src/vlpgm.csproj" -v q -nologo -clp:ErrorsOnly
 export MONO_IOMAP=all USERPROFILE=${USERPROFILE:-$ROOT/.run/profile} AllUsersProfile=${AllUsersProfile:-$ROOT/.run/allusers}
-mkdir -p "$USERPROFILE/Dalvonex" "$AllUsersProfile/Dalvonex"
+export TMPDIR=$ROOT/.run/tmp
+mkdir -p "$USERPROFILE/Dalvonex" "$AllUsersProfile/Dalvonex" "$TMPDIR"
 INI="$USERPROFILE/Dalvonex/vlpgm.ini"
 touch "$INI"
 # Every address the program calls is this machine's.

@@ -13,8 +13,9 @@ dotnet build tests/vlpgm.Tests/vlpgm.Tests.csproj -v q -nologo -clp:ErrorsOnly |
 export VLPGM_URL=$(bash stubs/server/start.sh | tail -1) VLPGM_DBSOCK="$ROOT/.run/mariadb.sock"
 case "$VLPGM_URL" in http*) ;; *) echo "back end did not start: $VLPGM_URL"; echo "0 passed, 1 failed"; exit 1;; esac
 export MONO_IOMAP=all
-rm -rf "$ROOT/.run/profile" "$ROOT/.run/allusers"; mkdir -p "$ROOT/.run/profile" "$ROOT/.run/allusers"
-export USERPROFILE="$ROOT/.run/profile" AllUsersProfile="$ROOT/.run/allusers"
+# Profile folders and the temp folder (session file, key file, last job) of their own, new for each run.
+rm -rf "$ROOT/.run/profile" "$ROOT/.run/allusers" "$ROOT/.run/tmp"; mkdir -p "$ROOT/.run/profile" "$ROOT/.run/allusers" "$ROOT/.run/tmp"
+export USERPROFILE="$ROOT/.run/profile" AllUsersProfile="$ROOT/.run/allusers" TMPDIR="$ROOT/.run/tmp"
 # The runner is started from the program's folder, so that the program finds its files beside it (Application.StartupPath).
 BIN=tests/vlpgm.Tests/bin/Debug/net48
 cp ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/* $BIN/
