@@ -1,0 +1,86 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+using X = externals.Units.externals;
+
+namespace vlpgm.Tests
+{
+    public class TariffTests
+    {
+        // The main form logged in with one carrier, the tariff dialog opened from the Tarife menu for customer 4795.
+        static (Mainform.Tmainform, fftarife.Tfftarifedlg) Open(Dialogs d)
+        {
+            TestEnv.Sql("DELETE FROM FF; INSERT INTO FF (FF_ID, FF_NAME) VALUES (40, 'Carrier 40'); DELETE FROM FFTARIFE; DELETE FROM FFTARIFREF;");
+            var f = TestEnv.Login();
+            TestEnv.Account("4795", "x", "CUSTOMER");
+            d.OnForm = g =>
+            {
+                if (!(g is Inputdlg.Inputbox ib)) return false;
+                ib.Inputstr.Text = ib.Text.StartsWith("Bis") ? "5" : "4,90";
+                ib.DialogResult = DialogResult.OK;
+                return true;
+            };
+            f.GetType().GetMethod("MenuItem40_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, new object[] { f, EventArgs.Empty });
+            var t = Application.OpenForms.OfType<fftarife.Tfftarifedlg>().Last();
+            TestEnv.Ctl<ComboBox>(t, "cbppkdnr").Text = "4795";
+            TestEnv.Handler(t, "Button3_Click");
+            return (f, t);
+        }
+
+        const string Bands = "SELECT TA_ZIELLAND, TA_BIS, TA_TARIF FROM FFTARIFE WHERE TA_PPKDNR='4795' AND TA_FF_ID=40 ORDER BY TA_ZIELLAND";
+
+        [Fact]
+        public void A_weight_band_added_and_saved_shows_after_refresh()
+        {
+            using (var d = new Dialogs())
+            {
+                var (f, t) = Open(d);
+                Assert.Equal(1, t.Dataset1.Tables["FFTARIFE"].Rows.Count);
+                t.Dataset1.Tables["FFTARIFE"].Rows[0]["TA_TARIF"] = 5.5m;
+                TestEnv.Handler(t, "Button2_Click");
+                Assert.Contains(X.gettext(11), d.Messages);
+                t.Dataset1 = null;
+                TestEnv.Handler(t, "rbek_Click");
+                Assert.Equal(5.5m, (decimal)t.Dataset1.Tables["FFTARIFE"].Rows[0]["TA_TARIF"]);
+                t.Dispose(); f.Dispose();
+            }
+            Assert.Equal("00049\t5.000\t5.50", TestEnv.Sql(Bands));
+        }
+
+        [Fact]
+        public void Copying_a_countrys_bands_makes_the_same_rows_in_the_other_country()
+        {
+            using (var d = new Dialogs())
+            {
+                var (f, t) = Open(d);
+                TestEnv.Ctl<TextBox>(t, "tbdestcountries").Text = "AT";
+                TestEnv.Handler(t, "Button7_Click");
+                Assert.Contains("1 Tarife kopiert", d.Messages);
+                t.Dispose(); f.Dispose();
+            }
+            Assert.Equal("00043\t5.000\t4.90\n00049\t5.000\t4.90", TestEnv.Sql(Bands));
+        }
+
+        [Theory]
+        [InlineData("4795", "4796", 0)]
+        [InlineData("4795", "4799", 5526)]
+        [InlineData("4799", "4796", 5520)]
+        [InlineData("4795", "4795", 5529)]
+        public void A_tariff_reference_needs_two_known_customers(string von, string an, int err)
+        {
+            using (var d = new Dialogs())
+            {
+                var (f, t) = Open(d);
+                TestEnv.Account("4796", "x", "CUSTOMER");
+                TestEnv.Sql("DELETE FROM WEBUSER WHERE CUSTNO='4799'");
+                TestEnv.Ctl<ComboBox>(t, "cbtarifrefkdnrvon").Text = von;
+                TestEnv.Ctl<ComboBox>(t, "cbtarifrefkdnran").Text = an;
+                TestEnv.Handler(t, "Button8_Click");
+                Assert.Contains(X.gettext(err == 0 ? 11 : err), d.Messages);
+                t.Dispose(); f.Dispose();
+            }
+            Assert.Equal(err == 0 ? "4795\t4796" : "", TestEnv.Sql("SELECT TR_CUSTNO_FROM, TR_CUSTNO_TO FROM FFTARIFREF"));
+        }
+    }
+}
