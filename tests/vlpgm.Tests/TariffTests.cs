@@ -11,7 +11,7 @@ namespace vlpgm.Tests
         // The main form logged in with one carrier, the tariff dialog opened from the Tarife menu for customer 4795.
         static (Mainform.Tmainform, fftarife.Tfftarifedlg) Open(Dialogs d)
         {
-            TestEnv.Sql("DELETE FROM FF; INSERT INTO FF (FF_ID, FF_NAME) VALUES (40, 'Carrier 40'); DELETE FROM FFTARIFE; DELETE FROM FFTARIFREF;");
+            TestEnv.Sql("DELETE FROM FF; INSERT INTO FF (FF_ID, FF_NAME, ICON32, ICON16) VALUES (40, 'Carrier 40', X'" + Png + "', X'" + Png + "'); DELETE FROM FFTARIFE; DELETE FROM FFTARIFREF;");
             var f = TestEnv.Login();
             TestEnv.Account("4795", "x", "CUSTOMER");
             d.OnForm = g =>
@@ -22,12 +22,13 @@ namespace vlpgm.Tests
                 return true;
             };
             f.GetType().GetMethod("MenuItem40_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, new object[] { f, EventArgs.Empty });
-            var t = Application.OpenForms.OfType<fftarife.Tfftarifedlg>().Last();
+            var t = Application.OpenForms.OfType<fftarife.Tfftarifedlg>().LastOrDefault() ?? throw new Exception(string.Join("/", d.Messages));
             TestEnv.Ctl<ComboBox>(t, "cbppkdnr").Text = "4795";
             TestEnv.Handler(t, "Button3_Click");
             return (f, t);
         }
 
+        const string Png = "89504E470D0A1A0A0000000D4948445200000001000000010802000000907753DE0000000C49444154789C63F8CFC0000003010100C9FE92EF0000000049454E44AE426082";
         const string Bands = "SELECT TA_ZIELLAND, TA_BIS, TA_TARIF FROM FFTARIFE WHERE TA_PPKDNR='4795' AND TA_FF_ID=40 ORDER BY TA_ZIELLAND";
 
         [Fact]
