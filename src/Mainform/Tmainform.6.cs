@@ -191,6 +191,7 @@ namespace Mainform
             Tregiecenter dlg = new Tregiecenter();
             dlg.netfunc = this.netfunc;
             dlg.DataWebService = this.WebService;
+            dlg.owner = this;
             dlg.Show();
         }
 

@@ -633,7 +633,7 @@ namespace regiecenter
                 if (global::netfunc.Units.netfunc.glnetfunc.Frage(externals.Units.externals.gettext(2053)) == true)
                 {
                     global::netfunc.Units.netfunc.glnetfunc.waiton(this);
-                    global::netfunc.Units.netfunc.glnetfunc.RunProcess("http://www.invoiceportal.example/cgi-bin/ppcgi.exe/bookloop?SID=" + global::netfunc.Units.netfunc.glnetfunc.SessionId, "", false);
+                    global::netfunc.Units.netfunc.glnetfunc.RunProcess(invoiceurl() + "ppcgi.exe/bookloop?SID=" + global::netfunc.Units.netfunc.glnetfunc.SessionId, "", false);
                     global::netfunc.Units.netfunc.glnetfunc.waitoff(this);
                 }
                 else
@@ -708,9 +708,16 @@ namespace regiecenter
         }
 
 
+        internal string invoiceurl()
+        {
+            string u = global::netfunc.Units.netfunc.glnetfunc.get_inistring(global::netfunc.Units.netfunc.glnetfunc.ProgramIniPath, "CONFIG", "INVOICEURL");
+            return u != "" ? u : "http://www.invoiceportal.example/cgi-bin/";
+        }
+
         internal void show_pdf_invoice(string rgid, System.Int32 kdnrvon, System.Int32 kdnrbis, System.Int32 statusvon, System.Int32 statusbis, System.Int32 umfang, System.Boolean original)
         {
-            string url = "http://www.invoiceportal.example/cgi-bin/stscan.exe/rechnung?SID=";
+            // [CONFIG] INVOICEURL points the invoice pages elsewhere, e.g. at the stand-in back end.
+            string url = invoiceurl() + "stscan.exe/rechnung?SID=";
             url += netfunc.SessionId;
             url += "&statusvon=" + statusvon.ToString();
             url += "&statusbis=" + statusbis.ToString();

@@ -11,4 +11,5 @@ var app = builder.Build();
 // The public half of the session key pair: the client's key file (cs5svc.key) is downloaded from here.
 app.MapGet("/cs5svc.txt", (Sessions s) => s.PublicKeyXml);
 ((IApplicationBuilder)app).UseSoapEndpoint<LogService>("/logsvc/logsvc1.asmx", new SoapEncoderOptions(), SoapSerializer.XmlSerializer);
+LogService.MapInvoices(app);
 app.Run();

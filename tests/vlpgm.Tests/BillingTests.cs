@@ -1,0 +1,99 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevComponents.DotNetBar;
+using Xunit;
+using X = externals.Units.externals;
+
+namespace vlpgm.Tests
+{
+    public class BillingTests
+    {
+        // Three invoices of 4711 to customer 4797: running (9001, one free booking of 10.00), last run (9002), archive (9003);
+        // the centre opened from Depot > Regiecenter.
+        static (Mainform.Tmainform, regiecenter.Tregiecenter) Open()
+        {
+            var f = TestEnv.Login();
+            TestEnv.Account("4797", "x", "CUSTOMER");
+            TestEnv.Sql("DELETE FROM RECHNUNGEN; DELETE FROM RECHNUNGSPOSITIONEN; INSERT INTO RECHNUNGEN VALUES " +
+                "(9001,'4711','4797','R1',NOW(),10,'EUR',0),(9002,'4711','4797','R2',NOW(),20,'EUR',1),(9003,'4711','4797','R3',NOW() - INTERVAL 10 DAY,30,'EUR',3);" +
+                "INSERT INTO RECHNUNGSPOSITIONEN VALUES (9101,9001,'4711','4797',NOW(),'Grundgebühr',10,NULL);");
+            TestEnv.Handler(f, "MenuItem131_Click");
+            return (f, regiecenter.Units.regiecenter.glregiecenter);
+        }
+        static T Get<T>(object o, string field) => (T)o.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
+        static void Run(object o, string handler, object sender) =>
+            o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(o, new[] { sender, EventArgs.Empty });
+        static ItemContainer[] Lines(regiecenter.Tregiecenter c, string panel) => Get<ItemPanel>(c, panel).Items.OfType<ItemContainer>().ToArray();
+
+        [Theory]
+        [InlineData("ButtonItem14_Click", "9001")]
+        [InlineData("ButtonItem15_Click", "9002")]
+        [InlineData("ButtonItem16_Click", "9003")]
+        public void The_centre_lists_the_invoices_of_each_status(string button, string rgid)
+        {
+            using (var d = new Dialogs { OnForm = g => { g.DialogResult = DialogResult.OK; return true; } })
+            {
+                var (f, c) = Open();
+                Run(c, button, c);
+                Assert.Equal(new[] { rgid }, Lines(c, "RgPanel").Select(l => l.Tag.ToString()));
+                c.Close(); f.Dispose();
+            }
+        }
+
+        [Fact]
+        public void A_free_booking_added_to_an_invoice_changes_its_sum_and_deleting_it_takes_it_out()
+        {
+            using (var d = new Dialogs())
+            {
+                var (f, c) = Open();
+                Run(c, "ButtonItem14_Click", c);
+                Run(c, "ItemContainer2_MouseEnter", Lines(c, "RgPanel").Single());
+                Run(c, "rp_tabitem_Click", c);
+                Get<TextBoxItem>(c, "tb_pos_text").ControlText = "Nachbuchung";
+                Get<TextBoxItem>(c, "tb_pos_betrag").ControlText = "2,50";
+                Run(c, "ButtonItem9_Click", c);
+                Assert.Equal(new[] { "Grundgebühr", "Nachbuchung" }, c.rptable.Rows.Cast<System.Data.DataRow>().Select(r => r["RP_REMARK"].ToString()));
+                Assert.Equal("12.50", TestEnv.Sql("SELECT RG_AMOUNT FROM RECHNUNGEN WHERE RG_ID=9001"));
+                var del = Lines(c, "rppanel").Last().SubItems.OfType<ButtonItem>().Single(b => b.Name.EndsWith("_06"));
+                Run(c, "btndeleteeinzelpos_Click", del);
+                Assert.Equal(1, c.rptable.Rows.Count);
+                c.Close(); f.Dispose();
+            }
+            Assert.Equal("10.00", TestEnv.Sql("SELECT RG_AMOUNT FROM RECHNUNGEN WHERE RG_ID=9001"));
+        }
+
+        [Fact]
+        public void Recalc_prices_the_parcel_positions_anew_from_the_customers_tariff()
+        {
+            using (var d = new Dialogs())
+            {
+                var (f, c) = Open();
+                TestEnv.Sql("DELETE FROM PAKETE WHERE PAKET_NR=9201; INSERT INTO PAKETE (PAKET_NR, FRACHTFUEHRER, CC, GEWICHT) VALUES (9201, 40, 'AT', 3);" +
+                    "DELETE FROM FFTARIFE; INSERT INTO FFTARIFE (TA_ID, TA_MANDANT, TA_PPKDNR, TA_FF_ID, TA_ZIELLAND, TA_BIS, TA_TARIF, TA_CALCART, TA_TYP) VALUES " +
+                    "(1,'100','4797',40,'00043',2,3.10,1,1),(2,'100','4797',40,'00043',5,4.90,1,1);" +
+                    "INSERT INTO RECHNUNGSPOSITIONEN VALUES (9102,9001,'4711','4797',NOW(),'',0,9201);");
+                Run(c, "ButtonItem14_Click", c);
+                Run(c, "ItemContainer2_MouseEnter", Lines(c, "RgPanel").Single());
+                Run(c, "recalc_invoice", c);
+                c.Close(); f.Dispose();
+            }
+            Assert.Equal("4.90", TestEnv.Sql("SELECT RP_AMOUNT FROM RECHNUNGSPOSITIONEN WHERE RP_ID=9102"));
+            Assert.Equal("14.90", TestEnv.Sql("SELECT RG_AMOUNT FROM RECHNUNGEN WHERE RG_ID=9001"));
+        }
+
+        [Fact]
+        public void The_month_end_close_refuses_a_wrong_confirmation_word()
+        {
+            using (var d = new Dialogs { OnForm = g => { ((Inputdlg.Inputbox)g).Inputstr.Text = "abschlus"; g.DialogResult = DialogResult.OK; return true; } })
+            {
+                var (f, c) = Open();
+                Run(c, "ButtonItem40_Click", c);
+                Assert.Equal(new[] { X.gettext(41) }, d.Messages);
+                c.Close(); f.Dispose();
+            }
+            Assert.Equal("0\n1\n3", TestEnv.Sql("SELECT RG_STATUS FROM RECHNUNGEN ORDER BY RG_ID"));
+        }
+    }
+}
