@@ -9,9 +9,11 @@ using System.Windows.Forms;
 namespace DevComponents.DotNetBar
 {
     /// <summary>A strip that shows items; its Controls take the hosted controls of the items as well.</summary>
-    public class ItemControl : ToolStrip
+    public class ItemControl : ToolStrip, System.ComponentModel.ISupportInitialize
     {
         eOrientation layoutOrientation;
+        public void BeginInit() { }
+        public void EndInit() { }
         public ItemControl()
         {
             GripStyle = ToolStripGripStyle.Hidden;

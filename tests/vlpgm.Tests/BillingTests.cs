@@ -10,17 +10,18 @@ namespace vlpgm.Tests
 {
     public class BillingTests
     {
-        // Three invoices of 4711 to customer 4797: running (9001, one free booking of 10.00), last run (9002), archive (9003);
+        // Three invoices of 4711 to its depot 4797 (of two): running (9001, one free booking of 10.00), last run (9002), archive (9003);
         // the centre opened from Depot > Regiecenter.
-        static (Mainform.Tmainform, regiecenter.Tregiecenter) Open()
+        static (Mainform.Tmainform, regiecenter.Tregiecenter) Open(Dialogs d)
         {
+            TestEnv.Account("4797", "x", "DEPOT");
+            TestEnv.Account("4798", "x", "DEPOT");
             var f = TestEnv.Login();
-            TestEnv.Account("4797", "x", "CUSTOMER");
             TestEnv.Sql("DELETE FROM RECHNUNGEN; DELETE FROM RECHNUNGSPOSITIONEN; INSERT INTO RECHNUNGEN VALUES " +
                 "(9001,'4711','4797','R1',NOW(),10,'EUR',0),(9002,'4711','4797','R2',NOW(),20,'EUR',1),(9003,'4711','4797','R3',NOW() - INTERVAL 10 DAY,30,'EUR',3);" +
                 "INSERT INTO RECHNUNGSPOSITIONEN VALUES (9101,9001,'4711','4797',NOW(),'Grundgebühr',10,NULL);");
             TestEnv.Handler(f, "MenuItem131_Click");
-            return (f, regiecenter.Units.regiecenter.glregiecenter);
+            return (f, regiecenter.Units.regiecenter.glregiecenter ?? throw new Exception(string.Join("/", d.Messages)));
         }
         static T Get<T>(object o, string field) => (T)o.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
         static void Run(object o, string handler, object sender) =>
@@ -35,7 +36,7 @@ namespace vlpgm.Tests
         {
             using (var d = new Dialogs { OnForm = g => { g.DialogResult = DialogResult.OK; return true; } })
             {
-                var (f, c) = Open();
+                var (f, c) = Open(d);
                 Run(c, button, c);
                 Assert.Equal(new[] { rgid }, Lines(c, "RgPanel").Select(l => l.Tag.ToString()));
                 c.Close(); f.Dispose();
@@ -47,7 +48,7 @@ namespace vlpgm.Tests
         {
             using (var d = new Dialogs())
             {
-                var (f, c) = Open();
+                var (f, c) = Open(d);
                 Run(c, "ButtonItem14_Click", c);
                 Run(c, "ItemContainer2_MouseEnter", Lines(c, "RgPanel").Single());
                 Run(c, "rp_tabitem_Click", c);
@@ -69,7 +70,7 @@ namespace vlpgm.Tests
         {
             using (var d = new Dialogs())
             {
-                var (f, c) = Open();
+                var (f, c) = Open(d);
                 TestEnv.Sql("DELETE FROM PAKETE WHERE PAKET_NR=9201; INSERT INTO PAKETE (PAKET_NR, FRACHTFUEHRER, CC, GEWICHT) VALUES (9201, 40, 'AT', 3);" +
                     "DELETE FROM FFTARIFE; INSERT INTO FFTARIFE (TA_ID, TA_MANDANT, TA_PPKDNR, TA_FF_ID, TA_ZIELLAND, TA_BIS, TA_TARIF, TA_CALCART, TA_TYP) VALUES " +
                     "(1,'100','4797',40,'00043',2,3.10,1,1),(2,'100','4797',40,'00043',5,4.90,1,1);" +
@@ -88,7 +89,7 @@ namespace vlpgm.Tests
         {
             using (var d = new Dialogs { OnForm = g => { ((Inputdlg.Inputbox)g).Inputstr.Text = "abschlus"; g.DialogResult = DialogResult.OK; return true; } })
             {
-                var (f, c) = Open();
+                var (f, c) = Open(d);
                 Run(c, "ButtonItem40_Click", c);
                 Assert.Equal(new[] { X.gettext(41) }, d.Messages);
                 c.Close(); f.Dispose();
