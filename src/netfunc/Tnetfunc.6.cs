@@ -295,12 +295,14 @@ namespace netfunc
 			return Result;
 		}
 
-		// Kontodaten (webuser) wie getwebuser sie liefert: kdnr|name1|name2|name3|strasse|plz|ort|telefon...
+		// Kontodaten (webuser) aus getwebuser ohne dessen zweites Feld: kdnr|name1|name2|name3|strasse|plz|ort|telefon...
 		public string getaccountstring(string kdnr)
 		{
 			try
 			{
-				return decodemr(WebService.getwebuser(SessionId, kdnr)) ?? "";
+				string r = decodemr(WebService.getwebuser(SessionId, kdnr)) ?? "";
+				int i = r.IndexOf('|'), j = i < 0 ? -1 : r.IndexOf('|', i + 1);
+				return j < 0 ? r : r.Remove(i, j - i);
 			}
 			catch (Exception)
 			{

@@ -51,6 +51,7 @@ namespace vlpgm.Tests
                 var (f, c) = Open(d);
                 Run(c, "ButtonItem14_Click", c);
                 Run(c, "ItemContainer2_MouseEnter", Lines(c, "RgPanel").Single());
+                Assert.Equal("Test 4797", Get<LabelItem>(c, "lbname1").Text);
                 Run(c, "rp_tabitem_Click", c);
                 Get<TextBoxItem>(c, "tb_pos_text").ControlText = "Nachbuchung";
                 Get<TextBoxItem>(c, "tb_pos_betrag").ControlText = "2,50";
