@@ -11,7 +11,7 @@ namespace vlpgm.Tests
         [Fact]
         public void Kontostammdaten_saves_a_changed_name_and_shows_it_after_reopening()
         {
-            var f = TestEnv.Login();
+            var f = TestEnv.Login("4720", "geheim", "DEPOT");
             TestEnv.Account("4790", "x", "CUSTOMER");
             using (var d = new Dialogs())
             {
@@ -36,7 +36,7 @@ namespace vlpgm.Tests
         [InlineData("N", "12.50", 0, "20.00")]
         public void Betrag_buchen_books_on_a_prepaid_account_only_and_a_number_only(string prepaid, string amount, int text, string balance)
         {
-            var f = TestEnv.Login();
+            var f = TestEnv.Login("4720", "geheim", "DEPOT");
             TestEnv.Account("4791", "x", "CUSTOMER");
             TestEnv.Sql("UPDATE WEBUSER SET PREPAYEDACCOUNT='" + prepaid + "', PREPAYED_BALANCE=20 WHERE CUSTNO='4791'");
             int picks = 0;

@@ -10,16 +10,16 @@ namespace vlpgm.Tests
 {
     public class BillingTests
     {
-        // Three invoices of 4711 to its depot 4797 (of two): running (9001, one free booking of 10.00), last run (9002), archive (9003);
+        // Three invoices of depot 4720 to 4797 (one of its depot accounts): running (9001, one free booking of 10.00), last run (9002), archive (9003);
         // the centre opened from Depot > Regiecenter.
         static (Mainform.Tmainform, regiecenter.Tregiecenter) Open(Dialogs d)
         {
             TestEnv.Account("4797", "x", "DEPOT");
             TestEnv.Account("4798", "x", "DEPOT");
-            var f = TestEnv.Login();
+            var f = TestEnv.Login("4720", "geheim", "DEPOT");
             TestEnv.Sql("DELETE FROM RECHNUNGEN; DELETE FROM RECHNUNGSPOSITIONEN; INSERT INTO RECHNUNGEN VALUES " +
-                "(9001,'4711','4797','R1',NOW(),10,'EUR',0),(9002,'4711','4797','R2',NOW(),20,'EUR',1),(9003,'4711','4797','R3',NOW() - INTERVAL 10 DAY,30,'EUR',3);" +
-                "INSERT INTO RECHNUNGSPOSITIONEN VALUES (9101,9001,'4711','4797',NOW(),'Grundgebühr',10,NULL);");
+                "(9001,'4720','4797','R1',NOW(),10,'EUR',0),(9002,'4720','4797','R2',NOW(),20,'EUR',1),(9003,'4720','4797','R3',NOW() - INTERVAL 10 DAY,30,'EUR',3);" +
+                "INSERT INTO RECHNUNGSPOSITIONEN VALUES (9101,9001,'4720','4797',NOW(),'Grundgebühr',10,NULL);");
             TestEnv.Handler(f, "MenuItem131_Click");
             return (f, regiecenter.Units.regiecenter.glregiecenter ?? throw new Exception(string.Join("/", d.Messages)));
         }
@@ -75,7 +75,7 @@ namespace vlpgm.Tests
                 TestEnv.Sql("DELETE FROM PAKETE WHERE PAKET_NR=9201; INSERT INTO PAKETE (PAKET_NR, FRACHTFUEHRER, CC, GEWICHT) VALUES (9201, 40, 'AT', 3);" +
                     "DELETE FROM FFTARIFE; INSERT INTO FFTARIFE (TA_ID, TA_MANDANT, TA_PPKDNR, TA_FF_ID, TA_ZIELLAND, TA_BIS, TA_TARIF, TA_CALCART, TA_TYP) VALUES " +
                     "(1,'100','4797',40,'00043',2,3.10,1,1),(2,'100','4797',40,'00043',5,4.90,1,1);" +
-                    "INSERT INTO RECHNUNGSPOSITIONEN VALUES (9102,9001,'4711','4797',NOW(),'',0,9201);");
+                    "INSERT INTO RECHNUNGSPOSITIONEN VALUES (9102,9001,'4720','4797',NOW(),'',0,9201);");
                 Run(c, "ButtonItem14_Click", c);
                 Run(c, "ItemContainer2_MouseEnter", Lines(c, "RgPanel").Single());
                 Run(c, "recalc_invoice", c);

@@ -12,7 +12,7 @@ namespace vlpgm.Tests
         static (Mainform.Tmainform, fftarife.Tfftarifedlg) Open(Dialogs d)
         {
             TestEnv.Sql("DELETE FROM FF; INSERT INTO FF (FF_ID, FF_NAME, ICON32, ICON16) VALUES (40, 'Carrier 40', X'" + Png + "', X'" + Png + "'); DELETE FROM FFTARIFE; DELETE FROM FFTARIFREF;");
-            var f = TestEnv.Login();
+            var f = TestEnv.Login("4720", "geheim", "DEPOT");
             TestEnv.Account("4795", "x", "CUSTOMER");
             d.OnForm = g =>
             {
