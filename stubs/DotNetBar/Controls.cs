@@ -154,6 +154,8 @@ namespace DevComponents.DotNetBar
         public bool MdiSystemItemVisible { get; set; }
         readonly ItemControl qat = new ItemControl { Dock = DockStyle.Top }, tabs = new ItemControl { Dock = DockStyle.Top };
         public RibbonControl() { Controls.Add(tabs); Controls.Add(qat); }
+        // The panels dock after the tab and caption strips, so that these do not cover the panels' top.
+        protected override void OnControlAdded(ControlEventArgs e) { base.OnControlAdded(e); if (e.Control != tabs && e.Control != qat) { tabs.SendToBack(); qat.SendToBack(); } }
         public ToolStripItemCollection Items => tabs.Items;
         public ToolStripItemCollection QuickToolbarItems => qat.Items;
         public bool CaptionVisible { get { return qat.Visible; } set { qat.Visible = value; } }
