@@ -282,9 +282,9 @@ using DelphiSystem = Borland.Delphi.Units.System;
                                 "processing dayclose carrier :" + System.Convert.ToString(wantsdayclose), false, true);
                                 this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
                                 if (wantsdayclose == 9999) {
-                                    s = WebService.ffdayclose(global::netfunc.Units.netfunc.glnetfunc.SessionId, "0", System.Convert.ToString(global::netfunc.Units.netfunc.glnetfunc.UserId.Data), 0);
+                                    s = WebService.ffdayclose(global::netfunc.Units.netfunc.glnetfunc.SessionId, "0", DelphiSystem.cjp(global::netfunc.Units.netfunc.glnetfunc.UserId.Data), 0);
                                 } else {
-                                    s = WebService.ffdayclose(global::netfunc.Units.netfunc.glnetfunc.SessionId, "0", System.Convert.ToString(global::netfunc.Units.netfunc.glnetfunc.UserId.Data), wantsdayclose);
+                                    s = WebService.ffdayclose(global::netfunc.Units.netfunc.glnetfunc.SessionId, "0", DelphiSystem.cjp(global::netfunc.Units.netfunc.glnetfunc.UserId.Data), wantsdayclose);
                                 }
                                 this.Cursor = System.Windows.Forms.Cursors.Arrow;
                                 global::netfunc.Units.netfunc.glnetfunc.file_plot(Application.StartupPath +

@@ -841,7 +841,8 @@ namespace fflviewdlg {
 			sl3 = new Borland.Vcl.TStringList();
 			Cursor = System.Windows.Forms.Cursors.WaitCursor;
 			StatusBar1.Text = "dayclose running..";
-			sl3.Text = idh.Get("http://www.shipdesk.example/cgi-bin/stscan.exe/closeday?SID=" + netfunc.SessionId + "&BTN=TAGESABSCHLUSS");
+			st1 = netfunc.get_inistring(netfunc.ProgramIniPath, "CONFIG", "CLOSEDAYURL");
+			sl3.Text = idh.Get((st1 != "" ? st1 : "http://www.shipdesk.example/cgi-bin/stscan.exe/closeday") + "?SID=" + netfunc.SessionId + "&BTN=TAGESABSCHLUSS");
 			StatusBar1.Text = "refreshing..";
 			fflrefresh(sender, e);
 			StatusBar1.Text = "";

@@ -10,5 +10,7 @@ builder.Services.AddSingleton<LogService>();
 var app = builder.Build();
 // The public half of the session key pair: the client's key file (cs5svc.key) is downloaded from here.
 app.MapGet("/cs5svc.txt", (Sessions s) => s.PublicKeyXml);
+// The sub-account close-day page ([CONFIG] CLOSEDAYURL).
+app.MapGet("/cgi-bin/stscan.exe/closeday", (LogService l, string SID) => Results.Content(l.closeday(SID), "text/html"));
 ((IApplicationBuilder)app).UseSoapEndpoint<LogService>("/logsvc/logsvc1.asmx", new SoapEncoderOptions(), SoapSerializer.XmlSerializer);
 app.Run();
