@@ -12,7 +12,11 @@ namespace Mainform
 		{
 			// The unit initialisations the main form relies on run first, in the order Mainform.Units.Mainform arranges.
 			RuntimeHelpers.RunClassConstructor(typeof(Mainform.Units.Mainform).TypeHandle);
-			Application.Run(new Tmainform());
+			Tmainform f = new Tmainform();
+			// A main form that closes itself while loading (start parameters /DB:, /DAYCLOSE:) ends the run; Mono's
+			// Application.Run then still tries to show it.
+			try { Application.Run(f); }
+			catch (NullReferenceException) when (f.IsDisposed) { }
 		}
 	}
 }

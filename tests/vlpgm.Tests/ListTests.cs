@@ -10,9 +10,10 @@ namespace vlpgm.Tests
     public class ListTests
     {
         static ListView Items(Form v) => (ListView)v.Controls.Find("ListView1", true).Single();
+        static System.Collections.Generic.IEnumerable<Control> Controls(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Controls(x)));
 
         [Fact]
-        public void day_close_in_the_list_window_makes_a_list_opened_as_text_and_pdf_and_a_second_close_says_nothing_is_open()
+        public void day_close_for_a_chosen_carrier_in_the_list_window_makes_a_list_opened_as_text_and_pdf_and_a_second_close_says_nothing_is_open()
         {
             TestEnv.Sql("DELETE FROM FF WHERE FF_ID IN (8,10); INSERT INTO FF (FF_ID,FF_NAME) VALUES (8,'DHL'),(10,'UPS'); DELETE FROM FFLISTEN WHERE FFL_CUSTNO='4721';");
             TestEnv.Parcel(9101, "4721", 8, "00340434161094015902");
@@ -22,8 +23,15 @@ namespace vlpgm.Tests
             string text = null, pdf = null, before = null; Exception err = null;
             using (var d = new Dialogs())
             {
+                // Not all carriers at once: the carrier is chosen in the choice dialog.
+                d.Answer = DialogResult.No;
                 d.OnForm = w =>
                 {
+                    if (w is auswahldlg1.Tauswahldlg a)
+                    {
+                        foreach (var rb in Controls(a).OfType<RadioButton>().Where(r => r.Text.Contains("DHL"))) rb.PerformClick();
+                        return true;
+                    }
                     if (!(w is Tfflview v)) return false;
                     v.BeginInvoke(new Action(() =>
                     {
