@@ -19,10 +19,15 @@ namespace vlpgm.Tests
         {
             Months();
             var f = TestEnv.Login("4722", "geheim", "MASTER");
-            var nf = netfunc.Units.netfunc.glnetfunc;
-            (nf.ddvon, nf.ddbis) = ("01.03.2026", "01.05.2026");
             var since = DateTime.Now.AddSeconds(-1);
-            using (new Dialogs()) TestEnv.Handler(f, "MenuItem71_Click");
+            var dates = new System.Collections.Generic.Queue<DateTime>(new[] { new DateTime(2026, 3, 1), new DateTime(2026, 5, 1) });
+            // Berichte > Zeitraum festlegen, then Paketmenge/Monat.
+            using (var d = new Dialogs { OnForm = w => w is getdate.Tgetdate g && (g.DateTimePicker1.Value = dates.Dequeue()) != null && (g.DialogResult = DialogResult.OK) != 0 })
+            {
+                TestEnv.Handler(f, "MenuItem60_Click");
+                TestEnv.Handler(f, "MenuItem71_Click");
+            }
+            Assert.Equal("01.03.2026-01.05.2026", netfunc.Units.netfunc.glnetfunc.ddvon + "-" + netfunc.Units.netfunc.glnetfunc.ddbis);
             var text = TestEnv.PdfText(TestEnv.NewestTemp("*.pdf", since));
             Assert.Contains("03.2026  DHL  3", text);
             Assert.Contains("04.2026  DHL  7", text);
