@@ -6,7 +6,7 @@ using PdfSharpCore.Pdf;
 public partial class LogService
 {
     // A PDF (base64) of text lines, uncompressed; a line "\f" starts a new page.
-    static string Pdf(IEnumerable<string> lines)
+    static string PdfOfLines(IEnumerable<string> lines)
     {
         var doc = new PdfDocument();
         doc.Options.CompressContentStreams = false;
@@ -22,7 +22,7 @@ public partial class LogService
         doc.Save(ms);
         return Convert.ToBase64String(ms.ToArray());
     }
-    static IEnumerable<string> Table(System.Data.DataTable t) =>
+    static IEnumerable<string> ReportLines(System.Data.DataTable t) =>
         new[] { string.Join("  ", t.Columns.Cast<System.Data.DataColumn>().Select(c => c.ColumnName)) }
         .Concat(t.Rows.Cast<System.Data.DataRow>().Select(r => string.Join("  ", r.ItemArray.Select(v => Str(v is DBNull ? null : v)))));
 
@@ -32,7 +32,7 @@ public partial class LogService
         var s = S(sid);
         var t = db.Fill(Sql(s, sql), table).Tables[0];
         if (t.Rows.Count == 0) return "";
-        return Pdf(new[] { reportname, title1 }.Concat(title2 != title1 ? new[] { title2 } : []).Append("").Concat(Table(t)));
+        return PdfOfLines(new[] { reportname, title1 }.Concat(title2 != title1 ? new[] { title2 } : []).Append("").Concat(ReportLines(t)));
     }
 
     // A form page per parcel (identcodes '|'-separated) from its PAKETE row; an unknown parcel answers a short text.
@@ -48,6 +48,6 @@ public partial class LogService
             pages.AddRange(["\f", form + " (" + kind + ")", "", "Identcode: " + p[1], "Paket-Nr: " + p[0], "Datum: " + p[2], "Frachtfuehrer: " + p[3],
                 "Empfaenger: " + p[4] + " " + p[5], p[6], p[7] + " " + p[8], p[9], "Gewicht: " + p[10], "Porto: " + p[11], "Referenz: " + p[12]]);
         }
-        return pages.Count == 0 ? "keine Paket-ID" : Pdf(pages);
+        return pages.Count == 0 ? "keine Paket-ID" : PdfOfLines(pages);
     }
 }

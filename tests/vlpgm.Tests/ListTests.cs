@@ -23,7 +23,7 @@ namespace vlpgm.Tests
                 v.BeginInvoke(new Action(() => { try { act(v); } catch (Exception x) { err = x; } v.Close(); }));
                 return true;
             };
-            TestEnv.Handler(f, "ListBtn_Click");
+            TestEnv.RunHandler(f, "ListBtn_Click");
             Assert.Null(err);
         }
 
@@ -31,7 +31,7 @@ namespace vlpgm.Tests
         public void a_sub_account_closes_its_day_through_the_close_day_page_and_is_told_the_list_number()
         {
             TestEnv.Account("4724", "geheim", "KUNDE", "112945");
-            TestEnv.Parcel(9111, "4724", 8, "00340434161094015926");
+            TestEnv.OpenParcel(9111, "4724", 8, "00340434161094015926");
             var f = TestEnv.Start();
             (f.autouser, f.autopassword) = ("4724", "geheim");
             Assert.True(f.loginok(f, EventArgs.Empty));
@@ -47,8 +47,8 @@ namespace vlpgm.Tests
         [Fact]
         public void day_close_stops_while_order_numbers_are_duplicated()
         {
-            TestEnv.Parcel(9121, "4725", 8, "00340434161094015933", "A-1");
-            TestEnv.Parcel(9122, "4725", 8, "00340434161094015940", "A-1");
+            TestEnv.OpenParcel(9121, "4725", 8, "00340434161094015933", "A-1");
+            TestEnv.OpenParcel(9122, "4725", 8, "00340434161094015940", "A-1");
             var f = TestEnv.Login("4725", "geheim", "MASTER");
             f.cb_check_duplicates.Checked = true;
             using (var d = new Dialogs())
@@ -65,8 +65,8 @@ namespace vlpgm.Tests
         public void day_close_for_a_chosen_carrier_in_the_list_window_makes_a_list_opened_as_text_and_pdf_and_a_second_close_says_nothing_is_open()
         {
             TestEnv.Sql("DELETE FROM FF WHERE FF_ID IN (8,10); INSERT INTO FF (FF_ID,FF_NAME) VALUES (8,'DHL'),(10,'UPS'); DELETE FROM FFLISTEN WHERE FFL_CUSTNO='4721';");
-            TestEnv.Parcel(9101, "4721", 8, "00340434161094015902");
-            TestEnv.Parcel(9102, "4721", 8, "00340434161094015919");
+            TestEnv.OpenParcel(9101, "4721", 8, "00340434161094015902");
+            TestEnv.OpenParcel(9102, "4721", 8, "00340434161094015919");
             var f = TestEnv.Login("4721", "geheim", "MASTER");
             var nf = netfunc.Units.netfunc.glnetfunc;
             string text = null, pdf = null, before = null;
@@ -86,7 +86,7 @@ namespace vlpgm.Tests
                     v.get_ffl(v, EventArgs.Empty, 0);
                     text = File.ReadAllText(nf.get_tempdir_name() + "vlliste.txt");
                     v.get_ffl(v, EventArgs.Empty, 1);
-                    pdf = TestEnv.PdfText(nf.get_tempdir_name() + "vlliste.pdf");
+                    pdf = TestEnv.PdfShownText(nf.get_tempdir_name() + "vlliste.pdf");
                     d.Messages.Clear();
                     v.ffdayclose(v, EventArgs.Empty);
                 });

@@ -24,11 +24,11 @@ namespace vlpgm.Tests
             // Berichte > Zeitraum festlegen, then Paketmenge/Monat.
             using (var d = new Dialogs { OnForm = w => w is getdate.Tgetdate g && (g.DateTimePicker1.Value = dates.Dequeue()) != null && (g.DialogResult = DialogResult.OK) != 0 })
             {
-                TestEnv.Handler(f, "MenuItem60_Click");
-                TestEnv.Handler(f, "MenuItem71_Click");
+                TestEnv.RunHandler(f, "MenuItem60_Click");
+                TestEnv.RunHandler(f, "MenuItem71_Click");
             }
             Assert.Equal("01.03.2026-01.05.2026", netfunc.Units.netfunc.glnetfunc.ddvon + "-" + netfunc.Units.netfunc.glnetfunc.ddbis);
-            var text = TestEnv.PdfText(TestEnv.NewestTemp("*.pdf", since));
+            var text = TestEnv.PdfShownText(TestEnv.NewestTempFile("*.pdf", since));
             Assert.Contains("03.2026  DHL  3", text);
             Assert.Contains("04.2026  DHL  7", text);
             f.Dispose();
@@ -45,7 +45,7 @@ namespace vlpgm.Tests
             (nf.ddvon, nf.ddbis) = (von, bis);
             using (var d = new Dialogs())
             {
-                TestEnv.Handler(f, "MenuItem71_Click");
+                TestEnv.RunHandler(f, "MenuItem71_Click");
                 Assert.Equal(new[] { externals.Units.externals.gettext(text) }, d.Messages);
             }
             f.Dispose();
@@ -59,14 +59,14 @@ namespace vlpgm.Tests
         public void the_embedded_report_sql_runs_and_shows_its_rows_as_a_list(string handler)
         {
             Months();
-            TestEnv.Parcel(9201, "4722", 8, "00340434161094016008");
+            TestEnv.OpenParcel(9201, "4722", 8, "00340434161094016008");
             var f = TestEnv.Login("4722", "geheim", "MASTER");
             var nf = netfunc.Units.netfunc.glnetfunc;
             (nf.ddvon, nf.ddbis) = (DateTime.Today.AddMonths(-1).ToString("01.MM.yyyy"), DateTime.Today.AddMonths(1).ToString("01.MM.yyyy"));
             if (handler == "MenuItem93_Click") (nf.ddvon, nf.ddbis) = ("01.03.2026", "01.05.2026");
             using (var d = new Dialogs())
             {
-                TestEnv.Handler(f, handler);
+                TestEnv.RunHandler(f, handler);
                 Assert.Empty(d.Messages);
             }
             var list = Application.OpenForms.OfType<datenliste.Tdatenliste>().Last();
@@ -78,11 +78,11 @@ namespace vlpgm.Tests
         [Fact]
         public void a_form_for_a_parcel_gives_a_pdf_with_its_identcode()
         {
-            TestEnv.Parcel(9202, "4722", 8, "1Z999AA10123456784");
+            TestEnv.OpenParcel(9202, "4722", 8, "1Z999AA10123456784");
             var f = TestEnv.Login("4722", "geheim", "MASTER");
             var since = DateTime.Now.AddSeconds(-1);
             using (new Dialogs()) f.UpsTurnInCopy(f, EventArgs.Empty, "1Z999AA10123456784");
-            Assert.Contains("Identcode: 1Z999AA10123456784", TestEnv.PdfText(TestEnv.NewestTemp("vlformular*.pdf", since)));
+            Assert.Contains("Identcode: 1Z999AA10123456784", TestEnv.PdfShownText(TestEnv.NewestTempFile("vlformular*.pdf", since)));
             f.Dispose();
         }
     }

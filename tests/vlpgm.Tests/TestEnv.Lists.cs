@@ -11,29 +11,29 @@ namespace vlpgm.Tests
     public static partial class TestEnv
     {
         /// <summary>A PAKETE row of today for the account (KOSTENSTELLE) and carrier, not yet on a list.</summary>
-        public static void Parcel(int nr, string custno, int ff, string identcode, string key2 = null)
+        public static void OpenParcel(int nr, string custno, int ff, string identcode, string key2 = null)
         {
             Sql("DELETE FROM PAKETE WHERE PAKET_NR=" + nr + "; DELETE FROM FFLISTPOS WHERE FLP_PAKET_NR=" + nr + "; INSERT INTO PAKETE (PAKET_NR,MANDANT,KOSTENSTELLE,FRACHTFUEHRER,DATUM,IDENTCODE,KEY2,EMPFAENGER1,PLZ,ORT,LAND,GEWICHT,PORTO) VALUES ("
                 + nr + ",'100','" + custno + "'," + ff + ",NOW(),'" + identcode + "'," + (key2 == null ? "NULL" : "'" + key2 + "'") + ",'Empf " + nr + "','10115','Berlin','DE',2.5,4.9);");
         }
 
         /// <summary>The text shown by a PDF's uncompressed content streams, a line per text run.</summary>
-        public static string PdfText(string path)
+        public static string PdfShownText(string path)
         {
             var s = Encoding.GetEncoding(28591).GetString(File.ReadAllBytes(path));
             return string.Join("\n", Regex.Matches(s, @"\(((?:\\.|[^\\)])*)\)\s*Tj").Cast<Match>().Select(m => Regex.Unescape(m.Groups[1].Value)));
         }
 
         /// <summary>The newest file of the temp folder matching the mask, written since the given time.</summary>
-        public static string NewestTemp(string mask, DateTime since)
+        public static string NewestTempFile(string mask, DateTime since)
         {
             return new DirectoryInfo(Path.GetTempPath()).GetFiles(mask).Where(x => x.LastWriteTime >= since).OrderBy(x => x.LastWriteTime).Select(x => x.FullName).LastOrDefault();
         }
 
         /// <summary>Calls a non-public handler of the main form, as its menu item or button does.</summary>
-        public static void Handler(object form, string name, params object[] args)
+        public static void RunHandler(object form, string name)
         {
-            form.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(form, args.Length > 0 ? args : new object[] { form, EventArgs.Empty });
+            form.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
         }
     }
 }
