@@ -51,7 +51,7 @@ namespace Mainform
 			}
 			else
 			{
-				netfunc.RunProcess("http://www.dalvonex.example/dalvonex.pdf", "", false);
+				netfunc.RunProcess(netfunc.weburl("http://www.dalvonex.example/dalvonex.pdf"), "", false);
 			}
 		}
 		private void MenuItem14_Click(object sender, System.EventArgs e)
@@ -64,7 +64,7 @@ namespace Mainform
 			}
 			else
 			{
-				netfunc.RunProcess("http://www.dalvonex.example/dalvonex.hlp", "", false);
+				netfunc.RunProcess(netfunc.weburl("http://www.dalvonex.example/dalvonex.hlp"), "", false);
 			}
 		}
 		private void MenuItem15_Click(object sender, System.EventArgs e)
@@ -76,7 +76,7 @@ namespace Mainform
 		}
 		private void PictureBox3_Click(object sender, System.EventArgs e)
 		{
-			netfunc.RunProcess("http://www.dalvonex.example", "", false);
+			netfunc.RunProcess(netfunc.weburl("http://www.dalvonex.example"), "", false);
 		}
 		private void MenuItem17_Click(object sender, System.EventArgs e)
 		{
@@ -160,7 +160,7 @@ namespace Mainform
 		}
 		private void MenuItem18_Click(object sender, System.EventArgs e)
 		{
-			netfunc.RunProcess("http://www.shipping-portal.example/cgi-bin/pltcgi.exe/login?kdnr=" + Borland.Delphi.Units.System.cjp(netfunc.UserId.Data) + "&passw=" + netfunc.decodersa(Borland.Delphi.Units.System.cjp(netfunc.password.Data)), "", false);
+			netfunc.RunProcess(netfunc.weburl("http://www.shipping-portal.example/cgi-bin/pltcgi.exe/login?kdnr=" + Borland.Delphi.Units.System.cjp(netfunc.UserId.Data) + "&passw=" + netfunc.decodersa(Borland.Delphi.Units.System.cjp(netfunc.password.Data))), "", false);
 		}
 		private void MenuItem19_Click(object sender, System.EventArgs e)
 		{
@@ -577,7 +577,7 @@ namespace Mainform
 				stadt = stadt.Replace(" ", "+");
 				strasse = strasse + "," + stadt;
 				labelSTRING.Free();
-				netfunc.RunProcess("http://maps.google.de/?hl=de&q=" + strasse + "&f=q", "", false);
+				netfunc.RunProcess(netfunc.weburl("http://maps.google.de/?hl=de&q=" + strasse + "&f=q"), "", false);
 			}
 		}
 		private void MenuItem40_Click(object sender, System.EventArgs e)

@@ -241,52 +241,52 @@ namespace Mainform
 		
 		private void MenuItem66_Click(object sender, System.EventArgs e)
 		{
-			netfunc.RunProcess("http://www.vendor.example/info/aenderungen.htm", "", false);
+			netfunc.RunProcess(netfunc.weburl("http://www.vendor.example/info/aenderungen.htm"), "", false);
 		}
 		
 		private void MenuItem68_Click1(object sender, System.EventArgs e)
 		{
-			netfunc.RunProcess("http://www5.shop.example/hbdb/sshop/uebersicht/UebersichtFrameset.php?theme=14&utheme=1&e_wwwsite=vendor.shop.example&e_shoptype=shop&key=4154&bereich=einstieg&bestellvorgang_flag=", "", false);
+			netfunc.RunProcess(netfunc.weburl("http://www5.shop.example/hbdb/sshop/uebersicht/UebersichtFrameset.php?theme=14&utheme=1&e_wwwsite=vendor.shop.example&e_shoptype=shop&key=4154&bereich=einstieg&bestellvorgang_flag="), "", false);
 		}
 		
 		private void MenuItem69_Click1(object sender, System.EventArgs e)
 		{
-			netfunc.RunProcess("http://www5.shop.example/hbdb/sshop/uebersicht/UebersichtFrameset.php?theme=9&utheme=1&e_wwwsite=vendor.shop.example&e_shoptype=shop&key=1145&bereich=einstieg&bestellvorgang_flag=", "", false);
+			netfunc.RunProcess(netfunc.weburl("http://www5.shop.example/hbdb/sshop/uebersicht/UebersichtFrameset.php?theme=9&utheme=1&e_wwwsite=vendor.shop.example&e_shoptype=shop&key=1145&bereich=einstieg&bestellvorgang_flag="), "", false);
 		}
 		
 		private void MenuItem75_Click(object sender, System.EventArgs e)
 		{
-			netfunc.RunProcess("http://vendor.shop.example", "", false);
+			netfunc.RunProcess(netfunc.weburl("http://vendor.shop.example"), "", false);
 		}
 		
 		private void MenuItem76_Click(object sender, System.EventArgs e)
 		{
-			netfunc.RunProcess("http://www5.shop.example/hbdb/sshop/uebersicht/UebersichtFrameset.php?theme=5&utheme=1&e_wwwsite=vendor.shop.example&e_shoptype=shop&key=3804&bereich=einstieg&bestellvorgang_flag=", "", false);
+			netfunc.RunProcess(netfunc.weburl("http://www5.shop.example/hbdb/sshop/uebersicht/UebersichtFrameset.php?theme=5&utheme=1&e_wwwsite=vendor.shop.example&e_shoptype=shop&key=3804&bereich=einstieg&bestellvorgang_flag="), "", false);
 		}
 		
 		private void MenuItem77_Click(object sender, System.EventArgs e)
 		{
-			netfunc.RunProcess("http://www5.shop.example/hbdb/sshop/uebersicht/UebersichtFrameset.php?theme=2&utheme=1&e_wwwsite=vendor.shop.example&e_shoptype=shop&key=3804&bereich=einstieg&bestellvorgang_flag=", "", false);
+			netfunc.RunProcess(netfunc.weburl("http://www5.shop.example/hbdb/sshop/uebersicht/UebersichtFrameset.php?theme=2&utheme=1&e_wwwsite=vendor.shop.example&e_shoptype=shop&key=3804&bereich=einstieg&bestellvorgang_flag="), "", false);
 		}
 		
 		private void MenuItem78_Click(object sender, System.EventArgs e)
 		{
-			netfunc.RunProcess("http://www5.shop.example/hbdb/sshop/uebersicht/UebersichtFrameset.php?theme=22&utheme=1&e_wwwsite=vendor.shop.example&e_shoptype=shop&key=5714&bereich=einstieg&bestellvorgang_flag=", "", false);
+			netfunc.RunProcess(netfunc.weburl("http://www5.shop.example/hbdb/sshop/uebersicht/UebersichtFrameset.php?theme=22&utheme=1&e_wwwsite=vendor.shop.example&e_shoptype=shop&key=5714&bereich=einstieg&bestellvorgang_flag="), "", false);
 		}
 		
 		private void MenuItem79_Click(object sender, System.EventArgs e)
 		{
-			netfunc.RunProcess("http://www5.shop.example/hbdb/sshop/uebersicht/UebersichtFrameset.php?theme=8&utheme=1&e_wwwsite=vendor.shop.example&e_shoptype=shop&key=1285&bereich=einstieg&bestellvorgang_flag=", "", false);
+			netfunc.RunProcess(netfunc.weburl("http://www5.shop.example/hbdb/sshop/uebersicht/UebersichtFrameset.php?theme=8&utheme=1&e_wwwsite=vendor.shop.example&e_shoptype=shop&key=1285&bereich=einstieg&bestellvorgang_flag="), "", false);
 		}
 		
 		private void MenuItem80_Click(object sender, System.EventArgs e)
 		{
-			netfunc.RunProcess("http://www5.shop.example/hbdb/sshop/uebersicht/UebersichtFrameset.php?theme=4&utheme=1&e_wwwsite=vendor.shop.example&e_shoptype=shop&key=5157&bereich=einstieg&bestellvorgang_flag=", "", false);
+			netfunc.RunProcess(netfunc.weburl("http://www5.shop.example/hbdb/sshop/uebersicht/UebersichtFrameset.php?theme=4&utheme=1&e_wwwsite=vendor.shop.example&e_shoptype=shop&key=5157&bereich=einstieg&bestellvorgang_flag="), "", false);
 		}
 		
 		private void MenuItem81_Click(object sender, System.EventArgs e)
 		{
-			netfunc.RunProcess("http://vendor.shop.example", "", false);
+			netfunc.RunProcess(netfunc.weburl("http://vendor.shop.example"), "", false);
 		}
 		
 		private void MenuItem67_Click1(object sender, System.EventArgs e)
@@ -301,7 +301,7 @@ namespace Mainform
 			// and '&' cannot break the query string.
 			if (Borland.Delphi.Units.System.ciw(image_search_string, "") != 0)
 			{
-				netfunc.RunProcess("http://www5.shop.example/hbdb/sshop/uebersicht/SearchFrameset.php?action=gettext&page=0&e_wwwsite=vendor.shop.example&e_shoptype=shop&key=1445&bereich=uebersicht&theme=4&utheme=1&bestellvorgang_flag=&searchtext=" + Uri.EscapeDataString(image_search_string) + "&Submit=GO&searchtype=sucheAufAllenArtikeln", 
+				netfunc.RunProcess(netfunc.weburl("http://www5.shop.example/hbdb/sshop/uebersicht/SearchFrameset.php?action=gettext&page=0&e_wwwsite=vendor.shop.example&e_shoptype=shop&key=1445&bereich=uebersicht&theme=4&utheme=1&bestellvorgang_flag=&searchtext=" + Uri.EscapeDataString(image_search_string) + "&Submit=GO&searchtype=sucheAufAllenArtikeln"), 
 					"", false);
 			}
 		}

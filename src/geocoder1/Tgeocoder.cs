@@ -902,7 +902,7 @@ namespace geocoder1
 			int i;
 			string address = get_adr();
 			try {
-				string url = "http://maps.google.com/maps/geo?q="+address+"&output=xml&key="+"YOUR_GOOGLE_MAPS_KEY";
+				string url = netfunc.weburl("http://maps.google.com/maps/geo?q="+address+"&output=xml&key="+"YOUR_GOOGLE_MAPS_KEY");
 				IXMLDocument myXMLDoc;
 				string sLat,sLon;
 				myXMLDoc = Borland.Vcl.Units.XmlDoc.NewXMLDocument("1.0");

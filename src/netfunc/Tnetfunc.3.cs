@@ -730,7 +730,7 @@ namespace netfunc
 				waiton(owner);
 				try
 				{
-					Borland.Vcl.Units.UrlMon.URLDownloadToFile(null, "http://www.dalvonex.example/netapplications/downtest.txt", destfile, 0, null);
+					Borland.Vcl.Units.UrlMon.URLDownloadToFile(null, weburl("http://www.dalvonex.example/netapplications/downtest.txt"), destfile, 0, null);
 				}
 				catch (System.Exception iw)
 				{

@@ -685,6 +685,16 @@ public string get_ffedit(bool aufjedenfallneuladen)
 	}
 
 
+	// [CONFIG] WEBHOST ("http://host:port") takes the place of scheme and host of a fixed web address (links,
+	// downloads, geocoder), e.g. this machine's; without it the address stays as given.
+	public string weburl(string url)
+	{
+		string host = get_inistring(ProgramIniPath, "CONFIG", "WEBHOST");
+		if (host == "") return url;
+		int i = url.IndexOf('/', url.IndexOf("//", StringComparison.Ordinal) + 2);
+		return host.TrimEnd('/') + (i < 0 ? "" : url.Substring(i));
+	}
+
 	// lese einen ini-string und covertiere ihn
 	// in einen long oder -1
 
