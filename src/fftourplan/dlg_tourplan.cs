@@ -5,9 +5,11 @@ namespace fftourplan
 	using System.Data;
 	using System.Drawing;
 	using System.Windows.Forms;
+	using Borland.Vcl;
 
 	/// <summary>
-	/// Tour plan of one branch (NDL): the tours of DATATS with their depot and V1..V5 columns.
+	/// Tour plan of one branch (NDL): the tours of DATATS with their depot and V1..V5 columns, and the
+	/// geocoded stops of each tour (get_geo_coords_tour).
 	/// </summary>
 	[global::Borland.Delphi.TUnitName("fftourplan")]
 	public class dlg_tourplan : Form
@@ -18,6 +20,7 @@ namespace fftourplan
 		private TextBox tbndl;
 		private Button btrefresh;
 		private DataGridView DataGrid1;
+		private TreeView tv_stops;
 		private StatusBar StatusBar1;
 		public netfunc.Tnetfunc netfunc;
 		public dalvonex.LabelConfigService ws;
@@ -30,6 +33,7 @@ namespace fftourplan
 			tbndl = new TextBox();
 			btrefresh = new Button();
 			DataGrid1 = new DataGridView();
+			tv_stops = new TreeView();
 			StatusBar1 = new StatusBar();
 			Panel1.SuspendLayout();
 			((ISupportInitialize)DataGrid1).BeginInit();
@@ -60,10 +64,14 @@ namespace fftourplan
 			DataGrid1.Name = "DataGrid1";
 			DataGrid1.ReadOnly = true;
 			DataGrid1.TabIndex = 2;
+			tv_stops.Dock = DockStyle.Right;
+			tv_stops.Name = "tv_stops";
+			tv_stops.Width = 240;
 			StatusBar1.Name = "StatusBar1";
 			AutoScaleBaseSize = new Size(5, 13);
 			ClientSize = new Size(600, 400);
 			Controls.Add(DataGrid1);
+			Controls.Add(tv_stops);
 			Controls.Add(Panel1);
 			Controls.Add(StatusBar1);
 			Name = "dlg_tourplan";
@@ -95,6 +103,7 @@ namespace fftourplan
 			string ndl = netfunc.extract_id(lndl ?? "");
 			tbndl.Text = ndl;
 			DataGrid1.DataSource = null;
+			tv_stops.Nodes.Clear();
 			if (ndl.Length == 0 || !ist_zahl(ndl))
 			{
 				StatusBar1.Text = "Niederlassung ungültig: " + ndl;
@@ -109,6 +118,22 @@ namespace fftourplan
 				if (dt == null && TourDataSet.Tables.Count > 0)
 					dt = TourDataSet.Tables[0];
 				DataGrid1.DataSource = dt;
+				for (int i = 0; dt != null && i < dt.Rows.Count; i++)
+				{
+					// Stops "|cc|zip|town|village|street|tour|state|lang|breit|..." shown as "street, zip town (lang/breit)".
+					string tour = dt.Rows[i]["TOURID"].ToString();
+					TreeNode tn = tv_stops.Nodes.Add(tour + "-" + dt.Rows[i]["DEPOT"].ToString());
+					TStrings sl = new TStringList();
+					sl.Text = netfunc.decodemr(ws.get_geo_coords_tour(netfunc.SessionId, "", tour));
+					for (int j = 0; j < sl.Count; j++)
+					{
+						string st = sl.get_Strings(j);
+						tn.Nodes.Add(netfunc.str_getfield(st, '|', 6) + ", " + netfunc.str_getfield(st, '|', 3) + " " + netfunc.str_getfield(st, '|', 4)
+							+ " (" + netfunc.str_getfield(st, '|', 9) + "/" + netfunc.str_getfield(st, '|', 10) + ")").Tag = st;
+					}
+					sl.Free();
+				}
+				tv_stops.ExpandAll();
 				StatusBar1.Text = (dt == null ? 0 : dt.Rows.Count).ToString() + " Touren";
 			}
 			finally
