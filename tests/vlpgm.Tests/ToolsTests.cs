@@ -43,6 +43,17 @@ namespace vlpgm.Tests
             tp.Close(); f.Dispose();
         }
 
+        [Theory]
+        [InlineData("http://www.vendor.example/info/aenderungen.htm", "/info/aenderungen.htm")]
+        [InlineData("http://www.shipping-portal.example/cgi-bin/pltcgi.exe/login?kdnr=4711&passw=x", "/cgi-bin/pltcgi.exe/login?kdnr=4711&passw=x")]
+        [InlineData("http://vendor.shop.example", "")]
+        public void A_fixed_web_address_goes_to_the_host_the_setting_names_with_its_path(string url, string path)
+        {
+            var f = TestEnv.Start();
+            Assert.Equal(TestEnv.Url.Replace("/logsvc/logsvc1.asmx", path), f.netfunc.weburl(url));
+            f.Dispose();
+        }
+
         [Fact]
         public void Timeout_check_counts_down_and_reports_the_answer()
         {
