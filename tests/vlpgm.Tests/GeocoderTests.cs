@@ -19,7 +19,8 @@ namespace vlpgm.Tests
         public void Speichern_saves_the_coordinates_and_Karte_aktualisieren_brings_them_back_onto_the_map()
         {
             TestEnv.Sql("DELETE FROM GEOCOORDS");
-            var f = TestEnv.Login();
+            var f = TestEnv.Login("4731", "geheim", "DEPOT");
+            Assert.True(f.Menu.MenuItems.Cast<MenuItem>().Single(m => m.Text == "Tools").MenuItems.Cast<MenuItem>().Single(m => m.Text == "Geocoder").Visible);
             TestEnv.Click(f, "MenuItem107_Click");
             var g = TestEnv.Opened<Tgeocoder>();
             g.gc_country.Text = "DE"; g.gc_zip.Text = "44787"; g.gc_town.Text = "Bochum"; g.gc_street.Text = "Hauptstraße 1";
@@ -39,7 +40,7 @@ namespace vlpgm.Tests
         {
             TestEnv.Sql("DELETE FROM GEOCOORDS; INSERT INTO GEOCOORDS (GC_CC,GC_ZIP,GC_TOWN,GC_VILLAGE,GC_STREET,GC_TOUR,GC_LANG,GC_BREIT) VALUES "
                 + "('DE','44787','Bochum','','Kortumstr. 5','771','7,21','51,48'),('DE','44789','Bochum','','Wittener Str. 2','771','7,23','51,47'),('DE','10115','Berlin','','Unter den Linden 1','772','13,4','52,5');");
-            var f = TestEnv.Login();
+            var f = TestEnv.Login("4731", "geheim", "DEPOT");
             TestEnv.Click(f, "MenuItem107_Click");
             var g = TestEnv.Opened<Tgeocoder>();
             g.code_tour("771", g, EventArgs.Empty);
@@ -55,7 +56,7 @@ namespace vlpgm.Tests
         public void An_address_known_nowhere_leaves_the_coordinates_empty()
         {
             TestEnv.Sql("DELETE FROM GEOCOORDS");
-            var f = TestEnv.Login();
+            var f = TestEnv.Login("4731", "geheim", "DEPOT");
             TestEnv.Click(f, "MenuItem107_Click");
             var g = TestEnv.Opened<Tgeocoder>();
             g.gc_country.Text = "DE"; g.gc_zip.Text = "99999"; g.gc_town.Text = "Nirgendwo"; g.gc_street.Text = "Weg 1";

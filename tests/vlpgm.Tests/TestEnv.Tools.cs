@@ -19,7 +19,7 @@ namespace vlpgm.Tests
         /// <summary>Logged in as Login does, with the account's special functions (SONDERFUNKTIONEN) granted.</summary>
         public static Mainform.Tmainform LoginSonder(string custno = "4721")
         {
-            Account(custno, "geheim", "MASTER");
+            Account(custno, "geheim", "DEPOT");
             Sql("UPDATE WEBUSER SET SONDERFUNKTIONEN='JA' WHERE CUSTNO='" + custno + "'");
             var f = Start();
             f.autouser = custno;

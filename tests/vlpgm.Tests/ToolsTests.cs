@@ -34,6 +34,7 @@ namespace vlpgm.Tests
                 + "INSERT INTO GEOCOORDS (GC_CC,GC_ZIP,GC_TOWN,GC_VILLAGE,GC_STREET,GC_TOUR,GC_LANG,GC_BREIT) VALUES ('DE','44787','Bochum','','Kortumstr. 5','501','7,21','51,48');");
             var f = TestEnv.LoginSonder();
             TestEnv.Click(f, "MenuItem126_Click");
+            Assert.True(f.Menu.MenuItems.Cast<MenuItem>().Single(m => m.Text == "Depot").Visible);
             var tp = TestEnv.Opened<fftourplan.dlg_tourplan>();
             var grid = TestEnv.Ctl<DataGridView>(tp, "DataGrid1");
             Assert.Equal(new[] { "501", "502" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["TOURID"].Value.ToString()));
