@@ -29,6 +29,8 @@ namespace vlpgm.Tests
             Assert.Equal("DE\t44787\tBochum\tHauptstraße 1\t7,2\t51,5", TestEnv.Sql("SELECT GC_CC, GC_ZIP, GC_TOWN, GC_STREET, GC_LANG, GC_BREIT FROM GEOCOORDS"));
             g.gc_lang.Text = ""; g.gc_breit.Text = "";
             TestEnv.Ctl<Button>(g, "Anzeigen").PerformClick();
+            // Timer1 reads the coordinates back from the page's hidden inputs.
+            for (int i = 0; i < 30; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
             Assert.Equal(new[] { "7.2", "51.5" }, new[] { g.gc_lang.Text, g.gc_breit.Text });
             Assert.Contains("value=51.5 name=latitude", File.ReadAllText(Path.Combine(Application.StartupPath, "geocodertmp.html")));
             Assert.StartsWith("0004900049", TestEnv.Ctl<TextBox>(g, "gc_key").Text);
