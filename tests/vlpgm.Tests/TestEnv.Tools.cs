@@ -14,7 +14,6 @@ namespace vlpgm.Tests
 
         public static T Opened<T>() where T : Form => Application.OpenForms.OfType<T>().Last();
 
-        public static T Ctl<T>(Control form, string name) where T : Control => (T)form.Controls.Find(name, true).Single();
 
         /// <summary>Logged in as Login does, with the account's special functions (SONDERFUNKTIONEN) granted.</summary>
         public static Mainform.Tmainform LoginSonder(string custno = "4721")
