@@ -9,6 +9,8 @@ dotnet build "$ROOT/src/vlpgm.csproj" -v q -nologo -clp:ErrorsOnly
 export MONO_IOMAP=all USERPROFILE=${USERPROFILE:-$ROOT/.run/profile} AllUsersProfile=${AllUsersProfile:-$ROOT/.run/allusers}
 export TMPDIR=$ROOT/.run/tmp
 mkdir -p "$USERPROFILE/Dalvonex" "$AllUsersProfile/Dalvonex" "$TMPDIR"
+# The program names its profile folder Dalvonex (vlpgm.ini) and dalvonex (user files): one folder, as on Windows.
+[ -e "$USERPROFILE/dalvonex" ] || ln -s Dalvonex "$USERPROFILE/dalvonex"
 INI="$USERPROFILE/Dalvonex/vlpgm.ini"
 touch "$INI"
 # Every address the program calls is this machine's.
@@ -17,7 +19,7 @@ import sys, configparser
 ini, url, base = sys.argv[1:]
 c = configparser.RawConfigParser(); c.optionxform = str; c.read(ini, encoding='latin-1')
 if not c.has_section('CONFIG'): c.add_section('CONFIG')
-c.set('CONFIG', 'URL', url); c.set('CONFIG', 'KEYURL', base + '/cs5svc.txt')
+c.set('CONFIG', 'URL', url); c.set('CONFIG', 'KEYURL', base + '/cs5svc.txt'); c.set('CONFIG', 'SERVERHOST', base.split('/')[2])
 with open(ini, 'w', encoding='latin-1') as f: c.write(f, space_around_delimiters=False)
 PY
 cd "$ROOT/src/bin/Debug/net48"

@@ -16,6 +16,8 @@ export MONO_IOMAP=all
 # Profile folders and the temp folder (session file, key file, last job) of their own, new for each run.
 rm -rf "$ROOT/.run/profile" "$ROOT/.run/allusers" "$ROOT/.run/tmp"; mkdir -p "$ROOT/.run/profile" "$ROOT/.run/allusers" "$ROOT/.run/tmp"
 export USERPROFILE="$ROOT/.run/profile" AllUsersProfile="$ROOT/.run/allusers" TMPDIR="$ROOT/.run/tmp"
+# The program names its profile folder Dalvonex (vlpgm.ini) and dalvonex (user files): one folder, as on Windows.
+mkdir -p "$USERPROFILE/Dalvonex" && ln -s Dalvonex "$USERPROFILE/dalvonex"
 # The runner is started from the program's folder, so that the program finds its files beside it (Application.StartupPath).
 BIN=tests/vlpgm.Tests/bin/Debug/net48
 cp ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/* $BIN/

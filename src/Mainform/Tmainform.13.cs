@@ -168,7 +168,7 @@ public partial class Tmainform : System.Windows.Forms.Form
             if (al.IndexOf("203.0.113.128", 0) + 1 > 0 || al.ToUpper()
             .IndexOf("WWW.APPSERVER.EXAMPLE", 0) + 1 > 0 || al.IndexOf("203.0.113.118", 0) + 1 > 0)
             {
-              global::netfunc.Units.netfunc.glnetfunc.wsurl = "http://203.0.113.80/logsvc/logsvc1.asmx";
+              global::netfunc.Units.netfunc.glnetfunc.wsurl = ini_url("http://203.0.113.80/logsvc/logsvc1.asmx");
               WebService.Url = global::netfunc.Units.netfunc.glnetfunc.wsurl;
               hc = (e).ToString();
               lb_offline.Text = "(" + hc + ") Try Server II (.80)...";
@@ -179,7 +179,7 @@ public partial class Tmainform : System.Windows.Forms.Form
             {
               if (al.IndexOf("203.0.113.80", 0) + 1 > 0 || al.IndexOf("203.0.113.138", 0) + 1 > 0)
               {
-                global::netfunc.Units.netfunc.glnetfunc.wsurl = "http://203.0.113.128/logsvc/logsvc1.asmx";
+                global::netfunc.Units.netfunc.glnetfunc.wsurl = ini_url("http://203.0.113.128/logsvc/logsvc1.asmx");
                 WebService.Url = global::netfunc.Units.netfunc.glnetfunc.wsurl;
                 hc = (e).ToString();
                 lb_offline.Text = "(" + hc + ") Try Server I (.128)...";

@@ -125,6 +125,16 @@ namespace Mainform
         }
 
         /// <summary>
+        /// A server address the code holds fixed, on the host that vlpgm.ini [CONFIG] SERVERHOST names instead (e.g.
+        /// 127.0.0.1:5080, this machine).
+        /// </summary>
+        protected string ini_url(string url)
+        {
+            string s = this.netfunc.get_inistring(this.netfunc.ProgramIniPath, "CONFIG", "SERVERHOST");
+            return String.IsNullOrEmpty(s) ? url : System.Text.RegularExpressions.Regex.Replace(url, "//[^/]+/", "//" + s + "/");
+        }
+
+        /// <summary>
         /// Takes the login answer SESSIONID|CUSTNO|MANDANT|DEPOT|ACC_KIND|FFID|ENGINE| into the form and glnetfunc.
         /// </summary>
         protected void set_session(string l)

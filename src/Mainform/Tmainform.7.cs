@@ -147,7 +147,7 @@ namespace Mainform
 				MessageBox.Show("Warten Sie bitte den gesamten Vorgang ab, bis zur Meldung :\r\"Sie sind jetzt auf Server 1 geschaltet\"");
 				// The check marks move only when ws_set_url reports success, so the two menu items
 				// keep showing the server actually in use.
-				if(ws_set_url("http://203.0.113.10/logsvc/logsvc1.asmx"))
+				if(ws_set_url(ini_url("http://203.0.113.10/logsvc/logsvc1.asmx")))
 				{
 					MenuItem163.Checked = true;
 					MenuItem164.Checked = false;
@@ -161,7 +161,7 @@ namespace Mainform
 			if(global::netfunc.Units.netfunc.glnetfunc.Frage("Möchten Sie auf Server 2 wechseln ?"))
 			{
 				MessageBox.Show("Warten Sie bitte den gesamten Vorgang ab, bis zur Meldung :\r\"Sie sind jetzt auf Server 2 geschaltet\"");
-				if(ws_set_url("http://203.0.113.11/logsvc/logsvc1.asmx"))
+				if(ws_set_url(ini_url("http://203.0.113.11/logsvc/logsvc1.asmx")))
 				{
 					MenuItem163.Checked = false;
 					MenuItem164.Checked = true;

@@ -558,6 +558,7 @@ namespace editdlg1
 		{
 			this.InitializeComponent();
 			this.FileService = new LabelConfigService();
+			this.netfunc = global::netfunc.Units.netfunc.glnetfunc;
 		}
 
 		/// <summary>

@@ -9,8 +9,10 @@ using System.Windows.Forms;
 namespace DevComponents.DotNetBar
 {
     /// <summary>A strip that shows items; its Controls take the hosted controls of the items as well.</summary>
-    public class ItemControl : ToolStrip
+    public class ItemControl : ToolStrip, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         eOrientation layoutOrientation;
         public ItemControl()
         {

@@ -1,0 +1,92 @@
+using System;
+using System.Windows.Forms;
+using Xunit;
+using static vlpgm.Tests.TestEnv;
+
+namespace vlpgm.Tests
+{
+    public class ConfigTests
+    {
+        [Fact]
+        public void a_printer_port_saved_on_leaving_the_config_tab_comes_back_at_the_next_login()
+        {
+            Sql("DELETE FROM CONFIGFILES WHERE SECTION='MACHINE'");
+            var f = Login("4730", "geheim", "MASTER");
+            using (var d = new Dialogs())
+            {
+                f.printerport.Text = "/tmp/port-4730.pdf";
+                Raise(f.printerport, "Leave");
+                Raise(Part<TabPage>(f, "TabPage2"), "Leave");
+                Assert.Contains(externals.Units.externals.gettext(2001), d.Messages);
+            }
+            f.Dispose();
+            f = Login("4730", "geheim", "MASTER");
+            Assert.Equal("/tmp/port-4730.pdf", f.printerport.Text);
+            f.Dispose();
+        }
+
+        [Fact]
+        public void Restore_Config_brings_back_the_machine_file_saved_by_Speichern()
+        {
+            var f = Login("4731", "geheim", "MASTER");
+            f.printerport.Text = "/tmp/gerettet.pdf";
+            Raise(f.printerport, "Leave");
+            Click(f, "MenuItem31");
+            Sql("UPDATE CONFIGFILES SET CONTENT = REPLACE(CONTENT, 'gerettet', 'verloren') WHERE SECTION='MACHINE'");
+            using (var d = new Dialogs())
+            {
+                Click(f, "MenuItem105");
+                Assert.Contains(externals.Units.externals.gettext(90), d.Messages);
+            }
+            Assert.Contains("/tmp/gerettet.pdf", Sql("SELECT CONTENT FROM CONFIGFILES WHERE SECTION='MACHINE'"));
+            f.Dispose();
+        }
+
+        [Fact]
+        public void a_label_layout_edited_and_saved_comes_back_on_reopening()
+        {
+            var f = Login("4732", "geheim", "MASTER");
+            string seen = null;
+            using (var d = new Dialogs())
+            {
+                d.OnForm = g =>
+                {
+                    if (!(g is editdlg1.TEditdlg ed)) return false;
+                    ed.TextBox1.Text = "LAYOUT 4732";
+                    ed.TextBox1.Modified = true;
+                    // Closing asks to save: closed from the dialog's own loop, so that the watcher answers that question.
+                    ed.BeginInvoke(new Action(() => ed.DialogResult = DialogResult.OK));
+                    return true;
+                };
+                Click(f, "mnu_labellayout");
+                d.OnForm = g =>
+                {
+                    if (!(g is editdlg1.TEditdlg ed)) return false;
+                    seen = ed.TextBox1.Text;
+                    ed.DialogResult = DialogResult.Cancel;
+                    return true;
+                };
+                Click(f, "mnu_labellayout");
+            }
+            Assert.Equal("LAYOUT 4732", seen);
+            f.Dispose();
+        }
+
+        [Fact]
+        public void the_editor_finds_a_term_ignoring_case_and_find_next_goes_on_and_wraps_to_the_top()
+        {
+            var hits = new System.Collections.Generic.List<int>();
+            using (new Dialogs { OnForm = Inputs("abs") })
+            {
+                var ed = new editdlg1.TEditdlg();
+                ed.TextBox1.Text = "Absender x; ABS 2; ende abs";
+                ed.edfind(ed, EventArgs.Empty);
+                hits.Add(ed.TextBox1.SelectionStart);
+                for (int i = 0; i < 3; i++) { ed.edfindnext(ed, EventArgs.Empty); hits.Add(ed.TextBox1.SelectionStart); }
+                Assert.Equal(3, ed.TextBox1.SelectionLength);
+                ed.Dispose();
+            }
+            Assert.Equal(new[] { 0, 12, 24, 0 }, hits);
+        }
+    }
+}
