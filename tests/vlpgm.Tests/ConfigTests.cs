@@ -14,14 +14,16 @@ namespace vlpgm.Tests
             var f = Login("4730", "geheim", "MASTER");
             using (var d = new Dialogs())
             {
-                f.printerport.Text = "/tmp/port-4730.pdf";
+                f.printername.SelectedItem = "ZEBRA-ZPLII";
+                f.printerport.Text = "/tmp/port-4730.prn";
                 Raise(f.printerport, "Leave");
                 Raise(Part<TabPage>(f, "TabPage2"), "Leave");
                 Assert.Contains(externals.Units.externals.gettext(2001), d.Messages);
             }
             f.Dispose();
             f = Login("4730", "geheim", "MASTER");
-            Assert.Equal("/tmp/port-4730.pdf", f.printerport.Text);
+            Assert.Equal("ZEBRA-ZPLII", f.printername.Text);
+            Assert.Equal("/tmp/port-4730.prn", f.printerport.Text);
             f.Dispose();
         }
 
@@ -69,6 +71,31 @@ namespace vlpgm.Tests
                 Click(f, "mnu_labellayout");
             }
             Assert.Equal("LAYOUT 4732", seen);
+            f.Dispose();
+        }
+
+        [Fact]
+        public void Labelrecord_opens_the_label_record_of_a_parcel_by_its_identcode_and_saves_it_back()
+        {
+            Sql("DELETE FROM PAKETE WHERE PAKET_NR=4733; INSERT INTO PAKETE (PAKET_NR, MANDANT, IDENTCODE, LABEL) VALUES (4733, '100', 'ID4733', 'FF_01|alt|');");
+            var f = Login("4733", "geheim", "GOD");
+            string seen = null;
+            using (var d = new Dialogs())
+            {
+                var input = Inputs("ID4733");
+                d.OnForm = g =>
+                {
+                    if (!(g is editdlg1.TEditdlg ed)) return input(g);
+                    seen = ed.TextBox1.Text;
+                    ed.TextBox1.Text = "FF_01|neu|";
+                    ed.TextBox1.Modified = true;
+                    ed.BeginInvoke(new Action(() => ed.DialogResult = DialogResult.OK));
+                    return true;
+                };
+                Click(f, "MenuItem63");
+            }
+            Assert.Equal("FF_01|alt|", seen);
+            Assert.Equal("FF_01|neu|", Sql("SELECT LABEL FROM PAKETE WHERE PAKET_NR=4733"));
             f.Dispose();
         }
 
