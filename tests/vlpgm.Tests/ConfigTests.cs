@@ -74,6 +74,19 @@ namespace vlpgm.Tests
             f.Dispose();
         }
 
+        [Theory]
+        [InlineData(3, 3)]
+        [InlineData(-2, 0)]
+        public void the_shipping_date_picked_comes_back_at_the_next_login_but_never_in_the_past(int days, int back)
+        {
+            var f = Login("4734", "geheim", "MASTER");
+            Part<DateTimePicker>(f, "Einlieferungsdatum").Value = DateTime.Today.AddDays(days);
+            f.Dispose();
+            f = Login("4734", "geheim", "MASTER");
+            Assert.Equal(DateTime.Today.AddDays(back), Part<DateTimePicker>(f, "Einlieferungsdatum").Value.Date);
+            f.Dispose();
+        }
+
         [Fact]
         public void Labelrecord_opens_the_label_record_of_a_parcel_by_its_identcode_and_saves_it_back()
         {
