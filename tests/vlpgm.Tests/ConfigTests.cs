@@ -44,8 +44,10 @@ namespace vlpgm.Tests
             f.Dispose();
         }
 
-        [Fact]
-        public void a_label_layout_edited_and_saved_comes_back_on_reopening()
+        [Theory]
+        [InlineData("mnu_labellayout")]
+        [InlineData("MenuItem62")]
+        public void a_label_or_email_layout_edited_and_saved_comes_back_on_reopening(string menuitem)
         {
             var f = Login("4732", "geheim", "MASTER");
             string seen = null;
@@ -54,13 +56,13 @@ namespace vlpgm.Tests
                 d.OnForm = g =>
                 {
                     if (!(g is editdlg1.TEditdlg ed)) return false;
-                    ed.TextBox1.Text = "LAYOUT 4732";
+                    ed.TextBox1.Text = "LAYOUT " + menuitem;
                     ed.TextBox1.Modified = true;
                     // Closing asks to save: closed from the dialog's own loop, so that the watcher answers that question.
                     ed.BeginInvoke(new Action(() => ed.DialogResult = DialogResult.OK));
                     return true;
                 };
-                Click(f, "mnu_labellayout");
+                Click(f, menuitem);
                 d.OnForm = g =>
                 {
                     if (!(g is editdlg1.TEditdlg ed)) return false;
@@ -68,9 +70,9 @@ namespace vlpgm.Tests
                     ed.DialogResult = DialogResult.Cancel;
                     return true;
                 };
-                Click(f, "mnu_labellayout");
+                Click(f, menuitem);
             }
-            Assert.Equal("LAYOUT 4732", seen);
+            Assert.Equal("LAYOUT " + menuitem, seen);
             f.Dispose();
         }
 

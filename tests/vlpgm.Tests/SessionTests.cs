@@ -79,6 +79,22 @@ namespace vlpgm.Tests
         }
 
         [Fact]
+        public void Config_Server_switches_to_the_server_on_the_host_the_setting_names_and_logs_in_again()
+        {
+            var f = Login("4725", "geheim", "MASTER");
+            var first = f.SessionId;
+            using (var d = new Dialogs())
+            {
+                Click(f, "MenuItem163");
+                Assert.Contains("Sie sind jetzt auf Server 1 geschaltet", d.Messages);
+            }
+            Assert.Equal(Url, f.netfunc.wsurl);
+            Assert.NotEqual(first, f.netfunc.SessionId);
+            Assert.True(f.check_session_alive(f, EventArgs.Empty));
+            f.Dispose();
+        }
+
+        [Fact]
         public void the_info_and_tools_menus_show_what_the_session_and_the_server_answer()
         {
             var f = Login("4724", "geheim", "MASTER");
