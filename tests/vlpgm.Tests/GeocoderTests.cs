@@ -21,7 +21,7 @@ namespace vlpgm.Tests
             TestEnv.Sql("DELETE FROM GEOCOORDS");
             var f = TestEnv.Login("4731", "geheim", "DEPOT");
             Assert.True(f.Menu.MenuItems.Cast<MenuItem>().Single(m => m.Text == "Tools").MenuItems.Cast<MenuItem>().Single(m => m.Text == "Geocoder").Visible);
-            TestEnv.Click(f, "MenuItem107_Click");
+            TestEnv.Handler(f, "MenuItem107_Click");
             var g = TestEnv.Opened<Tgeocoder>();
             g.gc_country.Text = "DE"; g.gc_zip.Text = "44787"; g.gc_town.Text = "Bochum"; g.gc_street.Text = "Hauptstraße 1";
             g.gc_lang.Text = "7.2"; g.gc_breit.Text = "51.5";
@@ -43,7 +43,7 @@ namespace vlpgm.Tests
             TestEnv.Sql("DELETE FROM GEOCOORDS; INSERT INTO GEOCOORDS (GC_CC,GC_ZIP,GC_TOWN,GC_VILLAGE,GC_STREET,GC_TOUR,GC_LANG,GC_BREIT) VALUES "
                 + "('DE','44787','Bochum','','Kortumstr. 5','771','7,21','51,48'),('DE','44789','Bochum','','Wittener Str. 2','771','7,23','51,47'),('DE','10115','Berlin','','Unter den Linden 1','772','13,4','52,5');");
             var f = TestEnv.Login("4731", "geheim", "DEPOT");
-            TestEnv.Click(f, "MenuItem107_Click");
+            TestEnv.Handler(f, "MenuItem107_Click");
             var g = TestEnv.Opened<Tgeocoder>();
             g.code_tour("771", g, EventArgs.Empty);
             var tour = g.tv_touren.Nodes[0].Nodes[0];
@@ -59,7 +59,7 @@ namespace vlpgm.Tests
         {
             TestEnv.Sql("DELETE FROM GEOCOORDS");
             var f = TestEnv.Login("4731", "geheim", "DEPOT");
-            TestEnv.Click(f, "MenuItem107_Click");
+            TestEnv.Handler(f, "MenuItem107_Click");
             var g = TestEnv.Opened<Tgeocoder>();
             g.gc_country.Text = "DE"; g.gc_zip.Text = "99999"; g.gc_town.Text = "Nirgendwo"; g.gc_street.Text = "Weg 1";
             g.gc_lang.Text = "1.5"; g.gc_breit.Text = "2.5";

@@ -33,7 +33,7 @@ namespace vlpgm.Tests
             TestEnv.Sql("DELETE FROM DATATS; DELETE FROM GEOCOORDS; INSERT INTO DATATS (TOURID,NDL,DEPOT,V1) VALUES (501,10,'10','A'),(502,10,'10','B'),(601,11,'11','C');"
                 + "INSERT INTO GEOCOORDS (GC_CC,GC_ZIP,GC_TOWN,GC_VILLAGE,GC_STREET,GC_TOUR,GC_LANG,GC_BREIT) VALUES ('DE','44787','Bochum','','Kortumstr. 5','501','7,21','51,48');");
             var f = TestEnv.LoginSonder();
-            TestEnv.Click(f, "MenuItem126_Click");
+            TestEnv.Handler(f, "MenuItem126_Click");
             Assert.True(f.Menu.MenuItems.Cast<MenuItem>().Single(m => m.Text == "Depot").Visible);
             var tp = TestEnv.Opened<fftourplan.dlg_tourplan>();
             var grid = TestEnv.Ctl<DataGridView>(tp, "DataGrid1");
@@ -67,7 +67,7 @@ namespace vlpgm.Tests
             using (var d = new Dialogs())
             {
                 d.OnForm = form => { if (!(form is Inputdlg.Inputbox b)) return false; b.Inputstr.Text = "2"; b.DialogResult = DialogResult.OK; return true; };
-                TestEnv.Click(f, "MenuItem108_Click");
+                TestEnv.Handler(f, "MenuItem108_Click");
                 watch.Stop();
                 // The callback reports on its own thread after the call has completed.
                 for (int i = 0; i < 100 && d.Messages.Count == 0; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
