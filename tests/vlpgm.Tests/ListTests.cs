@@ -23,7 +23,7 @@ namespace vlpgm.Tests
                 v.BeginInvoke(new Action(() => { try { act(v); } catch (Exception x) { err = x; } v.Close(); }));
                 return true;
             };
-            TestEnv.RunHandler(f, "ListBtn_Click");
+            TestEnv.Handler(f, "ListBtn_Click");
             Assert.Null(err);
         }
 

@@ -24,8 +24,8 @@ namespace vlpgm.Tests
             // Berichte > Zeitraum festlegen, then Paketmenge/Monat.
             using (var d = new Dialogs { OnForm = w => w is getdate.Tgetdate g && (g.DateTimePicker1.Value = dates.Dequeue()) != null && (g.DialogResult = DialogResult.OK) != 0 })
             {
-                TestEnv.RunHandler(f, "MenuItem60_Click");
-                TestEnv.RunHandler(f, "MenuItem71_Click");
+                TestEnv.Handler(f, "MenuItem60_Click");
+                TestEnv.Handler(f, "MenuItem71_Click");
             }
             Assert.Equal("01.03.2026-01.05.2026", netfunc.Units.netfunc.glnetfunc.ddvon + "-" + netfunc.Units.netfunc.glnetfunc.ddbis);
             var text = TestEnv.PdfShownText(TestEnv.NewestTempFile("*.pdf", since));
@@ -45,7 +45,7 @@ namespace vlpgm.Tests
             (nf.ddvon, nf.ddbis) = (von, bis);
             using (var d = new Dialogs())
             {
-                TestEnv.RunHandler(f, "MenuItem71_Click");
+                TestEnv.Handler(f, "MenuItem71_Click");
                 Assert.Equal(new[] { externals.Units.externals.gettext(text) }, d.Messages);
             }
             f.Dispose();
@@ -66,7 +66,7 @@ namespace vlpgm.Tests
             if (handler == "MenuItem93_Click") (nf.ddvon, nf.ddbis) = ("01.03.2026", "01.05.2026");
             using (var d = new Dialogs())
             {
-                TestEnv.RunHandler(f, handler);
+                TestEnv.Handler(f, handler);
                 Assert.Empty(d.Messages);
             }
             var list = Application.OpenForms.OfType<datenliste.Tdatenliste>().Last();

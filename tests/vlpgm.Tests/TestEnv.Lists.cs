@@ -29,11 +29,5 @@ namespace vlpgm.Tests
         {
             return new DirectoryInfo(Path.GetTempPath()).GetFiles(mask).Where(x => x.LastWriteTime >= since).OrderBy(x => x.LastWriteTime).Select(x => x.FullName).LastOrDefault();
         }
-
-        /// <summary>Calls a non-public handler of the main form, as its menu item or button does.</summary>
-        public static void RunHandler(object form, string name)
-        {
-            form.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
-        }
     }
 }

@@ -9,8 +9,6 @@ namespace vlpgm.Tests
 {
     public static partial class TestEnv
     {
-        public static void Handler(object form, string handler) =>
-            form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(form, new object[] { form, EventArgs.Empty });
 
         public static T Opened<T>() where T : Form => Application.OpenForms.OfType<T>().Last();
 
