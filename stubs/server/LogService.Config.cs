@@ -1,25 +1,8 @@
-// Stand-in back end: passwords, layouts per account (and carrier) and the label record the layout editor opens.
+// Stand-in back end: layouts per account (and carrier) and the label record the layout editor opens.
 using System.ServiceModel;
 
 public partial class LogService
 {
-    // rec: encodemr("CUSTNO|OLDPW|...|") for the check, encodemr("CUSTNO|OLDPW|NEWPW|...|") for the change; "OK" plain.
-    bool OldPassword(Session s, string[] f) => f.Length > 1 && f[0] == s.User
-        && Convert.ToInt32(db.Scalar("SELECT COUNT(*) FROM WEBUSER WHERE CUSTNO = @p0 AND PASSWORD = @p1", f[0], f[1])) > 0;
-    [OperationContract] public string check_passwordmr(string sid, string rec)
-    {
-        var s = S(sid);
-        return OldPassword(s, (s.Dec(rec) ?? "").Split('|')) ? "OK" : "";
-    }
-    [OperationContract] public string set_passwordmr(string sid, string rec)
-    {
-        var s = S(sid);
-        var f = (s.Dec(rec) ?? "").Split('|');
-        if (!OldPassword(s, f) || f.Length < 3 || f[2] == "") return "";
-        db.Exec("UPDATE WEBUSER SET PASSWORD = @p0 WHERE CUSTNO = @p1", f[2], f[0]);
-        return "OK";
-    }
-
     [OperationContract] public string getlabelformatfilemr(string sid, string arg, int ffid) { var s = S(sid); return s.Enc(GetConfig("LABELFORMAT", arg + "|" + ffid)); }
     [OperationContract] public string setlabelformatfilemr(string sid, string arg, int ffid, string ttext)
     {
