@@ -18,6 +18,15 @@ namespace Mainform
 			this.netfunc.ff_fill_absender(ref neulabel);
 			if (this.ScalePanel.Visible && this.worklabel != null)
 				neulabel.ff_pos_weight = this.worklabel.ff_pos_weight;
+			else
+				this.netfunc.Checkweight(neulabel);
+			// ohne Gewicht endet die Eingabe (Wiederaufnahme mit F5)
+			if (neulabel.ff_pos_weight <= 0 && !this.netfunc.brauchtkeingewicht())
+			{
+				MessageBox.Show(externals.Units.externals.gettext(35));
+				neulabel.Free();
+				return;
+			}
 			if (ffeditvl2.Units.ffeditvl2.editlabel(this, ref neulabel, true, false))
 			{
 				Label_uebernehmen(ref neulabel, this.labeltable.Count, false);

@@ -52,9 +52,11 @@ namespace DevComponents.DotNetBar
     {
         public new ItemStyle BackgroundStyle { get; } = new ItemStyle();
     }
-    public class Bar : ItemControl
+    public class Bar : ItemControl, ISupportInitialize
     {
         public eBarType BarType { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 
     public class ContextMenuBar : ItemControl
@@ -242,8 +244,10 @@ namespace DevComponents.DotNetBar
     public class VScrollBarAdv : VScrollBar { }
 
     /// <summary>Tabs on a strip above the panels they show.</summary>
-    public class TabControl : Panel
+    public class TabControl : Panel, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         readonly ItemControl strip = new ItemControl { Dock = DockStyle.Top };
         TabItem selected;
         public TabControl() { Controls.Add(strip); }
