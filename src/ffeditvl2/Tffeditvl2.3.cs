@@ -731,6 +731,7 @@ namespace ffeditvl2
                     adrchecker.suchfelderchanged = false;
                     if (adressliste == null)
                         adressliste = new adrlist.Tadrlist(this);
+                    adressliste.netfunc = netfunc.Units.netfunc.glnetfunc;
                     adrchecker.adressliste = adressliste;
                     adrchecker.adressliste.Height = this.Height;
                     adrchecker.adressliste.Top = this.Top;

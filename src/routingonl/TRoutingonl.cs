@@ -446,6 +446,10 @@ namespace routingonl
                 mainform1 = (Tmainform )global::netfunc.Units.netfunc.glnetfunc.owner;
                 mainform1.plot_protokoll("RoutingOnline start Syvitra-Routing.create");
                 rs = new IWebService_Routingservice();
+                // die feste Adresse des Routingdienstes, wenn [CONFIG] ROUTINGURL eine andere nennt
+                string rurl = global::netfunc.Units.netfunc.glnetfunc.get_inistring(global::netfunc.Units.netfunc.glnetfunc.ProgramIniPath, "CONFIG", "ROUTINGURL");
+                if (System.ciw(rurl, "") != 0)
+                    rs.Url = rurl;
             }
         catch (Exception E) {
             System.chf = E;

@@ -10,5 +10,7 @@ builder.Services.AddSingleton<LogService>();
 var app = builder.Build();
 // The public half of the session key pair: the client's key file (cs5svc.key) is downloaded from here.
 app.MapGet("/cs5svc.txt", (Sessions s) => s.PublicKeyXml);
+// The tour routing service the client calls at the address of its setting [CONFIG] ROUTINGURL.
+app.MapPost("/routing/IWebService_Routing", (HttpContext c, Db db) => LogService.WSRouting(c, db));
 ((IApplicationBuilder)app).UseSoapEndpoint<LogService>("/logsvc/logsvc1.asmx", new SoapEncoderOptions(), SoapSerializer.XmlSerializer);
 app.Run();

@@ -28,6 +28,21 @@ namespace vlpgm.Tests
             return true;
         }
 
+        /// <summary>Logs in an account that the setup SQL (run after the account is made) changes.</summary>
+        public static Mainform.Tmainform LoginAs(string custno, string setup)
+        {
+            Account(custno, "geheim", "MASTER");
+            Sql(setup);
+            var f = Start();
+            f.autouser = custno;
+            f.autopassword = "geheim";
+            if (!f.loginok(f, EventArgs.Empty)) throw new InvalidOperationException("login failed");
+            return f;
+        }
+
+        public static void Ini(string section, string key, string value)
+            => Cs5func.Units.Cs5func.set_inistring(netfunc.Units.netfunc.glnetfunc.ProgramIniPath, section, key, value);
+
         /// <summary>The main form's label queue (labeltable).</summary>
         public static Borland.Vcl.TStrings Queue(Mainform.Tmainform f)
             => (Borland.Vcl.TStrings)typeof(Mainform.Tmainform).GetField("labeltable", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
