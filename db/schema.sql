@@ -37,8 +37,9 @@ CREATE TABLE PKSTAT (
 
 -- Carriers: the rows of getcarrierlistmr, ICON32/ICON16 for getcarriericon.
 CREATE TABLE FF (FF_ID INT PRIMARY KEY, FF_NAME VARCHAR(60), FF_BASE_ID INT, ICON32 MEDIUMBLOB, ICON16 MEDIUMBLOB);
--- Carrier products: the rows of getcarrierproductlistmr.
-CREATE TABLE FFPRODUKTE (PR_ID INT PRIMARY KEY, PR_FF_ID INT, PR_GROUP VARCHAR(4), PR_CODE VARCHAR(20), PR_NAME VARCHAR(60));
+-- Carrier products: the rows of getcarrierproductlistmr ("ffid|group|code|multi|name|"; code "_" is the group's
+-- header, multi 1 there lets several codes of the group be chosen).
+CREATE TABLE FFPRODUKTE (PR_ID INT PRIMARY KEY, PR_FF_ID INT, PR_GROUP VARCHAR(4), PR_CODE VARCHAR(20), PR_NAME VARCHAR(60), PR_MULTI VARCHAR(1));
 
 CREATE TABLE FFADDRESSES (
   ADRID INT PRIMARY KEY AUTO_INCREMENT, CUSTNO VARCHAR(20), BELONGSTOCUSTNO VARCHAR(20), ADRCUSTNO VARCHAR(20),

@@ -793,9 +793,9 @@ namespace ffeditvl2
         {
             string sendfile;
             TStrings Sl;
-            // Only ffedit.ini in the program folder is sent. A missing file, or one with four
+            // The editor's ffedit.ini (ininame) is sent. A missing file, or one with four
             // lines or fewer, sends nothing.
-            sendfile = string.Concat(Application.StartupPath, "\\", "ffedit.ini");
+            sendfile = ininame;
             if (System.IO.File.Exists(sendfile))
             {
                 Sl = new TStringList();

@@ -271,7 +271,7 @@ namespace DevComponents.DotNetBar
             get { return SelectedTab == null ? -1 : strip.Items.IndexOf(SelectedTab); }
             set { if (value >= 0 && value < strip.Items.Count) SelectedTab = strip.Items[value] as TabItem; }
         }
-        protected override void OnControlAdded(ControlEventArgs e) { base.OnControlAdded(e); if (e.Control is TabControlPanel) e.Control.Dock = DockStyle.Fill; }
+        protected override void OnControlAdded(ControlEventArgs e) { base.OnControlAdded(e); if (e.Control is TabControlPanel) { e.Control.Dock = DockStyle.Fill; strip.SendToBack(); } }
     }
 
     public class TabControlPanel : PanelEx

@@ -120,12 +120,13 @@ public partial class LogService(Db db, Sessions sessions, IHttpContextAccessor h
         var s = S(sid);
         return s.Enc(Lines(db.Rows("SELECT FF_ID, FF_NAME, FF_BASE_ID FROM FF WHERE FF_NAME LIKE @p0 ORDER BY FF_ID", "%" + s.Dec(filter) + "%")));
     }
+    // The id list comes plain (Tmainform.vorhangauf).
     [OperationContract] public string getcarrierproductlistmr(string sid, string idlist)
     {
         var s = S(sid);
-        var ids = (s.Dec(idlist) ?? "").Split(',', StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries).Select(x => int.TryParse(x, out var i) ? i : -1).ToList();
+        var ids = (idlist ?? "").Split(',', StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries).Select(x => int.TryParse(x, out var i) ? i : -1).ToList();
         if (ids.Count == 0) return s.Enc("");
-        return s.Enc(Lines(db.Rows($"SELECT PR_FF_ID, PR_GROUP, PR_CODE, PR_NAME FROM FFPRODUKTE WHERE PR_FF_ID IN ({string.Join(",", ids)}) ORDER BY PR_FF_ID, PR_ID")));
+        return s.Enc(Lines(db.Rows($"SELECT PR_FF_ID, PR_GROUP, PR_CODE, PR_MULTI, PR_NAME FROM FFPRODUKTE WHERE PR_FF_ID IN ({string.Join(",", ids)}) ORDER BY PR_FF_ID, PR_ID")));
     }
     [OperationContract] public string getcarriericon(string sid, string size, string carrierid)
     {

@@ -10,35 +10,39 @@ namespace vlpgm.Tests
     public class LabelTests
     {
         [Fact]
-        public void Label_hinzufuegen_neu_takes_the_label_from_the_editor_into_the_queue_and_lastjob()
+        public void Label_hinzufuegen_neu_takes_the_label_from_the_editor_into_the_queue_and_lastjob_restores_it()
         {
             TestEnv.Ffedit("4711");
             var f = TestEnv.Login();
+            var q = TestEnv.Queue(f);
+            int n = q.Count;
             using (var d = new Dialogs())
             {
                 d.OnForm = x => x is Inputdlg.Inputbox ? Answer(x, "2,5") : TestEnv.FillEditor(x, "ButtonX2", "FF_CSE_NAME1=Erika Muster", "FF_CSE_STREET=Hauptstr. 1", "FF_CSE_ZIP=10115", "FF_CSE_TOWN=Berlin");
                 TestEnv.Invoke(f, "Label_hinzufuegen_neu", f, EventArgs.Empty);
-                Console.WriteLine(string.Join("\n", d.Messages));
             }
-            Assert.Equal(1, TestEnv.Queue(f).Count);
+            Assert.Equal(n + 1, q.Count);
             var l = new TFF_Etikett(null);
-            l.Insertstr(TestEnv.Queue(f).get_Strings(0));
+            l.Insertstr(q.get_Strings(n));
             Assert.Equal("Erika Muster|10115|2.5", l.ff_cse_name1 + "|" + l.ff_cse_zip + "|" + l.ff_pos_weight.ToString(System.Globalization.CultureInfo.InvariantCulture));
-            Assert.Equal(TestEnv.Queue(f).Text, File.ReadAllText(f.netfunc.get_tempdir_name() + "lastjob.txt"));
             f.Dispose();
+            var g = TestEnv.Login();
+            Assert.Equal(q.Text, TestEnv.Queue(g).Text);
+            g.Dispose();
         }
 
         [Fact]
         public void an_empty_weight_ends_the_entry_with_the_program_message()
         {
             var f = TestEnv.Login();
+            int n = TestEnv.Queue(f).Count;
             using (var d = new Dialogs())
             {
                 d.OnForm = x => x is Inputdlg.Inputbox && Answer(x, "");
                 TestEnv.Invoke(f, "Label_hinzufuegen_neu", f, EventArgs.Empty);
                 Assert.Contains(externals.Units.externals.gettext(35), d.Messages);
             }
-            Assert.Equal(0, TestEnv.Queue(f).Count);
+            Assert.Equal(n, TestEnv.Queue(f).Count);
             f.Dispose();
         }
 
@@ -62,6 +66,74 @@ namespace vlpgm.Tests
             }
             TestEnv.Ini("CONFIG", "ROUTING20", "");
             Assert.Equal(expected.Replace("T77", "77").Replace("N7", carrier == 20 ? "7" : ""), l.ff_pos_routingcode1 + "|" + l.ff_pos_routingcode2 + "|" + l.ff_pos_routing_depot + "|" + l.ff_pos_routing_ref);
+            f.Dispose();
+        }
+
+        [Fact]
+        public void the_address_search_lists_the_accounts_addresses_while_typing()
+        {
+            TestEnv.Sql("DELETE FROM FFADDRESSES WHERE CUSTNO='4711'; INSERT INTO FFADDRESSES (CUSTNO,ADRCUSTNO,ADRNAME1,ADRSTREET,ADRZIPCODE,ADRTOWN,ADRCC) VALUES ('4711','K1','Erika Muster','Hauptstr. 1','10115','Berlin','DE'),('4711','K2','Erich Muster','Ring 2','80331','Muenchen','DE');");
+            TestEnv.Ffedit("4711");
+            var f = TestEnv.Login();
+            var l = new TFF_Etikett(null);
+            string found = null;
+            using (var d = new Dialogs())
+            {
+                d.OnForm = x =>
+                {
+                    var ed = x as ffeditvl2.Tffeditvl2;
+                    if (ed == null) return false;
+                    x.BeginInvoke((Action)(() =>
+                    {
+                        TestEnv.Ctl<ComboBox>(x, "FF_CSE_ZIP").Text = "101";
+                        var name = TestEnv.Ctl<ComboBox>(x, "FF_CSE_NAME1");
+                        name.Text = "Eri";
+                        TestEnv.Invoke(x, "editLeave", name, EventArgs.Empty);
+                        for (int i = 0; i < 50 && (ed.adressliste == null || ed.adressliste.Addresses.Count == 0); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(100); }
+                        found = ed.adressliste.Addresses.Text;
+                        x.DialogResult = DialogResult.Cancel;
+                    }));
+                    return true;
+                };
+                Assert.False(ffeditvl2.Units.ffeditvl2.editlabel(f, ref l, true, false));
+            }
+            Assert.Contains("|K1|Erika Muster|||Hauptstr. 1|DE|10115|Berlin|", found);
+            f.Dispose();
+        }
+
+        [Fact]
+        public void add_inhalt_stores_the_parcel_contents_and_shows_them_again()
+        {
+            TestEnv.Sql("DELETE FROM FFARTSTAMM WHERE ART_ID=501; INSERT INTO FFARTSTAMM (ART_ID,ART_ART_NO,ART_DESCRIPTION,ART_UOM,ART_VK,ART_WEIGHT) VALUES (501,'A501','Schraube','ST',0.5,0.01);");
+            var f = TestEnv.Login();
+            var l = new TFF_Etikett(null);
+            int shown = -1;
+            using (var d = new Dialogs())
+            {
+                d.OnForm = x =>
+                {
+                    if (!(x is ffinhalt.Tffinhalt)) return false;
+                    x.BeginInvoke((Action)(() =>
+                    {
+                        var lines = (Borland.Vcl.TStrings)TestEnv.Field(x, "movementLines");
+                        if (shown < 0 && lines.Count == 0)
+                        {
+                            TestEnv.Ctl<TextBox>(x, "ed_artbw_art_no").Text = "A501";
+                            TestEnv.Invoke(x, "ed_artbw_art_no_Leave", x, EventArgs.Empty);
+                            TestEnv.Ctl<TextBox>(x, "ed_artbw_Chargennummer").Text = "12345678901234";
+                            TestEnv.Invoke(x, "ed_artbw_Chargennummer_Leave", x, EventArgs.Empty);
+                        }
+                        else shown = lines.Count;
+                        x.Tag = "98";
+                        x.DialogResult = DialogResult.OK;
+                    }));
+                    return true;
+                };
+                Assert.Equal("ok", ffinhalt.Units.ffinhalt.add_inhalt(ref l));
+                Assert.Equal("A501|12345678901234|Schraube", TestEnv.Sql("SELECT CONCAT_WS('|',ARTBW_ART_NO,ARTBW_CHARGENNUMMER,ARTBW_DESCR) FROM FFARTBEWEG WHERE ARTBW_PAKET_NR=" + l.ff_paket_nr));
+                ffinhalt.Units.ffinhalt.add_inhalt(ref l);
+            }
+            Assert.Equal(1, shown);
             f.Dispose();
         }
 
