@@ -65,18 +65,38 @@ public partial class LogService
         if (f.Length <= LblSellPostage) return s.Enc(string.Join("|", f));
         decimal w = Num(f[LblWeight]);
         string cc = f[LblCc] == "" ? "DE" : f[LblCc], cust = f[LblPpCustno] == "" ? s.User : f[LblPpCustno];
-        decimal Price(int typ)
-        {
-            var r = db.Rows("SELECT TA_TARIF, TA_KG_AUFPREIS, TA_CALCART FROM FFTARIFE WHERE TA_FF_ID = @p0 AND TA_TYP = @p1 AND (TA_MANDANT IS NULL OR TA_MANDANT IN ('', @p2)) " +
-                "AND (TA_PPKDNR IS NULL OR TA_PPKDNR IN ('', @p3)) AND IFNULL(TA_ZIELLAND,'') IN ('', @p4) AND (IFNULL(TA_VON_PLZ,'') = '' OR TA_VON_PLZ <= @p5) " +
-                "AND (IFNULL(TA_BIS_PLZ,'') = '' OR TA_BIS_PLZ >= @p5) AND TA_BIS >= @p6 AND (TA_GUELTIG_AB IS NULL OR TA_GUELTIG_AB <= NOW()) " +
-                "ORDER BY IFNULL(TA_PPKDNR,'') = '', TA_BIS, TA_GUELTIG_AB DESC LIMIT 1", f[LblCaId], typ, s.Mandant, cust, cc, f[LblZip], w);
-            if (r.Count == 0) return 0;
-            return Convert.ToDecimal(r[0][0] ?? 0m) + (Convert.ToInt32(r[0][2] ?? 0) == 2 ? w * Convert.ToDecimal(r[0][1] ?? 0m) : 0);
-        }
+        decimal Price(int typ) => Postage(s, f[LblCaId], typ, cust, cc, f[LblZip], w);
         f[LblPostage] = Str(Price(0));
         f[LblSellPostage] = Str(Price(1));
         return s.Enc(string.Join("|", f));
+    }
+
+    decimal Postage(Session s, object caid, int typ, string cust, string cc, string zip, decimal w)
+    {
+        var r = db.Rows("SELECT TA_TARIF, TA_KG_AUFPREIS, TA_CALCART FROM FFTARIFE WHERE TA_FF_ID = @p0 AND TA_TYP = @p1 AND (TA_MANDANT IS NULL OR TA_MANDANT IN ('', @p2)) " +
+            "AND (TA_PPKDNR IS NULL OR TA_PPKDNR IN ('', @p3)) AND IFNULL(TA_ZIELLAND,'') IN ('', @p4) AND (IFNULL(TA_VON_PLZ,'') = '' OR TA_VON_PLZ <= @p5) " +
+            "AND (IFNULL(TA_BIS_PLZ,'') = '' OR TA_BIS_PLZ >= @p5) AND TA_BIS >= @p6 AND (TA_GUELTIG_AB IS NULL OR TA_GUELTIG_AB <= NOW()) " +
+            "ORDER BY IFNULL(TA_PPKDNR,'') = '', TA_BIS, TA_GUELTIG_AB DESC LIMIT 1", caid, typ, s.Mandant, cust, cc, zip ?? "", w);
+        if (r.Count == 0) return 0;
+        return Convert.ToDecimal(r[0][0] ?? 0m) + (Convert.ToInt32(r[0][2] ?? 0) == 2 ? w * Convert.ToDecimal(r[0][1] ?? 0m) : 0);
+    }
+
+    // A printed parcel's label line (PAKETE.LABEL) by parcel number or ident code.
+    [OperationContract] public string getlabelstrmr(string sid, int paketnr, string identcode)
+    {
+        var s = S(sid);
+        return s.Enc(Str(db.Scalar("SELECT LABEL FROM PAKETE WHERE (PAKET_NR = @p0 OR IDENTCODE = @p1) AND MANDANT = @p2 LIMIT 1", paketnr, identcode ?? "", s.Mandant)));
+    }
+    // "PAKET_NR:n": the parcel's postage (PORTO) anew from the tariffs, the weight of its contents added.
+    [OperationContract] public string recalc_portomr(string sid, string arg)
+    {
+        var s = S(sid);
+        var nr = (arg ?? "").Replace("PAKET_NR:", "").Trim();
+        var p = db.Rows("SELECT FRACHTFUEHRER, CC, PLZ, GEWICHT + IFNULL((SELECT SUM(ARTBW_WEIGHT * ARTBW_MENGE) FROM FFARTBEWEG WHERE ARTBW_PAKET_NR = PAKET_NR), 0) FROM PAKETE WHERE PAKET_NR = @p0 AND MANDANT = @p1", nr, s.Mandant);
+        if (p.Count == 0) return "";
+        var porto = Postage(s, p[0][0], 0, s.User, Str(p[0][1]) == "" ? "DE" : Str(p[0][1]), Str(p[0][2]), Convert.ToDecimal(p[0][3] ?? 0m));
+        db.Exec("UPDATE PAKETE SET PORTO = @p0 WHERE PAKET_NR = @p1", porto, nr);
+        return Str(porto);
     }
 
     [OperationContract] public string get_cur(string code) => Str(db.Scalar("SELECT CUR_RATE FROM FFCURRENCY WHERE CUR_CODE = @p0", code));

@@ -102,6 +102,60 @@ namespace vlpgm.Tests
         }
 
         [Fact]
+        public void the_postage_check_shows_purchase_and_sale_price_of_the_carriers_tariff()
+        {
+            TestEnv.Sql("DELETE FROM FFTARIFE WHERE TA_FF_ID=34; INSERT INTO FFTARIFE (TA_ID,TA_FF_ID,TA_TYP,TA_BIS,TA_TARIF,TA_KG_AUFPREIS,TA_CALCART) VALUES (341,34,0,5,3.10,0,1),(342,34,1,5,4.90,0,1),(343,34,0,10,4.00,0.5,2),(344,34,1,10,6.00,0.5,2);");
+            var f = TestEnv.Login();
+            var l = new TFF_Etikett(null);
+            l.ff_ca_id = 34; l.ff_pos_weight = 8;
+            using (var d = new Dialogs())
+            {
+                d.OnForm = x =>
+                {
+                    if (!(x is ffeditvl2.Tffeditvl2)) return false;
+                    x.BeginInvoke((Action)(() => { ((ffeditvl2.Tffeditvl2)x).check_porto(x); x.DialogResult = DialogResult.Cancel; }));
+                    return true;
+                };
+                ffeditvl2.Units.ffeditvl2.editlabel(f, ref l, false, false);
+                Assert.Contains("EK: 8  VK:10", d.Messages);
+            }
+            f.Dispose();
+        }
+
+        [Fact]
+        public void Inhalte_nacherfassen_adds_contents_to_a_printed_parcel_and_recalculates_its_postage()
+        {
+            var f = TestEnv.Login();
+            var l = new TFF_Etikett(null);
+            l.ff_ca_id = 34; l.ff_paket_nr = "7701"; l.ff_pos_identcode = "ID7701";
+            TestEnv.Sql("DELETE FROM FFARTBEWEG WHERE ARTBW_PAKET_NR=7701; DELETE FROM PAKETE WHERE PAKET_NR=7701; INSERT INTO PAKETE (PAKET_NR,MANDANT,FRACHTFUEHRER,IDENTCODE,GEWICHT,LABEL) VALUES (7701,'100',34,'ID7701',4.5,'" + l.get_string() + "');"
+                + "DELETE FROM FFARTSTAMM WHERE ART_ID=502; INSERT INTO FFARTSTAMM (ART_ID,ART_ART_NO,ART_DESCRIPTION,ART_UOM,ART_VK,ART_WEIGHT) VALUES (502,'A502','Mutter','ST',0.2,1);"
+                + "DELETE FROM FFTARIFE WHERE TA_FF_ID=34; INSERT INTO FFTARIFE (TA_ID,TA_FF_ID,TA_TYP,TA_BIS,TA_TARIF,TA_KG_AUFPREIS,TA_CALCART) VALUES (341,34,0,5,3.10,0,1),(343,34,0,10,4.00,0.5,2);");
+            int asked = 0;
+            using (var d = new Dialogs())
+            {
+                d.OnForm = x =>
+                {
+                    if (x is Inputdlg.Inputbox) return Answer(x, asked++ == 0 ? "ID7701" : "");
+                    if (!(x is ffinhalt.Tffinhalt)) return false;
+                    x.BeginInvoke((Action)(() =>
+                    {
+                        TestEnv.Ctl<TextBox>(x, "ed_artbw_art_no").Text = "A502";
+                        TestEnv.Invoke(x, "ed_artbw_art_no_Leave", x, EventArgs.Empty);
+                        TestEnv.Ctl<TextBox>(x, "ed_artbw_Chargennummer").Text = "12345678901234";
+                        TestEnv.Invoke(x, "ed_artbw_Chargennummer_Leave", x, EventArgs.Empty);
+                        x.Tag = "98";
+                        x.DialogResult = DialogResult.OK;
+                    }));
+                    return true;
+                };
+                TestEnv.Invoke(f, "label_add_inhalt", f, EventArgs.Empty);
+            }
+            Assert.Equal("A502|6.75", TestEnv.Sql("SELECT CONCAT_WS('|',(SELECT ARTBW_ART_NO FROM FFARTBEWEG WHERE ARTBW_PAKET_NR=7701),PORTO) FROM PAKETE WHERE PAKET_NR=7701"));
+            f.Dispose();
+        }
+
+        [Fact]
         public void add_inhalt_stores_the_parcel_contents_and_shows_them_again()
         {
             TestEnv.Sql("DELETE FROM FFARTSTAMM WHERE ART_ID=501; INSERT INTO FFARTSTAMM (ART_ID,ART_ART_NO,ART_DESCRIPTION,ART_UOM,ART_VK,ART_WEIGHT) VALUES (501,'A501','Schraube','ST',0.5,0.01);");
