@@ -17,7 +17,7 @@ import sys, configparser
 ini, url, base = sys.argv[1:]
 c = configparser.RawConfigParser(); c.optionxform = str; c.read(ini, encoding='latin-1')
 if not c.has_section('CONFIG'): c.add_section('CONFIG')
-c.set('CONFIG', 'URL', url); c.set('CONFIG', 'KEYURL', base + '/cs5svc.txt'); c.set('CONFIG', 'ROUTINGURL', base + '/routing/IWebService_Routing')
+c.set('CONFIG', 'URL', url); c.set('CONFIG', 'KEYURL', base + '/cs5svc.txt'); c.set('CONFIG', 'ROUTINGURL', base + '/routing/IWebService_Routing'); c.set('CONFIG', 'MAPURL', base + '/map/')
 with open(ini, 'w', encoding='latin-1') as f: c.write(f, space_around_delimiters=False)
 PY
 cd "$ROOT/src/bin/Debug/net48"

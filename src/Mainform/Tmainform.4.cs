@@ -577,7 +577,9 @@ namespace Mainform
 				stadt = stadt.Replace(" ", "+");
 				strasse = strasse + "," + stadt;
 				labelSTRING.Free();
-				netfunc.RunProcess("http://maps.google.de/?hl=de&q=" + strasse + "&f=q", "", false);
+				// die Kartenadresse aus [CONFIG] MAPURL, sonst die feste
+				string mapurl = netfunc.get_inistring(netfunc.ProgramIniPath, "CONFIG", "MAPURL");
+				netfunc.RunProcess((mapurl == "" ? "http://maps.google.de/" : mapurl) + "?hl=de&q=" + strasse + "&f=q", "", false);
 			}
 		}
 		private void MenuItem40_Click(object sender, System.EventArgs e)

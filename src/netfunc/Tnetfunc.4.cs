@@ -242,7 +242,11 @@ public string get_ffedit(bool aufjedenfallneuladen)
 			MessageBox.Show(externals.Units.externals.gettext(28));
 		}
 		else
-		    RunProcess("http://maps.google.de/?hl=de&q="+zielstr+"&f=q","",false);
+		{
+		    // die Kartenadresse aus [CONFIG] MAPURL, sonst die feste
+		    string mapurl = get_inistring(ProgramIniPath, "CONFIG", "MAPURL");
+		    RunProcess((mapurl == "" ? "http://maps.google.de/" : mapurl) + "?hl=de&q="+zielstr+"&f=q","",false);
+		}
 	}
 
 	// postleitzahl ist wurscht, d.h. darf leer sein im ff-etikett !

@@ -12,5 +12,7 @@ var app = builder.Build();
 app.MapGet("/cs5svc.txt", (Sessions s) => s.PublicKeyXml);
 // The tour routing service the client calls at the address of its setting [CONFIG] ROUTINGURL.
 app.MapPost("/routing/IWebService_Routing", (HttpContext c, Db db) => LogService.WSRouting(c, db));
+// The map page "In Karte anzeigen" opens at [CONFIG] MAPURL: the address asked for.
+app.MapGet("/map/", (string q) => "Karte: " + q);
 ((IApplicationBuilder)app).UseSoapEndpoint<LogService>("/logsvc/logsvc1.asmx", new SoapEncoderOptions(), SoapSerializer.XmlSerializer);
 app.Run();

@@ -49,8 +49,8 @@ namespace vlpgm.Tests
         // Carrier 33: the address check (Get_routing_dhl_germany) sets routing codes 1 and 2; carrier 20: the tour
         // check (the routing service WSRouting) sets the tour, its depot and branch.
         [Theory]
-        [InlineData(33, "T77|D7||")]
-        [InlineData(20, "T77||D7|N7")]
+        [InlineData(33, "77|D7||")]
+        [InlineData(20, "77||D7|7")]
         public void the_editor_checks_address_and_tour_against_the_stand_in(int carrier, string expected)
         {
             TestEnv.Sql("DELETE FROM DATATS WHERE TOURID=77; INSERT INTO DATATS (TOURID,NDL,DEPOT,V1,V2) VALUES (77,7,'D7','10115','10117');");
@@ -65,7 +65,7 @@ namespace vlpgm.Tests
                 Assert.True(ffeditvl2.Units.ffeditvl2.editlabel(f, ref l, false, false));
             }
             TestEnv.Ini("CONFIG", "ROUTING20", "");
-            Assert.Equal(expected.Replace("T77", "77").Replace("N7", carrier == 20 ? "7" : ""), l.ff_pos_routingcode1 + "|" + l.ff_pos_routingcode2 + "|" + l.ff_pos_routing_depot + "|" + l.ff_pos_routing_ref);
+            Assert.Equal(expected, l.ff_pos_routingcode1 + "|" + l.ff_pos_routingcode2 + "|" + l.ff_pos_routing_depot + "|" + l.ff_pos_routing_ref);
             f.Dispose();
         }
 

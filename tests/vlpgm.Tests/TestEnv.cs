@@ -18,7 +18,8 @@ namespace vlpgm.Tests
         static TestEnv()
         {
             Directory.CreateDirectory(Path.GetDirectoryName(IniPath));
-            File.WriteAllText(IniPath, "[CONFIG]\r\nURL=" + Url + "\r\nKEYURL=" + Url.Replace("/logsvc/logsvc1.asmx", "/cs5svc.txt") + "\r\nROUTINGURL=" + Url.Replace("/logsvc/logsvc1.asmx", "/routing/IWebService_Routing") + "\r\n");
+            File.WriteAllText(IniPath, "[CONFIG]\r\nURL=" + Url + "\r\nKEYURL=" + Url.Replace("/logsvc/logsvc1.asmx", "/cs5svc.txt") + "\r\nROUTINGURL=" + Url.Replace("/logsvc/logsvc1.asmx", "/routing/IWebService_Routing")
+                + "\r\nMAPURL=" + Url.Replace("/logsvc/logsvc1.asmx", "/map/") + "\r\n");
         }
 
         /// <summary>Runs SQL on the stand-in's database and returns its rows, tab-separated, one a line.</summary>
