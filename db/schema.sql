@@ -118,3 +118,5 @@ CREATE TABLE FILES (FNAME VARCHAR(200) PRIMARY KEY, CONTENT MEDIUMTEXT);
 
 -- Exchange rates (get_cur), e.g. EURXDR for the customs value of the parcel card.
 CREATE TABLE FFCURRENCY (CUR_CODE VARCHAR(10) PRIMARY KEY, CUR_RATE DECIMAL(12,6));
+-- The label editor's common field layout (ffedit.ini: a tab a section, FIELD=caption), for accounts without their own.
+INSERT INTO CONFIGFILES VALUES ('FFEDIT', '', '[CONFIG]\r\nWIDTH=800\r\n[Empfaenger]\r\nff_pos_cust_no=Kundennummer\r\nff_cse_name1=Name 1\r\nff_cse_name2=Name 2\r\nff_cse_street=Strasse\r\nff_cse_cc=Land\r\nff_cse_zip=PLZ\r\nff_cse_town=Ort\r\n[Sendung]\r\nff_pos_weight=Gewicht (kg)\r\nff_productcode=Produkt\r\nff_pos_order_no=Auftragsnummer\r\nff_pos_remark=Bemerkung\r\n');

@@ -98,7 +98,8 @@ public partial class LogService(Db db, Sessions sessions, IHttpContextAccessor h
         SetConfig(sec, s.ConfigName.GetValueOrDefault(sec, s.User), s.Dec(xml));
         return Text.ToB64("OK");
     }
-    [OperationContract] public string get_ffeditfile(string sid) { var s = S(sid); return s.Enc(GetConfig("FFEDIT", s.User)); }
+    // The account's editor layout, else the common one (NAME '').
+    [OperationContract] public string get_ffeditfile(string sid) { var s = S(sid); var c = GetConfig("FFEDIT", s.User); return s.Enc(c == "" ? GetConfig("FFEDIT", "") : c); }
     [OperationContract] public string set_ffeditfile(string sid, string text) { var s = S(sid); SetConfig("FFEDIT", s.User, s.Dec(text)); return "OK"; }
 
     static string FileName(Session s, string f) => f.Replace("$PROGRAMDIR", "").Replace("$MANDANT", s.Mandant).ToUpperInvariant();
