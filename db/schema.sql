@@ -37,8 +37,9 @@ CREATE TABLE PKSTAT (
 
 -- Carriers: the rows of getcarrierlistmr, ICON32/ICON16 for getcarriericon.
 CREATE TABLE FF (FF_ID INT PRIMARY KEY, FF_NAME VARCHAR(60), FF_BASE_ID INT, ICON32 MEDIUMBLOB, ICON16 MEDIUMBLOB);
--- Carrier products: the rows of getcarrierproductlistmr.
-CREATE TABLE FFPRODUKTE (PR_ID INT PRIMARY KEY, PR_FF_ID INT, PR_GROUP VARCHAR(4), PR_CODE VARCHAR(20), PR_NAME VARCHAR(60));
+-- Carrier products: the rows of getcarrierproductlistmr ("ffid|group|code|multi|name|"; code "_" is the group's
+-- header, multi 1 there lets several codes of the group be chosen).
+CREATE TABLE FFPRODUKTE (PR_ID INT PRIMARY KEY, PR_FF_ID INT, PR_GROUP VARCHAR(4), PR_CODE VARCHAR(20), PR_NAME VARCHAR(60), PR_MULTI VARCHAR(1));
 
 CREATE TABLE FFADDRESSES (
   ADRID INT PRIMARY KEY AUTO_INCREMENT, CUSTNO VARCHAR(20), BELONGSTOCUSTNO VARCHAR(20), ADRCUSTNO VARCHAR(20),
@@ -131,3 +132,7 @@ CREATE TABLE GEOCOORDS (GC_ID INT PRIMARY KEY AUTO_INCREMENT, GC_REF_ID VARCHAR(
 CREATE TABLE SMSOUT (SMS_ID INT PRIMARY KEY AUTO_INCREMENT, SMS_CUSTNO VARCHAR(20), SMS_SENDER VARCHAR(200),
   SMS_TEXT VARCHAR(400), SMS_NUMBER VARCHAR(40), SMS_TAG VARCHAR(20), SMS_TIME DATETIME);
 CREATE TABLE ACTIONLOG (AC_ID INT PRIMARY KEY AUTO_INCREMENT, AC_CUSTNO VARCHAR(20), AC_CMD VARCHAR(400), AC_TIME DATETIME);
+-- Exchange rates (get_cur), e.g. EURXDR for the customs value of the parcel card.
+CREATE TABLE FFCURRENCY (CUR_CODE VARCHAR(10) PRIMARY KEY, CUR_RATE DECIMAL(12,6));
+-- The label editor's common field layout (ffedit.ini: a tab a section, FIELD=caption), for accounts without their own.
+INSERT INTO CONFIGFILES VALUES ('FFEDIT', '', '[CONFIG]\r\nWIDTH=800\r\n[Empfaenger]\r\nff_pos_cust_no=Kundennummer\r\nff_cse_name1=Name 1\r\nff_cse_name2=Name 2\r\nff_cse_street=Strasse\r\nff_cse_cc=Land\r\nff_cse_zip=PLZ\r\nff_cse_town=Ort\r\n[Sendung]\r\nff_pos_weight=Gewicht (kg)\r\nff_productcode=Produkt\r\nff_pos_order_no=Auftragsnummer\r\nff_pos_remark=Bemerkung\r\n');

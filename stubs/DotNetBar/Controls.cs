@@ -54,9 +54,11 @@ namespace DevComponents.DotNetBar
     {
         public new ItemStyle BackgroundStyle { get; } = new ItemStyle();
     }
-    public class Bar : ItemControl
+    public class Bar : ItemControl, ISupportInitialize
     {
         public eBarType BarType { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 
     public class ContextMenuBar : ItemControl
@@ -246,8 +248,10 @@ namespace DevComponents.DotNetBar
     public class VScrollBarAdv : VScrollBar { }
 
     /// <summary>Tabs on a strip above the panels they show.</summary>
-    public class TabControl : Panel
+    public class TabControl : Panel, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         readonly ItemControl strip = new ItemControl { Dock = DockStyle.Top };
         TabItem selected;
         public TabControl() { Controls.Add(strip); }
@@ -271,7 +275,7 @@ namespace DevComponents.DotNetBar
             get { return SelectedTab == null ? -1 : strip.Items.IndexOf(SelectedTab); }
             set { if (value >= 0 && value < strip.Items.Count) SelectedTab = strip.Items[value] as TabItem; }
         }
-        protected override void OnControlAdded(ControlEventArgs e) { base.OnControlAdded(e); if (e.Control is TabControlPanel) e.Control.Dock = DockStyle.Fill; }
+        protected override void OnControlAdded(ControlEventArgs e) { base.OnControlAdded(e); if (e.Control is TabControlPanel) { e.Control.Dock = DockStyle.Fill; strip.SendToBack(); } }
     }
 
     public class TabControlPanel : PanelEx

@@ -98,7 +98,8 @@ public partial class LogService(Db db, Sessions sessions, IHttpContextAccessor h
         SetConfig(sec, s.ConfigName.GetValueOrDefault(sec, s.User), s.Dec(xml));
         return Text.ToB64("OK");
     }
-    [OperationContract] public string get_ffeditfile(string sid) { var s = S(sid); return s.Enc(GetConfig("FFEDIT", s.User)); }
+    // The account's editor layout, else the common one (NAME '').
+    [OperationContract] public string get_ffeditfile(string sid) { var s = S(sid); var c = GetConfig("FFEDIT", s.User); return s.Enc(c == "" ? GetConfig("FFEDIT", "") : c); }
     [OperationContract] public string set_ffeditfile(string sid, string text) { var s = S(sid); SetConfig("FFEDIT", s.User, s.Dec(text)); return "OK"; }
 
     static string FileName(Session s, string f) => f.Replace("$PROGRAMDIR", "").Replace("$MANDANT", s.Mandant).ToUpperInvariant();
@@ -120,12 +121,13 @@ public partial class LogService(Db db, Sessions sessions, IHttpContextAccessor h
         var s = S(sid);
         return s.Enc(Lines(db.Rows("SELECT FF_ID, FF_NAME, FF_BASE_ID FROM FF WHERE FF_NAME LIKE @p0 ORDER BY FF_ID", "%" + s.Dec(filter) + "%")));
     }
+    // The id list comes plain (Tmainform.vorhangauf).
     [OperationContract] public string getcarrierproductlistmr(string sid, string idlist)
     {
         var s = S(sid);
         var ids = (idlist ?? "").Split(',', StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries).Select(x => int.TryParse(x, out var i) ? i : -1).ToList();
         if (ids.Count == 0) return s.Enc("");
-        return s.Enc(Lines(db.Rows($"SELECT PR_FF_ID, PR_GROUP, PR_CODE, PR_NAME FROM FFPRODUKTE WHERE PR_FF_ID IN ({string.Join(",", ids)}) ORDER BY PR_FF_ID, PR_ID")));
+        return s.Enc(Lines(db.Rows($"SELECT PR_FF_ID, PR_GROUP, PR_CODE, PR_MULTI, PR_NAME FROM FFPRODUKTE WHERE PR_FF_ID IN ({string.Join(",", ids)}) ORDER BY PR_FF_ID, PR_ID")));
     }
     [OperationContract] public string getcarriericon(string sid, string size, string carrierid)
     {
