@@ -72,7 +72,7 @@ namespace DevComponents.AdvTree
         public static ElementStyle BlueLight { get; } = new ElementStyle { BackColor = Color.LightBlue, Name = "BlueLight" };
     }
 
-    public class AdvTree : TreeView
+    public class AdvTree : TreeView, System.ComponentModel.ISupportInitialize
     {
         public AdvTree() { NodeMouseClick += (s, e) => (e.Node as Node)?.OnNodeClick(); }
         public new NodeCollection Nodes => new NodeCollection(base.Nodes);
@@ -81,6 +81,8 @@ namespace DevComponents.AdvTree
         public ElementStyle NodeStyle { get; set; }
         public NodeConnector NodesConnector { get; set; }
         public string LicenseKey { get; set; }
+        public void BeginInit() { BeginUpdate(); }
+        public void EndInit() { EndUpdate(); }
         bool suspend;
         public bool SuspendPaint { get { return suspend; } set { if (value == suspend) return; suspend = value; if (value) BeginUpdate(); else EndUpdate(); } }
     }
