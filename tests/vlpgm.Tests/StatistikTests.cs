@@ -23,7 +23,7 @@ namespace vlpgm.Tests
                 Assert.True(d.Messages.Count == 0, string.Join("\n", d.Messages));
                 var dlg = pkstat.Units.pkstat.StatisticsDialog;
                 var tree = TestEnv.Field<TreeView>(dlg, "AdvTree1");
-                Assert.Equal(new[] { "4721", "4722" }, tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
+                Assert.Equal(new[] { "4721", "4722" }, tree.Nodes[0].Nodes.Cast<DevComponents.AdvTree.Node>().Select(n => n.Text));
                 var panel = TestEnv.Field<DevComponents.DotNetBar.ItemPanel>(dlg, "pkgraph_panel");
                 var rows = panel.Items.Cast<DevComponents.DotNetBar.ItemContainer>().Select(c => c.Tag + ":" + string.Join(",",
                     c.SubItems.OfType<linechart02.Tlinechart2>().Single().DataLines.Text.Split(new[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries).Reverse().Take(3).Reverse())).ToArray();
@@ -37,6 +37,30 @@ namespace vlpgm.Tests
             }
             pkstat.Units.pkstat.close_statistikmodul(f);
             f.Dispose();
+        }
+    
+        // Bars stand on the bottom edge; their height is the value times the chart height over the scale's top band line.
+        [Theory]
+        [InlineData("8,3,0", "80,30,0")]          // ceiling 10, steps of 3: 4 bands up to 12
+        [InlineData("73,25,40", "88,30,48")]     // ceiling 100, steps of 25: 4 bands up to 100
+        [InlineData("200,50,100", "80,20,40")]   // ceiling 250, steps of 100: 3 bands up to 300
+        [InlineData("2400,750,10", "96,30,0")]   // ceiling 2500, steps of 750: 4 bands up to 3000
+        public void the_chart_scales_its_bars_to_the_round_ceiling_of_the_largest_value(string values, string heights)
+        {
+            TestEnv.Start().Dispose();
+            var lines = new Borland.Vcl.TStringList();
+            foreach (var v in values.Split(',')) lines.Add("01|" + v);
+            var chart = new linechart02.Tlinechart2("lc", 200, 120, lines);
+            var bmp = new System.Drawing.Bitmap(200, 120);
+            using (var g = System.Drawing.Graphics.FromImage(bmp))
+            {
+                g.Clear(System.Drawing.Color.White);
+                chart.Paint(new DevComponents.DotNetBar.ItemPaintArgs(g));
+            }
+            int colw = (int)Math.Round(170.0 / lines.Count), x0 = 1 + 30 + (int)(colw * 0.8);
+            var measured = Enumerable.Range(0, lines.Count).Select(i => 120 - Enumerable.Range(0, 120).Where(y =>
+            { var c = bmp.GetPixel(x0 + i * colw, y); return c.B > 150 && c.R < 120 && c.G < 160; }).DefaultIfEmpty(120).First());
+            Assert.Equal(heights, string.Join(",", measured));
         }
     }
 }
