@@ -18,6 +18,7 @@ ini, url, base = sys.argv[1:]
 c = configparser.RawConfigParser(); c.optionxform = str; c.read(ini, encoding='latin-1')
 if not c.has_section('CONFIG'): c.add_section('CONFIG')
 c.set('CONFIG', 'URL', url); c.set('CONFIG', 'KEYURL', base + '/cs5svc.txt')
+c.set('CONFIG', 'STATUSURL', base + '/cgi-bin/stscan.exe/set_state')
 with open(ini, 'w', encoding='latin-1') as f: c.write(f, space_around_delimiters=False)
 PY
 cd "$ROOT/src/bin/Debug/net48"

@@ -35,6 +35,7 @@ namespace ablview
 			abl = new Borland.Vcl.TStringList();
 			ablpos = new Borland.Vcl.TStringList();
 			laststatusresult = new ffstatus.TFF_Evvano();
+			laststatusresult.netfunc = global::netfunc.Units.netfunc.glnetfunc;
 		}
 		private void  InitializeComponent()
 		{
@@ -1218,7 +1219,7 @@ namespace ablview
 									}
 									i = i + 1;
 									
-									tvstatuskatalog.Nodes.Insert(i, tn);
+									tvstatuskatalog.Nodes.Insert(System.Math.Min(i, tvstatuskatalog.Nodes.Count), tn);
 									tvstatuskatalog.Refresh();
 								}
 								
@@ -1226,7 +1227,7 @@ namespace ablview
 								intn.Tag = s;
 								i = i + 1;
 								
-								tn.Nodes.Insert(i, intn);
+								tn.Nodes.Insert(System.Math.Min(i, tn.Nodes.Count), intn);
 							}
 							if (ltn != null)
 							{
@@ -1490,7 +1491,7 @@ namespace ablview
 										ltn1.Tag = "ABL_DP:" + s2;
 										pos = pos + 1;
 										
-										tvabl.Nodes.Insert(pos, ltn1);
+										tvabl.Nodes.Insert(System.Math.Min(pos, tvabl.Nodes.Count), ltn1);
 									}
 									s = abl.get_Strings(i);
 									s = netfunc.str_getfield(s, '|', 2);
@@ -1501,7 +1502,7 @@ namespace ablview
 										ltn2 = new TreeNode(sn);
 										pos = pos + 1;
 										
-										ltn1.Nodes.Insert(pos, ltn2);
+										ltn1.Nodes.Insert(System.Math.Min(pos, ltn1.Nodes.Count), ltn2);
 									}
 									s = abl.get_Strings(i);
 									ss = netfunc.str_getfield(s, '|', 4);
@@ -1517,7 +1518,7 @@ namespace ablview
 											ltn3.Tag = abl.get_Strings(i);
 											pos = pos + 1;
 											
-											ltn2.Nodes.Insert(pos, ltn3);
+											ltn2.Nodes.Insert(System.Math.Min(pos, ltn2.Nodes.Count), ltn3);
 										}
 										catch (System.Exception)
 										{
@@ -1560,7 +1561,7 @@ namespace ablview
 										ltn3.Tag = "ABL_DD:" + netfunc.str_getfield(abl.get_Strings(i), '|', 3);
 										pos = pos + 1;
 										
-										tvabl.Nodes.Insert(pos, ltn3);
+										tvabl.Nodes.Insert(System.Math.Min(pos, tvabl.Nodes.Count), ltn3);
 									}
 									s = abl.get_Strings(i);
 									s = netfunc.str_getfield(s, '|', 1);
@@ -1571,7 +1572,7 @@ namespace ablview
 										ltn1 = new TreeNode(s2);
 										pos = pos + 1;
 										
-										ltn3.Nodes.Insert(pos, ltn1);
+										ltn3.Nodes.Insert(System.Math.Min(pos, ltn3.Nodes.Count), ltn1);
 									}
 									s = abl.get_Strings(i);
 									ss = netfunc.str_getfield(s, '|', 4);
@@ -1584,7 +1585,7 @@ namespace ablview
 										pos = pos + 1;
 										ltn2.Tag = abl.get_Strings(i);
 										
-										ltn1.Nodes.Insert(pos, ltn2);
+										ltn1.Nodes.Insert(System.Math.Min(pos, ltn1.Nodes.Count), ltn2);
 									}
 									if (bAutoselect)
 									{
@@ -1628,7 +1629,9 @@ namespace ablview
 			netfunc.waiton(this);
 			try
 			{
-				result.Text = idhttp1.Post("http://www.parcel-tracking.example/cgi-bin/stscan.exe/set_state", result);
+				// [CONFIG] STATUSURL points the scans elsewhere, e.g. at the stand-in back end.
+				string statusurl = netfunc.get_inistring(netfunc.ProgramIniPath, "CONFIG", "STATUSURL");
+				result.Text = idhttp1.Post(statusurl != "" ? statusurl : "http://www.parcel-tracking.example/cgi-bin/stscan.exe/set_state", result);
 				netfunc.waitoff(this);
 				if (result.Text != "" && Strings.InStr(result.Text, "|") > 0)
 				{

@@ -11,4 +11,6 @@ var app = builder.Build();
 // The public half of the session key pair: the client's key file (cs5svc.key) is downloaded from here.
 app.MapGet("/cs5svc.txt", (Sessions s) => s.PublicKeyXml);
 ((IApplicationBuilder)app).UseSoapEndpoint<LogService>("/logsvc/logsvc1.asmx", new SoapEncoderOptions(), SoapSerializer.XmlSerializer);
+// The status URL (vlpgm.ini [CONFIG] STATUSURL) that single status scans are posted to.
+app.MapPost("/cgi-bin/stscan.exe/set_state", async (HttpRequest r, LogService l) => l.set_state((await r.ReadFormAsync())["STATUS"]));
 app.Run();

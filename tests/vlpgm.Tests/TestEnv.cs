@@ -18,7 +18,7 @@ namespace vlpgm.Tests
         static TestEnv()
         {
             Directory.CreateDirectory(Path.GetDirectoryName(IniPath));
-            File.WriteAllText(IniPath, "[CONFIG]\r\nURL=" + Url + "\r\nKEYURL=" + Url.Replace("/logsvc/logsvc1.asmx", "/cs5svc.txt") + "\r\n");
+            File.WriteAllText(IniPath, "[CONFIG]\r\nURL=" + Url + "\r\nKEYURL=" + Url.Replace("/logsvc/logsvc1.asmx", "/cs5svc.txt") + "\r\nSTATUSURL=" + Url.Replace("/logsvc/logsvc1.asmx", "/cgi-bin/stscan.exe/set_state") + "\r\n");
         }
 
         /// <summary>Runs SQL on the stand-in's database and returns its rows, tab-separated, one a line.</summary>

@@ -19,7 +19,7 @@ namespace ablview.Units
 		{
 			glnetfunc.waiton(null);
 			var g = new Tabl_overview() { maindlg = maindlg, ws = glnetfunc.WebService, netfunc = glnetfunc };
-			g.CBdruckdepot.Text = Borland.Delphi.Units.System.ShortStringToString(glnetfunc.depot.Data);
+			g.CBdruckdepot.Text = Borland.Delphi.Units.System.cjp(glnetfunc.depot.Data);
 			g.dtddvon.Value = DateTime.Today;
 			// The "from" date starts at yesterday, while the "to" date is today.
 			g.dtddvon.Value = g.dtddvon.Value.AddDays(-1.0);

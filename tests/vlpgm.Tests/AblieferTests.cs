@@ -1,0 +1,52 @@
+using System;
+using System.Globalization;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace vlpgm.Tests
+{
+    public class AblieferTests
+    {
+        // A depot account of client 114881 (carrier 20) with proof list 7301 of today: parcels ID73011 and ID73012.
+        static Mainform.Tmainform Depot()
+        {
+            TestEnv.Sql("DELETE FROM FFABLDP WHERE ABLDP_ID = 7301; DELETE FROM FFABLIEFERPOS WHERE ABP_ID = 7301; DELETE FROM PAKETE WHERE PAKET_NR IN (73011,73012);"
+                + "DELETE FROM EVVANO WHERE PS_PAKET_NR IN (73011,73012); DELETE FROM STATUSKATALOG WHERE SK_CA_ID = 20;"
+                + $"INSERT INTO FFABLDP (ABLDP_ID,ABLDP_MANDANT,ABLDP_CA_ID,ABLDP_DEPOT,ABLDP_DRUCKDEPOT,ABLDP_TOUR,ABLDP_DATUM,ABLDP_STATUS) VALUES (7301,'114881',20,'10','10','005','{DateTime.Today:yyyyMMdd}',0);"
+                + "INSERT INTO PAKETE (PAKET_NR,MANDANT,IDENTCODE,EMPFAENGER1,STRASSE,PLZ,ORT) VALUES (73011,'114881','ID73011','Anna','Weg 1','10115','Berlin'),(73012,'114881','ID73012','Bernd','Weg 2','10117','Berlin');"
+                + "INSERT INTO FFABLIEFERPOS VALUES (7301,73011),(7301,73012); INSERT INTO STATUSKATALOG VALUES (20,211,'Eingang Tourabholung'),(20,610,'Zugestellt');");
+            TestEnv.Account("4730", "geheim", "DEPOT", "114881");
+            TestEnv.Sql("UPDATE WEBUSER SET FRACHTFUEHRER = 20 WHERE CUSTNO = '4730'");
+            var f = TestEnv.Start();
+            f.autouser = "4730";
+            f.autopassword = "geheim";
+            Assert.True(f.loginok(f, EventArgs.Empty));
+            return f;
+        }
+
+        [Fact]
+        public void a_scan_booked_on_the_status_tab_writes_its_EVVANO_row_and_an_unknown_identcode_is_refused()
+        {
+            var f = Depot();
+            using (var d = new Dialogs())
+            {
+                ablview.Units.ablview.show_abliefernachweise(f, f, 2);
+                var g = Application.OpenForms.OfType<ablview.Tabl_overview>().Last();
+                var cat = TestEnv.Field<TreeView>(g, "tvstatuskatalog");
+                cat.SelectedNode = cat.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).Single(n => n.Text == "610-Zugestellt");
+                TestEnv.Field<TextBox>(g, "tbscantour").Text = "005";
+                foreach (var id in new[] { "ID73011", "NIXDA" })
+                {
+                    g.tbidentcode.Text = id;
+                    TestEnv.Field<Button>(g, "Button4").PerformClick();
+                }
+                Assert.Equal("73011\t1\t20\tVT001\t005\t610", TestEnv.Sql("SELECT PS_PAKET_NR, PS_ID, PS_CA_ID, PS_DEPOT_NR, PS_TOUR_NR, PS_STATUS FROM EVVANO WHERE PS_PAKET_NR IN (73011,73012)"));
+                Assert.Equal(new[] { "Identcode unbekannt: NIXDA" }, d.Messages);
+                g.Dispose();
+            }
+            f.Dispose();
+        }
+    }
+}
