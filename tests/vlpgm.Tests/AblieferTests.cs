@@ -48,5 +48,51 @@ namespace vlpgm.Tests
             }
             f.Dispose();
         }
+    
+        [Fact]
+        public void the_list_shows_under_its_date_and_depot_with_its_parcels_prints_and_closes_with_one_exception()
+        {
+            var f = Depot();
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            using (var d = new Dialogs())
+            {
+                ablview.Units.ablview.show_abliefernachweise(f, f, 0);
+                var g = Application.OpenForms.OfType<ablview.Tabl_overview>().Last();
+                var day = g.tvabl.Nodes.Cast<TreeNode>().Single();
+                Assert.Equal(DateTime.Today.ToString("dd.MM.yyyy") + ">10>005 / 02_7301_(0)", day.Text + ">" + day.Nodes[0].Text + ">" + day.Nodes[0].Nodes[0].Text);
+                Assert.Equal(new[] { "ID73011", "ID73012" }, g.dt.Rows.Cast<System.Data.DataRow>().Select(r => r["IDENTCODE"].ToString()));
+                var pdf = g.netfunc.get_tempdir_name() + "abl.pdf";
+                System.IO.File.Delete(pdf);
+                TestEnv.Field<Button>(g, "ablpdfbtn").PerformClick();
+                Assert.StartsWith("%PDF", System.IO.File.ReadAllText(pdf));
+                Assert.Equal("1", TestEnv.Sql("SELECT ABLDP_STATUS FROM FFABLDP WHERE ABLDP_ID = 7301"));
+                g.TabControl1.SelectedIndex = 1;
+                g.TBListID.Text = g.TBscanid.Text = "7301";
+                g.refresh_abl_kopefe(g.TBListID, EventArgs.Empty);
+                TestEnv.Field<CheckBox>(g, "cbabl_komplett").Checked = false;
+                TestEnv.Field<TextBox>(g, "TBausnahmen").Text = "ID73012 nicht angetroffen";
+                TestEnv.Field<Button>(g, "btncloseabl").PerformClick();
+                Assert.Equal("4\tID73012 nicht angetroffen", TestEnv.Sql("SELECT ABLDP_STATUS, ABLDP_AUSNAHMEN FROM FFABLDP WHERE ABLDP_ID = 7301"));
+                Assert.Equal(externals.Units.externals.gettext(5400), d.Messages.Last());
+                g.Dispose();
+            }
+            Thread.CurrentThread.CurrentCulture = culture;
+            f.Dispose();
+        }
+
+        // get_string writes the 18 fields in order, each closed by '|'; insertstr reads the same record back.
+        [Fact]
+        public void the_status_record_reads_back_what_it_writes()
+        {
+            var record = "73011|2|20|00049|VT001|005|ID73011|13.12.2026 11:50|610|S1|vor der Tür|CMD|P1|0|ok|ETI|-1|x|";
+            TestEnv.Start().Dispose();
+            var a = new ffstatus.TFF_Evvano { netfunc = netfunc.Units.netfunc.glnetfunc };
+            a.insertstr(record);
+            var b = new ffstatus.TFF_Evvano { netfunc = netfunc.Units.netfunc.glnetfunc };
+            b.insertstr(a.get_string());
+            Assert.Equal(record, b.get_string());
+            Assert.Equal(record.Split('|')[6], b.PS_Identcode);
+        }
     }
 }
