@@ -152,6 +152,8 @@ namespace DevComponents.DotNetBar
         public bool MdiSystemItemVisible { get; set; }
         readonly ItemControl qat = new ItemControl { Dock = DockStyle.Top }, tabs = new ItemControl { Dock = DockStyle.Top };
         public RibbonControl() { Controls.Add(tabs); Controls.Add(qat); }
+        // The panels fill what the strips above them leave.
+        protected override void OnControlAdded(ControlEventArgs e) { base.OnControlAdded(e); if (e.Control != tabs && e.Control != qat) e.Control.BringToFront(); }
         public ToolStripItemCollection Items => tabs.Items;
         public ToolStripItemCollection QuickToolbarItems => qat.Items;
         public bool CaptionVisible { get { return qat.Visible; } set { qat.Visible = value; } }
