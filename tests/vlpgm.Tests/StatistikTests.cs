@@ -20,7 +20,7 @@ namespace vlpgm.Tests
             using (var d = new Dialogs())
             {
                 f.GetType().GetMethod("Button4_Click1", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, new object[] { f, EventArgs.Empty });
-                Assert.True(d.Messages.Count == 0, string.Join("\n", d.Messages));
+                Assert.Empty(d.Messages);
                 var dlg = pkstat.Units.pkstat.StatisticsDialog;
                 var tree = TestEnv.Field<TreeView>(dlg, "AdvTree1");
                 Assert.Equal(new[] { "4721", "4722" }, tree.Nodes[0].Nodes.Cast<DevComponents.AdvTree.Node>().Select(n => n.Text));
@@ -38,7 +38,7 @@ namespace vlpgm.Tests
             pkstat.Units.pkstat.close_statistikmodul(f);
             f.Dispose();
         }
-    
+
         // Bars stand on the bottom edge; their height is the value times the chart height over the scale's top band line.
         [Theory]
         [InlineData("8,3,0", "80,30,0")]          // ceiling 10, steps of 3: 4 bands up to 12
