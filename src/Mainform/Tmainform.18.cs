@@ -10,7 +10,7 @@ namespace Mainform
     public partial class Tmainform : Form
     {
         /// <summary>
-        /// Logs in at the back end and raises the logged-in window. The session in
+        /// Logs in at the back end (unless a session is open) and raises the logged-in window. The session in
         /// &lt;tempdir&gt;vlsession.xml is reused while the server still knows it; otherwise the
         /// credentials come from the start parameters, the AUTOLOGIN settings or the login dialog.
         /// </summary>
@@ -24,7 +24,12 @@ namespace Mainform
             string iv = "";
             string sfile = this.netfunc.get_tempdir_name() + "vlsession.xml";
             IXMLDocument x;
-            if (System_.ciw(SessionId, "") == 0 && File.Exists(sfile))
+            // Callers such as the master data editors ask it before they open: a live session is kept.
+            if (System_.ciw(SessionId, "") != 0)
+            {
+                return true;
+            }
+            if (File.Exists(sfile))
             {
                 try
                 {

@@ -18,4 +18,6 @@ app.MapPost("/routing/IWebService_Routing", (HttpContext c, Db db) => LogService
 app.MapGet("/map/", (string q) => "Karte: " + q);
 ((IApplicationBuilder)app).UseSoapEndpoint<LogService>("/logsvc/logsvc1.asmx", new SoapEncoderOptions(), SoapSerializer.XmlSerializer);
 LogService.MapInvoices(app);
+// The status URL (vlpgm.ini [CONFIG] STATUSURL) that single status scans are posted to.
+app.MapPost("/cgi-bin/stscan.exe/set_state", async (HttpRequest r, LogService l) => l.set_state((await r.ReadFormAsync())["STATUS"]));
 app.Run();
