@@ -37,6 +37,7 @@ namespace Mainform
                     set_session(x.DocumentElement.ChildNodes["SESSION"].Text);
                     if (check_session_alive(sender, e))
                     {
+                        get_accountconfigxml(sender);
                         vorhangauf(sender, e);
                         return true;
                     }
@@ -119,6 +120,7 @@ namespace Mainform
                 System_.CurrentException = E;
                 System_.CurrentException = null;
             }
+            get_accountconfigxml(sender);
             vorhangauf(sender, e);
             result = true;
             return result;
