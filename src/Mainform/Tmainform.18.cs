@@ -37,7 +37,6 @@ namespace Mainform
                     set_session(x.DocumentElement.ChildNodes["SESSION"].Text);
                     if (check_session_alive(sender, e))
                     {
-                        get_accountconfigxml(sender);
                         vorhangauf(sender, e);
                         return true;
                     }
@@ -120,7 +119,6 @@ namespace Mainform
                 System_.CurrentException = E;
                 System_.CurrentException = null;
             }
-            get_accountconfigxml(sender);
             vorhangauf(sender, e);
             result = true;
             return result;

@@ -357,6 +357,8 @@ namespace Mainform
                 this.Menu = MainMenu1;
                 this.Refresh();
                 plot_protokoll("login opening step 7");
+                get_machineconfigxml(sender);
+                get_accountconfigxml(sender);
                 // The standard database is opened before dbpanel is tested, because it decides
                 // whether the scan field can take focus.
                 open_standard_db(sender, e);

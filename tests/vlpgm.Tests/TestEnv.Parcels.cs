@@ -13,7 +13,22 @@ namespace vlpgm.Tests
 
         public static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, Any).GetValue(o);
         public static void Set(object o, string control, string text) => Field<Control>(o, control).Text = text;
+        /// <summary>Types text into a bound field and leaves it, which writes it into the row.</summary>
+        public static void Set(object o, string panel, string control, string text)
+        {
+            var c = Field<Control>(o, panel).Controls[control];
+            c.Text = text;
+            foreach (Binding b in c.DataBindings) b.WriteValue();
+        }
         public static object Call(object o, string method, params object[] args) => o.GetType().GetMethod(method, Any).Invoke(o, args);
+
+        /// <summary>The master data editor (basedlg) that the main form's handler of this name opens.</summary>
+        public static basedlg1.basedlg Editor(Tmainform f, string handler)
+        {
+            var old = Application.OpenForms.OfType<basedlg1.basedlg>().ToList();
+            Call(f, handler, f, EventArgs.Empty);
+            return Application.OpenForms.OfType<basedlg1.basedlg>().Except(old).Single();
+        }
 
         /// <summary>Pakete > Suche: fill does its part in the find dialog, which then closes with OK as Return does.</summary>
         public static datenliste.Tdatenliste Search(Tmainform f, Action<findparcels.Tfindparcels> fill, Dialogs d = null)
