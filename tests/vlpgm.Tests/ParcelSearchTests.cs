@@ -7,15 +7,83 @@ namespace vlpgm.Tests
 {
     public class ParcelSearchTests
     {
+        static void Parcels() => TestEnv.Sql("DELETE FROM PAKETE WHERE PAKET_NR BETWEEN 7000 AND 7099; INSERT INTO PAKETE (PAKET_NR,MANDANT,KOSTENSTELLE,DATUM,PLZ,EMPFAENGER1,STATUS) VALUES "
+            + "(7001,'100','4711',NOW(),'12345','Anna',1),(7002,'100','4711',NOW(),'12345','Berta',1),(7003,'100','4711',NOW(),'54321','Bernd',1),(7004,'200','4711',NOW(),'12345','Bella',1);");
+        static string[] Names(datenliste.Tdatenliste dl) => dl.dt.Rows.Cast<System.Data.DataRow>().Select(r => r["EMPFAENGER1"].ToString()).OrderBy(x => x).ToArray();
+
         [Fact]
-        public void a_search_by_postcode_lists_the_matching_parcels()
+        public void a_search_by_postcode_with_a_condition_from_the_where_dialog_lists_the_matching_parcels_of_the_client()
         {
-            TestEnv.Sql("DELETE FROM PAKETE WHERE PAKET_NR IN (7001,7002,7003); INSERT INTO PAKETE (PAKET_NR,MANDANT,KOSTENSTELLE,DATUM,PLZ,EMPFAENGER1,STATUS) VALUES "
-                + "(7001,'100','4711',NOW(),'12345','Anna',1),(7002,'100','4711',NOW(),'12345','Berta',1),(7003,'100','4711',NOW(),'54321','Carl',1);");
+            Parcels();
             var f = TestEnv.Login();
-            var dl = TestEnv.Search(f, fp => TestEnv.Set(fp, "wzip", "12345"));
-            Assert.Equal(new[] { "Anna", "Berta" }, dl.dt.Rows.Cast<System.Data.DataRow>().Select(r => r["EMPFAENGER1"].ToString()).OrderBy(x => x));
+            datenliste.Tdatenliste dl;
+            using (var d = new Dialogs())
+            {
+                dl = TestEnv.Search(f, fp =>
+                {
+                    TestEnv.Set(fp, "wzip", "12345");
+                    TestEnv.Field<CheckBox>(fp, "CheckBox1").Checked = true;
+                    TestEnv.Call(fp, "btwhere_Click", fp, EventArgs.Empty);
+                }, d, w =>
+                {
+                    TestEnv.Where(w, "EMPFAENGER1", "rblike", "Be");
+                    w.DialogResult = DialogResult.OK;
+                });
+                Assert.Empty(d.Messages);
+            }
+            Assert.Equal(new[] { "Berta" }, Names(dl));
             dl.Dispose(); f.Dispose();
+        }
+
+        [Fact]
+        public void a_search_without_a_match_shows_the_no_data_message_and_no_list()
+        {
+            Parcels();
+            var f = TestEnv.Login();
+            using (var d = new Dialogs())
+            {
+                Assert.Null(TestEnv.Search(f, fp => TestEnv.Set(fp, "wzip", "99999"), d));
+                Assert.Equal(new[] { externals.Units.externals.gettext(54) }, d.Messages);
+            }
+            f.Dispose();
+        }
+
+        // Each line of the where dialog as refreshclauses writes it, after the fixed first line.
+        [Theory]
+        [InlineData("PLZ", "rbgleich", "12345", "", " AND PLZ  = '12345' ")]
+        [InlineData("EMPFAENGER1", "rbungleich", "O'Neil", "", " AND EMPFAENGER1  <> 'O''Neil' ")]
+        [InlineData("FRACHTFUEHRER", "rbkleiner", "7x", "", " AND FRACHTFUEHRER  < 7")]
+        [InlineData("FRACHTFUEHRER", "rbgroessergleich", "12", "", " AND FRACHTFUEHRER  >= 12")]
+        [InlineData("GEWICHT", "rbkleinergleich", "2.5", "", " AND GEWICHT  <= 2.5")]
+        [InlineData("GEWICHT", "rbgroesser", "3", "", " AND GEWICHT  > 3")]
+        [InlineData("EMPFAENGER1", "rblike", "O'Ne", "", " AND EMPFAENGER1  LIKE ('%O''Ne%') ")]
+        [InlineData("FRACHTFUEHRER", "rbin", "20,34", "", " AND FRACHTFUEHRER  IN (20,34)")]
+        [InlineData("PLZ", "rbbetween", "10000", "19999", " AND PLZ  BETWEEN '10000'  AND '19999' ")]
+        [InlineData("GEWICHT", "rbbetween", "1", "5", " AND GEWICHT  BETWEEN 1 AND 5")]
+        [InlineData("ORT", "rbempty", "x", "", " AND ORT  IS NULL ")]
+        public void the_where_dialog_writes_each_operator_for_the_field_type(string field, string rb, string w1, string w2, string line)
+        {
+            var w = TestEnv.WhereDialog();
+            TestEnv.Where(w, field, rb, w1, w2);
+            Assert.Equal("...diese Zeile stehenlassen !\r\n" + line, w.wheretext.Text);
+            w.Dispose();
+        }
+
+        [Fact]
+        public void the_where_dialog_joins_further_conditions_with_und_or_oder_and_clears_them_all()
+        {
+            var w = TestEnv.WhereDialog();
+            TestEnv.Where(w, "PLZ", "rbgleich", "1");
+            TestEnv.Field<RadioButton>(w, "RadioButton2").Checked = true;
+            TestEnv.Where(w, "ORT", "rbgleich", "Bonn");
+            TestEnv.Field<RadioButton>(w, "RadioButton1").Checked = true;
+            TestEnv.Where(w, "CC", "rbgleich", "DE");
+            Assert.Equal(new[] { " AND PLZ  = '1' ", " OR ORT  = 'Bonn' ", " AND CC  = 'DE' " }, w.wheretext.Lines.Skip(1));
+            Assert.DoesNotContain("DATUM", TestEnv.Field<ComboBox>(w, "Fieldlist").Items.Cast<string>());
+            TestEnv.Call(w, "Button5_Click", w, EventArgs.Empty);
+            Assert.Empty(w.whereClauses);
+            Assert.Equal("", w.wheretext.Text.Replace("...diese Zeile stehenlassen !", ""));
+            w.Dispose();
         }
     }
 }

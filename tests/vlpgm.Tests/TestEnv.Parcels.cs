@@ -31,7 +31,27 @@ namespace vlpgm.Tests
         }
 
         /// <summary>Pakete > Suche: fill does its part in the find dialog, which then closes with OK as Return does.</summary>
-        public static datenliste.Tdatenliste Search(Tmainform f, Action<findparcels.Tfindparcels> fill, Dialogs d = null)
+        /// <summary>The where dialog as the find dialog hands it on, with the find dialog's fields.</summary>
+        public static sqlwheredlg.Tsqlwheredlg WhereDialog()
+        {
+            // The program makes its main form first, and with it glnetfunc.
+            if (netfunc.Units.netfunc.glnetfunc == null) Start().Dispose();
+            var w = new sqlwheredlg.Tsqlwheredlg { fields = new findparcels.Tfindparcels().fapossible };
+            w.refreshfieldlist();
+            return w;
+        }
+
+        /// <summary>One condition in the where dialog: field, operator button, values, then "übernehmen".</summary>
+        public static void Where(sqlwheredlg.Tsqlwheredlg w, string field, string rb, string w1, string w2 = "")
+        {
+            Field<ComboBox>(w, "Fieldlist").Text = field;
+            Field<RadioButton>(w, rb).Checked = true;
+            Set(w, "wert1", w1);
+            Set(w, "wert2", w2);
+            Call(w, "Button1_Click", w, EventArgs.Empty);
+        }
+
+        public static datenliste.Tdatenliste Search(Tmainform f, Action<findparcels.Tfindparcels> fill, Dialogs d = null, Action<sqlwheredlg.Tsqlwheredlg> where = null)
         {
             var own = d == null;
             d = d ?? new Dialogs();
@@ -40,9 +60,14 @@ namespace vlpgm.Tests
                 var old = Application.OpenForms.OfType<datenliste.Tdatenliste>().ToList();
                 d.OnForm = x =>
                 {
+                    if (x is sqlwheredlg.Tsqlwheredlg w && where != null) { where(w); return true; }
                     if (!(x is findparcels.Tfindparcels fp)) return false;
-                    fill(fp);
-                    Call(fp, "Tfindparcels_KeyUp", fp, new KeyEventArgs(Keys.Return));
+                    // After the watcher's tick, so that dialogs the filling opens are answered too.
+                    fp.BeginInvoke(new Action(() =>
+                    {
+                        fill(fp);
+                        Call(fp, "Tfindparcels_KeyUp", fp, new KeyEventArgs(Keys.Return));
+                    }));
                     return true;
                 };
                 Call(f, "MenuItem17_Click", f, EventArgs.Empty);
