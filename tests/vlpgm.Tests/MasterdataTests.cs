@@ -26,5 +26,51 @@ namespace vlpgm.Tests
             }
             f.Dispose();
         }
+
+        [Fact]
+        public void a_list_saves_its_changed_added_and_deleted_rows_with_set_datasetmr()
+        {
+            TestEnv.Sql("DELETE FROM FFTARIFREF; INSERT INTO FFTARIFREF VALUES (801,'100','A','B'),(802,'100','X','Y'),(809,'200','A','B');");
+            var f = TestEnv.Login();
+            using (var d = new Dialogs())
+            {
+                var dl = TestEnv.List(f, "MenuItem96_Click");
+                Assert.Equal(2, dl.dt.Rows.Count);
+                dl.dt.Select("TR_ID = 801")[0]["TR_CUSTNO_TO"] = "C";
+                dl.dt.Select("TR_ID = 802")[0].Delete();
+                var r = dl.dt.NewRow(); r["TR_ID"] = 803; r["TR_CUSTNO_FROM"] = "D"; r["TR_CUSTNO_TO"] = "E"; dl.dt.Rows.Add(r);
+                TestEnv.Call(dl, "Button2_Click", dl, EventArgs.Empty);
+                Assert.Equal(new[] { externals.Units.externals.gettext(2000), "OK-Daten gespeichert" }, d.Messages);
+                dl.Dispose();
+            }
+            Assert.Equal("801\t100\tA\tC\n803\t100\tD\tE\n809\t200\tA\tB", TestEnv.Sql("SELECT * FROM FFTARIFREF ORDER BY TR_ID"));
+            f.Dispose();
+        }
+
+        // What a list or editor sends: the rows' states and original values survive the text, plain and coded.
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void dataset2str_and_datasetfromstr_keep_changed_added_and_deleted_rows(bool codiert)
+        {
+            var f = TestEnv.Login();
+            var nf = netfunc.Units.netfunc.glnetfunc;
+            var ds = new System.Data.DataSet();
+            var t = ds.Tables.Add("FFDEPOTS");
+            t.Columns.Add("DP_ID", typeof(int)); t.Columns.Add("DP_NAME1", typeof(string));
+            t.PrimaryKey = new[] { t.Columns[0] };
+            foreach (var i in new[] { 1, 2, 3 }) t.Rows.Add(i, "D" + i);
+            t.AcceptChanges();
+            t.Rows[0]["DP_NAME1"] = "Neu"; t.Rows[1].Delete(); t.Rows.Add(4, "Süd");
+            var s = nf.dataset2str(ds, codiert);
+            Assert.Equal(codiert, !s.StartsWith("<"));
+            var back = nf.datasetfromstr(s, codiert).Tables["FFDEPOTS"];
+            Assert.Equal(new[] { "Modified 1 D1>Neu", "Deleted 2 D2>", "Unchanged 3 D3>D3", "Added 4 >Süd" }, back.Rows.Cast<System.Data.DataRow>().Select(r => r.RowState + " "
+                + r["DP_ID", r.RowState == System.Data.DataRowState.Added ? System.Data.DataRowVersion.Current : System.Data.DataRowVersion.Original] + " "
+                + (r.HasVersion(System.Data.DataRowVersion.Original) ? r["DP_NAME1", System.Data.DataRowVersion.Original] : "") + ">"
+                + (r.RowState == System.Data.DataRowState.Deleted ? "" : r["DP_NAME1"])));
+            Assert.Null(nf.datasetfromstr("", codiert));
+            f.Dispose();
+        }
     }
 }

@@ -22,6 +22,14 @@ namespace vlpgm.Tests
         }
         public static object Call(object o, string method, params object[] args) => o.GetType().GetMethod(method, Any).Invoke(o, args);
 
+        /// <summary>The list (Tdatenliste) that the main form's handler of this name opens through Datalist.</summary>
+        public static datenliste.Tdatenliste List(Tmainform f, string handler)
+        {
+            var old = Application.OpenForms.OfType<datenliste.Tdatenliste>().ToList();
+            Call(f, handler, f, EventArgs.Empty);
+            return Application.OpenForms.OfType<datenliste.Tdatenliste>().Except(old).SingleOrDefault();
+        }
+
         /// <summary>The master data editor (basedlg) that the main form's handler of this name opens.</summary>
         public static basedlg1.basedlg Editor(Tmainform f, string handler)
         {
