@@ -72,5 +72,44 @@ namespace vlpgm.Tests
             Assert.Null(nf.datasetfromstr("", codiert));
             f.Dispose();
         }
+
+        // The typed confirmation: only the word of text 9 deletes the depot.
+        [Theory]
+        [InlineData("löschen", "")]
+        [InlineData("loeschen", "951")]
+        public void deleting_a_depot_asks_for_the_typed_word(string typed, string left)
+        {
+            TestEnv.Sql("DELETE FROM FFDEPOTS; INSERT INTO FFDEPOTS (DP_ID, DP_DEPOT_NR, DP_NAME1) VALUES (951,'0815','Nord');");
+            var f = TestEnv.Login();
+            using (var d = new Dialogs { OnForm = x => { if (!(x is Inputdlg.Inputbox i)) return false; i.Inputstr.Text = typed; i.DialogResult = DialogResult.OK; return true; } })
+            {
+                var b = TestEnv.Editor(f, "MenuItem42_Click");
+                TestEnv.Call(b, "delbtn_Click", b, EventArgs.Empty);
+                Assert.Equal(new[] { "0815-Nord\r" + externals.Units.externals.gettext(5) }, d.Messages);
+                Assert.Equal(left, TestEnv.Sql("SELECT DP_ID FROM FFDEPOTS"));
+                Assert.Equal(left == "" ? 0 : 1, b.DataSet.Tables["FFDEPOTS"].Rows.Count);
+                b.Dispose();
+            }
+            f.Dispose();
+        }
+
+        [Theory]
+        [InlineData("118001", false, "0")]
+        [InlineData("118001", true, "5207")]
+        [InlineData("118999", false, "5206")]
+        public void add_nk_makes_one_number_range_for_a_depot_account(string konto, bool has, string answer)
+        {
+            TestEnv.Sql("DELETE FROM FFNUMMERNKREISE WHERE NK_PPKDNR IN ('118001','118999');" + (has ? "INSERT INTO FFNUMMERNKREISE (NK_ID, NK_PPKDNR, NK_FF_ID, NK_PRODUKT) VALUES (99001,'118001',20,'a~');" : ""));
+            TestEnv.Account("118001", "x", "DEPOT");
+            var f = TestEnv.Login();
+            using (var d = new Dialogs { OnForm = x => { if (!(x is Inputdlg.Inputbox i)) return false; i.Inputstr.Text = konto; i.DialogResult = DialogResult.OK; return true; } })
+            {
+                TestEnv.Call(f, "MenuItem152_Click", f, EventArgs.Empty);
+                var text = externals.Units.externals.gettext(answer == "0" ? 5210 : int.Parse(answer));
+                Assert.Equal(new[] { answer == "0" ? text : "Fehler " + answer + " " + text }, d.Messages);
+            }
+            Assert.Equal(answer == "5206" ? "0" : "1", TestEnv.Sql("SELECT COUNT(*) FROM FFNUMMERNKREISE WHERE NK_PPKDNR = '" + konto + "' AND NK_FF_ID = 20 AND NK_PRODUKT = 'a~'"));
+            f.Dispose();
+        }
     }
 }

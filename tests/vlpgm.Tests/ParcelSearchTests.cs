@@ -85,5 +85,26 @@ namespace vlpgm.Tests
             Assert.Equal("", w.wheretext.Text.Replace("...diese Zeile stehenlassen !", ""));
             w.Dispose();
         }
+
+        // Paket löschen in the list: the row goes, unless the back end refuses (a parcel on an invoice).
+        [Theory]
+        [InlineData(false, 5100, "Berta")]
+        [InlineData(true, 5111, "Anna/Berta")]
+        public void deleting_a_parcel_from_the_list_removes_its_row_or_shows_the_refusal(bool onInvoice, int code, string left)
+        {
+            Parcels();
+            TestEnv.Sql("DELETE FROM RECHNUNGSPOSITIONEN WHERE RP_ID = 7001;" + (onInvoice ? "INSERT INTO RECHNUNGSPOSITIONEN (RP_ID, RP_REFNR) VALUES (7001, 7001);" : ""));
+            var f = TestEnv.Login();
+            using (var d = new Dialogs())
+            {
+                var dl = TestEnv.Search(f, fp => TestEnv.Set(fp, "wzip", "12345"), d);
+                dl.DataGrid1.Select(dl.dt.Rows.IndexOf(dl.dt.Select("PAKET_NR = 7001")[0]));
+                TestEnv.Call(dl, "MenuItem22_Click", dl, EventArgs.Empty);
+                Assert.Equal(new[] { externals.Units.externals.getparamtext(2068, "1", "", ""), externals.Units.externals.gettext(code) }, d.Messages);
+                Assert.Equal(left, string.Join("/", Names(dl)));
+                dl.Dispose();
+            }
+            f.Dispose();
+        }
     }
 }
