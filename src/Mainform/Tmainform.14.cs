@@ -118,7 +118,7 @@ public partial class Tmainform : Form
         s += " FROM PAKETE ";
         s += " where key2 in (";
         s += " select key2 from pakete ";
-        string str12 = System.Convert.ToString(global::netfunc.Units.netfunc.glnetfunc.mandant.Data);
+        string str12 = Borland.Delphi.Units.System.cjp(global::netfunc.Units.netfunc.glnetfunc.mandant.Data);
         char q7 = '\'';
         string str13 = SysUtils.QuotedStr(str12, q7);
         s = s + " where mandant = " + str13;
@@ -143,7 +143,7 @@ public partial class Tmainform : Form
         s += " group by key2";
         s += " having count(*) > 1";
         s += " )";
-        string str16 = System.Convert.ToString(global::netfunc.Units.netfunc.glnetfunc.mandant.Data);
+        string str16 = Borland.Delphi.Units.System.cjp(global::netfunc.Units.netfunc.glnetfunc.mandant.Data);
         char q9 = '\'';
         string str17 = SysUtils.QuotedStr(str16, q9);
         s = s + " and mandant = " + str17;
