@@ -106,5 +106,21 @@ namespace vlpgm.Tests
             }
             f.Dispose();
         }
+
+        [Fact]
+        public void the_duplicates_list_shows_the_parcels_sharing_an_order_number()
+        {
+            TestEnv.Sql("DELETE FROM PAKETE WHERE PAKET_NR BETWEEN 7000 AND 7099; INSERT INTO PAKETE (PAKET_NR,MANDANT,KOSTENSTELLE,DATUM,KEY2,STATUS) VALUES "
+                + "(7011,'100','4711',NOW(),'D1',1),(7012,'100','4711',NOW(),'D1',1),(7013,'100','4711',NOW(),'D2',1),(7014,'200','4711',NOW(),'D1',1);");
+            var f = TestEnv.Login();
+            using (var d = new Dialogs { OnForm = x => { if (!(x is Inputdlg.Inputbox i)) return false; i.Inputstr.Text = "1"; i.DialogResult = DialogResult.OK; return true; } })
+            {
+                var dl = TestEnv.List(f, "MenuItem158_Click");
+                Assert.Empty(d.Messages);
+                Assert.Equal(new[] { "7011", "7012" }, dl.dt.Rows.Cast<System.Data.DataRow>().Select(r => r["PAKET_NR"].ToString()));
+                dl.Dispose();
+            }
+            f.Dispose();
+        }
     }
 }
