@@ -1,4 +1,4 @@
-// Stand-in back end: parcel list calls (delete_package, get_duplicates_count).
+// Stand-in back end: parcel list calls (delete_package).
 using System.ServiceModel;
 
 public partial class LogService
@@ -20,14 +20,5 @@ public partial class LogService
         if (Convert.ToInt32(db.Scalar("SELECT COUNT(*) FROM RECHNUNGSPOSITIONEN WHERE RP_REFNR = @p0", nrs)) > 0) return "5111";
         db.Exec("DELETE FROM PAKETE WHERE PAKET_NR = @p0", nrs);
         return "5100";
-    }
-
-    // The session's parcels of the last daysback days whose order number occurs more than once.
-    [OperationContract] public string get_duplicates_count(string sid, int daysback, int mode, string arg)
-    {
-        var s = S(sid);
-        return Str(db.Scalar($"SELECT COUNT(*) FROM PAKETE p WHERE {ParcelScope(s)} AND DATUM >= NOW() - INTERVAL @p0 DAY AND AUFTRAGSNUMMER <> '' AND "
-            + "(SELECT COUNT(*) FROM PAKETE q WHERE q.AUFTRAGSNUMMER = p.AUFTRAGSNUMMER AND q.MANDANT = p.MANDANT AND q.DATUM >= NOW() - INTERVAL @p0 DAY) > 1",
-            daysback, s.Mandant, s.User));
     }
 }
