@@ -11,8 +11,6 @@ namespace vlpgm.Tests
         public static void Handler(object form, string name) =>
             form.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
 
-        /// <summary>A control of a form by name.</summary>
-        public static T Ctl<T>(Control form, string name) where T : Control => (T)form.Controls.Find(name, true).Single();
 
         /// <summary>Picks the entry starting with text in the form's list box and closes the form with OK (Cancel if none).</summary>
         public static bool Pick(Form f, string list, string text)

@@ -9,7 +9,6 @@ namespace vlpgm.Tests
 {
     public static partial class TestEnv
     {
-        const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
 
         public static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, Any).GetValue(o);
         public static void Set(object o, string control, string text) => Field<Control>(o, control).Text = text;

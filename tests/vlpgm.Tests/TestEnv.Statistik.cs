@@ -18,8 +18,5 @@ namespace vlpgm.Tests
             return f;
         }
 
-        /// <summary>A field of a form, private or not.</summary>
-        public static T Field<T>(object o, string name) =>
-            (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
     }
 }
