@@ -30,7 +30,7 @@ namespace vlpgm.Tests
         [Fact]
         public void a_list_saves_its_changed_added_and_deleted_rows_with_set_datasetmr()
         {
-            TestEnv.Sql("DELETE FROM FFTARIFREF; INSERT INTO FFTARIFREF VALUES (801,'100','A','B'),(802,'100','X','Y'),(809,'200','A','B');");
+            TestEnv.Sql("DELETE FROM FFTARIFREF; INSERT INTO FFTARIFREF (TR_ID,TR_MANDANT,TR_CUSTNO_FROM,TR_CUSTNO_TO) VALUES (801,'100','A','B'),(802,'100','X','Y'),(809,'200','A','B');");
             var f = TestEnv.Login();
             using (var d = new Dialogs())
             {
@@ -43,7 +43,7 @@ namespace vlpgm.Tests
                 Assert.Equal(new[] { externals.Units.externals.gettext(2000), "OK-Daten gespeichert" }, d.Messages);
                 dl.Dispose();
             }
-            Assert.Equal("801\t100\tA\tC\n803\t100\tD\tE\n809\t200\tA\tB", TestEnv.Sql("SELECT * FROM FFTARIFREF ORDER BY TR_ID"));
+            Assert.Equal("801\t100\tA\tC\n803\t100\tD\tE\n809\t200\tA\tB", TestEnv.Sql("SELECT TR_ID,TR_MANDANT,TR_CUSTNO_FROM,TR_CUSTNO_TO FROM FFTARIFREF ORDER BY TR_ID"));
             f.Dispose();
         }
 
