@@ -49,6 +49,7 @@ namespace vlpgm.Tests
         [InlineData("MenuItem62")]
         public void a_label_or_email_layout_edited_and_saved_comes_back_on_reopening(string menuitem)
         {
+            Sql("DELETE FROM FF");
             var f = Login("4732", "geheim", "MASTER");
             string seen = null;
             using (var d = new Dialogs())

@@ -76,6 +76,7 @@ namespace vlpgm.Tests
         public Func<Form, bool> OnForm = f => false;
         readonly Timer timer = new Timer { Interval = 150 };
         readonly HashSet<Form> seen = new HashSet<Form>();
+        readonly Dictionary<Form, DateTime> waiting = new Dictionary<Form, DateTime>();
 
         public Dialogs()
         {
@@ -94,9 +95,21 @@ namespace vlpgm.Tests
                     }
                     else if (f.Modal && !seen.Contains(f) && OnForm(f))
                         seen.Add(f);
+                    else if (f.Modal && !seen.Contains(f) && Waited(f) > TimeSpan.FromSeconds(20))
+                    {
+                        // A dialog the test does not answer would block it for good: it is closed and recorded.
+                        Messages.Add("unanswered: " + f.GetType().FullName + " " + f.Text);
+                        f.Close();
+                    }
                 }
             };
             timer.Start();
+        }
+
+        TimeSpan Waited(Form f)
+        {
+            if (!waiting.ContainsKey(f)) waiting[f] = DateTime.Now;
+            return DateTime.Now - waiting[f];
         }
 
         public void Dispose() { timer.Stop(); timer.Dispose(); }
