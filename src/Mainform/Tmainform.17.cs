@@ -95,7 +95,7 @@ namespace Mainform
 			System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
 			doc.Load(fname);
 			System.Collections.Generic.List<byte[]> objekte = new System.Collections.Generic.List<byte[]>();
-			foreach (System.Xml.XmlNode n in doc.SelectNodes("//LABELOBJECT|//LABELOBJECTRETOURE"))
+			foreach (System.Xml.XmlNode n in doc.SelectNodes("//PRINTOBJECT"))
 			{
 				byte[] b;
 				try

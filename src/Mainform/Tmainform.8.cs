@@ -10,6 +10,8 @@ using DevComponents.DotNetBar.Controls;
 namespace Mainform {
     public partial class Tmainform : System.Windows.Forms.Form {
         protected void getlabelcallback(System.IAsyncResult ar) {
+          // Die Antwort kommt auf einem Pool-Thread; Formular und Warteanzeige gehören dem UI-Thread.
+          if (InvokeRequired) { BeginInvoke(new AsyncCallback(getlabelcallback), ar); return; }
           plot_protokoll("getlabelcallback start");
           bool err_wait=false;
           plot_protokoll("getlabelcallback 2");

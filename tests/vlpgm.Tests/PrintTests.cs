@@ -1,0 +1,37 @@
+using System;
+using System.IO;
+using System.Linq;
+using Xunit;
+
+namespace vlpgm.Tests
+{
+    public class PrintTests
+    {
+        [Fact]
+        public void printall_books_the_queue_prints_it_to_the_port_keeps_the_answer_and_writes_the_protocol()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "h3print"), port = Path.Combine(dir, "lpt1"), prot = Path.Combine(dir, "prot.txt");
+            Directory.CreateDirectory(dir);
+            File.Delete(port); File.Delete(prot);
+            Cs5func.Units.Cs5func.set_inistring(TestEnv.IniPath, "PROTOKOLL", "PROTFILENAME", prot);
+            Cs5func.Units.Cs5func.set_inistring(TestEnv.IniPath, "PROTOKOLL", "DEFSTR", "$ff_pos_identcode;$ff_cse_name1");
+            TestEnv.Sql("DELETE FROM PAKETE WHERE KOSTENSTELLE='4720'; DELETE FROM FFTARIFE WHERE TA_ID=4720; INSERT INTO FFTARIFE (TA_ID, TA_MANDANT, TA_FF_ID, TA_BIS, TA_TARIF) VALUES (4720,'100',5,10,4.90);");
+            TestEnv.NumberRange("4720", 5, "LX", 1000);
+            var f = TestEnv.Login("4720");
+            Assert.NotEqual(IntPtr.Zero, f.Handle);   // the window as the program shows it: the answer comes back on its thread
+            TestEnv.Click(f, "MenuItem30_Click");   // Konfiguration > Öffnen: the machine configuration
+            f.printername.Text = "ZEBRA-ZPLII";
+            f.printerport.Text = port;
+            TestEnv.Queue(f, 5, "Erika Muster|10115|Berlin", "Hans Beispiel|80331|München");
+            using (var d = new Dialogs())
+                f.printall(f, EventArgs.Empty);
+            Assert.Equal("LX1000\tErika Muster\t4.90\nLX1001\tHans Beispiel\t4.90", TestEnv.Sql("SELECT IDENTCODE, EMPFAENGER1, PORTO FROM PAKETE WHERE KOSTENSTELLE='4720' ORDER BY PAKET_NR"));
+            var output = File.ReadAllText(port);
+            Assert.Equal(2, output.Split(new[] { "^XZ" }, StringSplitOptions.RemoveEmptyEntries).Count(x => x.Trim() != ""));
+            Assert.Contains("^FDLX1001^FS", output);
+            Assert.True(File.Exists(f.netfunc.get_tempdir_name() + "LASTLABEL.XML"));
+            Assert.Equal(new[] { "LX1000;Erika Muster", "LX1001;Hans Beispiel" }, File.ReadAllLines(prot).Select(x => x.Trim()));
+            f.Dispose();
+        }
+    }
+}
