@@ -31,6 +31,25 @@ namespace vlpgm.Tests
             Assert.Contains("^FDLX1001^FS", output);
             Assert.True(File.Exists(f.netfunc.get_tempdir_name() + "LASTLABEL.XML"));
             Assert.Equal(new[] { "LX1000;Erika Muster", "LX1001;Hans Beispiel" }, File.ReadAllLines(prot).Select(x => x.Trim()));
+            File.Delete(port);
+            TestEnv.Click(f, "MenuItem3_Click1");   // Archiv > Last prints the last answer again
+            Assert.Equal(output, File.ReadAllText(port));
+            f.Dispose();
+        }
+
+        [Fact]
+        public void an_account_without_number_range_gets_the_error_shown_and_nothing_is_booked()
+        {
+            TestEnv.Sql("DELETE FROM PAKETE WHERE KOSTENSTELLE='4721'; DELETE FROM FFNUMMERNKREISE WHERE NK_PPKDNR='4721';");
+            var f = TestEnv.Login("4721");
+            Assert.NotEqual(IntPtr.Zero, f.Handle);
+            TestEnv.Queue(f, 5, "Erika Muster|10115|Berlin");
+            using (var d = new Dialogs())
+            {
+                f.printall(f, EventArgs.Empty);
+                Assert.Contains(d.Messages, m => m.StartsWith(externals.Units.externals.gettext(16) + "1:") && m.Contains("4721"));
+            }
+            Assert.Equal("0", TestEnv.Sql("SELECT COUNT(*) FROM PAKETE WHERE KOSTENSTELLE='4721'"));
             f.Dispose();
         }
     }
