@@ -52,9 +52,11 @@ namespace DevComponents.DotNetBar
     {
         public new ItemStyle BackgroundStyle { get; } = new ItemStyle();
     }
-    public class Bar : ItemControl
+    public class Bar : ItemControl, ISupportInitialize
     {
         public eBarType BarType { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 
     public class ContextMenuBar : ItemControl
@@ -68,8 +70,10 @@ namespace DevComponents.DotNetBar
         }
     }
 
-    public class ExplorerBar : ItemControl
+    public class ExplorerBar : ItemControl, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public ExplorerBar() { LayoutOrientation = eOrientation.Vertical; ItemsContainer.LayoutOrientation = eOrientation.Vertical; Items.Add(ItemsContainer); }
         public ItemContainer ItemsContainer { get; } = new ItemContainer();
         public ElementStyle BackStyle { get; } = new ElementStyle();
@@ -384,11 +388,13 @@ namespace DevComponents.DotNetBar.Controls
     public class CheckBoxX : CheckBox
     {
         public bool TextVisible { get; set; } = true;
-        public override string Text { get { return base.Text; } set { base.Text = value; } }
+        bool painting;
+        // A hidden text is left out while painting only; setting Text there would repaint without end.
+        public override string Text { get { return painting && !TextVisible ? "" : base.Text; } set { base.Text = value; } }
         protected override void OnPaint(PaintEventArgs e)
         {
-            if (TextVisible) { base.OnPaint(e); return; }
-            string t = base.Text; base.Text = ""; base.OnPaint(e); base.Text = t;
+            painting = true;
+            try { base.OnPaint(e); } finally { painting = false; }
         }
     }
 

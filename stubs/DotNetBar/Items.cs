@@ -195,6 +195,8 @@ namespace DevComponents.DotNetBar
         public ElementStyle TitleStyle { get; } = new ElementStyle();
         public ElementStyle TitleHotStyle { get; } = new ElementStyle();
         public eExplorerBarStockStyle StockStyle { get; set; }
+        // A group of the explorer bar opens in place, not as a drop-down.
+        public override bool Expanded { get; set; } = true;
     }
 
     /// <summary>An item that shows a Windows Forms control in place of itself on the strip that holds it.</summary>

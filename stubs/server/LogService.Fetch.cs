@@ -1,0 +1,54 @@
+// Stand-in back end: pickup orders (FETCHORDERS, each for one parcel of PAKETE), their activation and deletion.
+using System.Data;
+using System.Globalization;
+using System.ServiceModel;
+using MySqlConnector;
+
+public partial class LogService
+{
+    // Pickup orders of the carrier and depot from the given parcel status on, with the columns the list shows
+    // (LS_SORT: zip|town|street|name1|name2||||customer, FF_ETIKETT: the label record).
+    [OperationContract] public string get_fetchorders(string sid, string ffid, string country, string depot, string custno, string func, string table)
+    {
+        var s = S(sid);
+        using var c = db.Open();
+        var cmd = new MySqlCommand("SELECT P.PAKET_NR AS LS_PAKET_NR, CONCAT_WS('|', P.PLZ, P.ORT, P.STRASSE, P.EMPFAENGER1, IFNULL(P.EMPFAENGER2, ''), '', '', '', P.KOSTENSTELLE) AS LS_SORT, P.STATUS AS LS_STATUS, "
+            + "P.IDENTCODE, F.FO_DATE, F.FO_DEPOT AS LS_DEPOT_NR, F.FO_REMARK AS LS_REMARK, P.LABEL AS FF_ETIKETT FROM FETCHORDERS F JOIN PAKETE P ON P.PAKET_NR = F.FO_PAKET_NR "
+            + "WHERE F.FO_FF_ID = @f AND (F.FO_DEPOT = @d OR @d = '') AND (F.FO_CUSTNO = @c OR @c = '') AND P.STATUS >= @st AND (F.FO_MANDANT = @m OR @k = 'GOD') ORDER BY F.FO_ID", c);
+        foreach (var (n, v) in new[] { ("@f", ffid), ("@d", depot ?? ""), ("@c", custno ?? ""), ("@st", func), ("@m", s.Mandant), ("@k", s.AccKind) }) cmd.Parameters.AddWithValue(n, v);
+        var ds = new DataSet();
+        new MySqlDataAdapter(cmd).Fill(ds, string.IsNullOrEmpty(table) ? "FETCHORDERS" : table);
+        return s.Enc(Text.DsText(ds));
+    }
+
+    [OperationContract] public string fetchorders_available(string sid, string depot)
+    {
+        var s = S(sid);
+        return Convert.ToInt32(db.Scalar("SELECT COUNT(*) FROM FETCHORDERS F JOIN PAKETE P ON P.PAKET_NR = F.FO_PAKET_NR WHERE F.FO_DEPOT = @p0 AND F.FO_MANDANT = @p1 AND P.STATUS = 105", depot, s.Mandant)) > 0 ? "JA" : "NEIN";
+    }
+
+    // nrs "A|B|": status 105 becomes 106, the pickup date goes to the order; ":ALL" when every one was activated.
+    [OperationContract] public string activate_parcels(string sid, string nrs, string date)
+    {
+        var s = S(sid);
+        var list = (nrs ?? "").Split('|', StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries);
+        DateTime? day = DateTime.TryParse(date, CultureInfo.GetCultureInfo("de-DE"), DateTimeStyles.None, out var d) ? d : null;
+        int done = 0;
+        foreach (var nr in list)
+            if (db.Exec("UPDATE PAKETE SET STATUS = 106 WHERE PAKET_NR = @p0 AND STATUS = 105 AND (MANDANT = @p1 OR @p2 = 'GOD')", nr, s.Mandant, s.AccKind) > 0)
+            {
+                done++;
+                db.Exec("UPDATE FETCHORDERS SET FO_STATUS = 106, FO_DATE = IFNULL(@p0, FO_DATE) WHERE FO_PAKET_NR = @p1", day, nr);
+            }
+        return done == list.Length ? done + ":ALL" : done + " von " + list.Length;
+    }
+
+    // "5100" when the parcel and its pickup order were deleted, "54" (nothing found) otherwise.
+    [OperationContract] public string delete_package(string sid, string nrs, string s, string mode)
+    {
+        var ses = S(sid);
+        if (db.Exec("DELETE FROM PAKETE WHERE PAKET_NR = @p0 AND (MANDANT = @p1 OR @p2 = 'GOD')", nrs, ses.Mandant, ses.AccKind) == 0) return "54";
+        db.Exec("DELETE FROM FETCHORDERS WHERE FO_PAKET_NR = @p0", nrs);
+        return "5100";
+    }
+}
