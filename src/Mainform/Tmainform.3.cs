@@ -282,9 +282,9 @@ using DelphiSystem = Borland.Delphi.Units.System;
                                 "processing dayclose carrier :" + System.Convert.ToString(wantsdayclose), false, true);
                                 this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
                                 if (wantsdayclose == 9999) {
-                                    s = WebService.ffdayclose(global::netfunc.Units.netfunc.glnetfunc.SessionId, "0", System.Convert.ToString(global::netfunc.Units.netfunc.glnetfunc.UserId.Data), 0);
+                                    s = WebService.ffdayclose(global::netfunc.Units.netfunc.glnetfunc.SessionId, "0", DelphiSystem.cjp(global::netfunc.Units.netfunc.glnetfunc.UserId.Data), 0);
                                 } else {
-                                    s = WebService.ffdayclose(global::netfunc.Units.netfunc.glnetfunc.SessionId, "0", System.Convert.ToString(global::netfunc.Units.netfunc.glnetfunc.UserId.Data), wantsdayclose);
+                                    s = WebService.ffdayclose(global::netfunc.Units.netfunc.glnetfunc.SessionId, "0", DelphiSystem.cjp(global::netfunc.Units.netfunc.glnetfunc.UserId.Data), wantsdayclose);
                                 }
                                 this.Cursor = System.Windows.Forms.Cursors.Arrow;
                                 global::netfunc.Units.netfunc.glnetfunc.file_plot(Application.StartupPath +
@@ -548,7 +548,7 @@ waitbar1.Text = "XML :" + i.ToString() + "/" + labeltable.Count.ToString();
         }
 
         private void Button2_Click(object sender, System.EventArgs e) {
-            this.netfunc.RunProcess("http://www.parcel-counter.example/cgi-bin/pltcgi.exe/login?kdnr="+ Uri.EscapeDataString(System.Convert.ToString(this.netfunc.UserId.Data))+"&passw="+ Uri.EscapeDataString(this.netfunc.decodersa( System.Convert.ToString(this.netfunc.password.Data)) ?? ""), "", false);
+            this.netfunc.RunProcess(this.netfunc.weburl("http://www.parcel-counter.example/cgi-bin/pltcgi.exe/login?kdnr="+ Uri.EscapeDataString(System.Convert.ToString(this.netfunc.UserId.Data))+"&passw="+ Uri.EscapeDataString(this.netfunc.decodersa( System.Convert.ToString(this.netfunc.password.Data)) ?? "")), "", false);
         }
 
         private void MenuItem10_Click(object sender, EventArgs e) {
