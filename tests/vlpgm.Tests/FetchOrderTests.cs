@@ -12,7 +12,7 @@ namespace vlpgm.Tests
     {
         static Tdatenliste2 Open(Mainform.Tmainform f)
         {
-            TestEnv.Click(f, "MenuItem150_Click");   // Pakete > Abholaufträge
+            TestEnv.Click(f, "MenuItem150");   // Pakete > Abholaufträge
             return Application.OpenForms.OfType<Tdatenliste2>().Last();
         }
 
@@ -30,7 +30,6 @@ namespace vlpgm.Tests
             var f = TestEnv.Login("4731", "geheim", "DEPOT");
             Orders(105, 105, 105);
             Assert.NotEqual(IntPtr.Zero, f.Handle);
-            TestEnv.Click(f, "MenuItem30_Click");
             f.printername.Text = "ZEBRA-ZPLII";
             f.printerport.Text = port;
             using (var d = new Dialogs())
@@ -48,6 +47,31 @@ namespace vlpgm.Tests
             Assert.Contains("^FDAB47303^FS", output);
             Assert.DoesNotContain("AB47302", output);
             Assert.Equal("47301\t106\n47302\t105\n47303\t106", TestEnv.Sql("SELECT PAKET_NR, STATUS FROM PAKETE WHERE KOSTENSTELLE='4730' ORDER BY PAKET_NR"));
+            f.Dispose();
+        }
+
+        static void Line(Tdatenliste2 dl, string handler, string item) =>
+            typeof(dbgrid.TDBGRID).GetMethod(handler, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(dl.Grid, new object[] { new LabelItem { Name = item }, EventArgs.Empty });
+
+        [Fact]
+        public void a_line_print_marks_only_its_row_and_hands_it_with_the_unactivated_rows_a_line_delete_removes_its_parcel()
+        {
+            var f = TestEnv.Login("4731", "geheim", "DEPOT");
+            Orders(105, 106, 106);
+            using (var d = new Dialogs { Answer = DialogResult.No })
+            {
+                var dl = Open(f);
+                ((CheckBoxItem)dl.Grid.marker_array[1]).Checked = true;
+                Line(dl, "Print_Click", "LINE_PRINT_2");
+                Assert.Equal(new[] { false, false, true }, dl.Grid.marker_array.Select(m => ((CheckBoxItem)m).Checked));
+                Assert.Equal("47301\r\n47303\r\n", f.reprinttable.Text);
+                d.Answer = DialogResult.Yes;
+                Line(dl, "Delete_Click", "LINE_DELETE_1");
+                Assert.Contains(externals.Units.externals.gettext(5100), d.Messages);
+                Assert.Equal(2, dl.Table.Rows.Count);
+                dl.Close();
+            }
+            Assert.Equal("47301\n47303", TestEnv.Sql("SELECT PAKET_NR FROM PAKETE WHERE KOSTENSTELLE='4730' ORDER BY PAKET_NR"));
             f.Dispose();
         }
     }

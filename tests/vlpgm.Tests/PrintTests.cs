@@ -19,7 +19,6 @@ namespace vlpgm.Tests
             TestEnv.NumberRange("4720", 5, "LX", 1000);
             var f = TestEnv.Login("4720");
             Assert.NotEqual(IntPtr.Zero, f.Handle);   // the window as the program shows it: the answer comes back on its thread
-            TestEnv.Click(f, "MenuItem30_Click");   // Konfiguration > Öffnen: the machine configuration
             f.printername.Text = "ZEBRA-ZPLII";
             f.printerport.Text = port;
             TestEnv.Queue(f, 5, "Erika Muster|10115|Berlin", "Hans Beispiel|80331|München");
@@ -32,7 +31,7 @@ namespace vlpgm.Tests
             Assert.True(File.Exists(f.netfunc.get_tempdir_name() + "LASTLABEL.XML"));
             Assert.Equal(new[] { "LX1000;Erika Muster", "LX1001;Hans Beispiel" }, File.ReadAllLines(prot).Select(x => x.Trim()));
             File.Delete(port);
-            TestEnv.Click(f, "MenuItem3_Click1");   // Archiv > Last prints the last answer again
+            TestEnv.Click(f, "MenueArchiv0");   // Archiv > Last prints the last answer again
             Assert.Equal(output, File.ReadAllText(port));
             f.Dispose();
         }

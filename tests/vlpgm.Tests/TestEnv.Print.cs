@@ -13,10 +13,6 @@ namespace vlpgm.Tests
                 + mandant + "','" + custno + "'," + ffid + ",'" + fix1 + "'," + from + "," + (from + 999) + " FROM FFNUMMERNKREISE;");
         }
 
-        /// <summary>Runs a handler of the form (menu item or button) as its click does.</summary>
-        public static void Click(object form, string handler) =>
-            form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(form, new object[] { form, System.EventArgs.Empty });
-
         /// <summary>Labels for the recipients (name|zip|town), appended to the queue as the program does.</summary>
         public static void Queue(Tmainform f, int ffid, params string[] recipients)
         {
