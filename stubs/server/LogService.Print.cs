@@ -19,7 +19,6 @@ public partial class LogService
         var p = line.Split('|');
         return LabelFields.Select((f, i) => (f, i)).ToDictionary(x => x.f, x => x.i < p.Length ? p[x.i] : "");
     }
-    static decimal Num(string s) => decimal.TryParse((s ?? "").Replace(',', '.'), NumberStyles.Any, CultureInfo.InvariantCulture, out var d) ? d : 0;
     static string Answer(XElement labels) => new XDocument(new XDeclaration("1.0", "ISO-8859-1", null), new XElement("LABELFILE", labels)).ToString();
     static string Error(int no, string text) => Answer(new XElement("ERROR", new XElement("ERRORNO", no), new XElement("ERRORTEXT", text)));
 
