@@ -12,6 +12,12 @@ var app = builder.Build();
 app.MapGet("/cs5svc.txt", (Sessions s) => s.PublicKeyXml);
 // The sub-account close-day page ([CONFIG] CLOSEDAYURL).
 app.MapGet("/cgi-bin/stscan.exe/closeday", (LogService l, string SID) => Results.Content(l.closeday(SID), "text/html"));
+// The tour routing service the client calls at the address of its setting [CONFIG] ROUTINGURL.
+app.MapPost("/routing/IWebService_Routing", (HttpContext c, Db db) => LogService.WSRouting(c, db));
+// The map page "In Karte anzeigen" opens at [CONFIG] MAPURL: the address asked for.
+app.MapGet("/map/", (string q) => "Karte: " + q);
 ((IApplicationBuilder)app).UseSoapEndpoint<LogService>("/logsvc/logsvc1.asmx", new SoapEncoderOptions(), SoapSerializer.XmlSerializer);
 LogService.MapInvoices(app);
+// The status URL (vlpgm.ini [CONFIG] STATUSURL) that single status scans are posted to.
+app.MapPost("/cgi-bin/stscan.exe/set_state", async (HttpRequest r, LogService l) => l.set_state((await r.ReadFormAsync())["STATUS"]));
 app.Run();
