@@ -1,4 +1,4 @@
-// Stand-in back end: pickup orders (FETCHORDERS, each for one parcel of PAKETE), their activation and deletion.
+// Stand-in back end: pickup orders (FETCHORDERS, each for one parcel of PAKETE) and their activation.
 using System.Data;
 using System.Globalization;
 using System.ServiceModel;
@@ -41,14 +41,5 @@ public partial class LogService
                 db.Exec("UPDATE FETCHORDERS SET FO_STATUS = 106, FO_DATE = IFNULL(@p0, FO_DATE) WHERE FO_PAKET_NR = @p1", day, nr);
             }
         return done == list.Length ? done + ":ALL" : done + " von " + list.Length;
-    }
-
-    // "5100" when the parcel and its pickup order were deleted, "54" (nothing found) otherwise.
-    [OperationContract] public string delete_package(string sid, string nrs, string s, string mode)
-    {
-        var ses = S(sid);
-        if (db.Exec("DELETE FROM PAKETE WHERE PAKET_NR = @p0 AND (MANDANT = @p1 OR @p2 = 'GOD')", nrs, ses.Mandant, ses.AccKind) == 0) return "54";
-        db.Exec("DELETE FROM FETCHORDERS WHERE FO_PAKET_NR = @p0", nrs);
-        return "5100";
     }
 }

@@ -1,5 +1,4 @@
 // Test helpers for printing: a number range and a tariff for an account, labels put into the main form's queue.
-using System.Reflection;
 using FFEtikett;
 using Mainform;
 
@@ -16,7 +15,7 @@ namespace vlpgm.Tests
         /// <summary>Labels for the recipients (name|zip|town), appended to the queue as the program does.</summary>
         public static void Queue(Tmainform f, int ffid, params string[] recipients)
         {
-            var table = (Borland.Vcl.TStrings)typeof(Tmainform).GetField("labeltable", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+            var table = Queue(f);
             foreach (var r in recipients)
             {
                 var l = new TFF_Etikett(null);
