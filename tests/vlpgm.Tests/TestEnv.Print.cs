@@ -8,8 +8,8 @@ namespace vlpgm.Tests
     {
         public static void NumberRange(string custno, int ffid, string fix1, long from, string mandant = "100")
         {
-            Sql("DELETE FROM FFNUMMERNKREISE WHERE NK_PPKDNR='" + custno + "'; INSERT INTO FFNUMMERNKREISE (NK_ID, NK_MANDANT, NK_PPKDNR, NK_FF_ID, NK_ID_FIX1, NK_ID_VON, NK_ID_BIS) SELECT IFNULL(MAX(NK_ID),0)+1, '"
-                + mandant + "','" + custno + "'," + ffid + ",'" + fix1 + "'," + from + "," + (from + 999) + " FROM FFNUMMERNKREISE;");
+            Sql("DELETE FROM FFNUMMERNKREISE WHERE NK_PPKDNR='" + custno + "'; INSERT INTO FFNUMMERNKREISE (NK_ID, NK_MANDANT, NK_PPKDNR, NK_FF_ID, NK_ID_FIX1, NK_ID_VON, NK_ID_BIS) VALUES ("
+                + (long.Parse(custno) * 100 + ffid) + ",'" + mandant + "','" + custno + "'," + ffid + ",'" + fix1 + "'," + from + "," + (from + 999) + ");");
         }
 
         /// <summary>Labels for the recipients (name|zip|town), appended to the queue as the program does.</summary>
