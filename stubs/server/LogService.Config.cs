@@ -18,12 +18,13 @@ public partial class LogService
         return "OK";
     }
 
-    // The label record of a parcel (by number, or by ident code when the number is 0); setlabelstrmr writes the record
+    // The label record of a parcel (by number, or by ident code when the number is 0, "REPROC|" before it when
+    // the parcel is fetched for reprocessing); setlabelstrmr writes the record
     // back to the parcel last read in the session.
     [OperationContract] public string getlabelstrmr(string sid, int paketnr, string identcode)
     {
         var s = S(sid);
-        var r = db.Rows("SELECT PAKET_NR, LABEL FROM PAKETE WHERE PAKET_NR = @p0 OR (@p0 = 0 AND IDENTCODE = @p1)", paketnr, identcode ?? "");
+        var r = db.Rows("SELECT PAKET_NR, LABEL FROM PAKETE WHERE PAKET_NR = @p0 OR (@p0 = 0 AND IDENTCODE = @p1)", paketnr, (identcode ?? "").Replace("REPROC|", ""));
         if (r.Count == 0) return "";
         s.ConfigName["PAKETE"] = Str(r[0][0]);
         return s.Enc(Str(r[0][1]));
