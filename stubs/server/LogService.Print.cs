@@ -53,7 +53,9 @@ public partial class LogService
             long no = Math.Max(Convert.ToInt64(nk[2] is DBNull ? 0L : nk[2]) + 1, Convert.ToInt64(nk[3] is DBNull ? 1L : nk[3]));
             if (!(nk[4] is DBNull) && no > Convert.ToInt64(nk[4])) return Error(2, "Nummernkreis erschöpft für Kunde " + s.User);
             Cmd("UPDATE FFNUMMERNKREISE SET NK_ID_COUNTER = @p0 WHERE NK_ID = @p1", no, nk[0]).ExecuteNonQuery();
-            Cmd("INSERT INTO SEQUENCES (SEQNAME, SEQVALUE) VALUES ('PAKET_NR', 1) ON DUPLICATE KEY UPDATE SEQVALUE = SEQVALUE + 1").ExecuteNonQuery();
+            // The next parcel number, past every parcel the table already holds.
+            Cmd("INSERT INTO SEQUENCES (SEQNAME, SEQVALUE) VALUES ('PAKET_NR', 0) ON DUPLICATE KEY UPDATE SEQVALUE = SEQVALUE").ExecuteNonQuery();
+            Cmd("UPDATE SEQUENCES SET SEQVALUE = GREATEST(SEQVALUE, (SELECT COALESCE(MAX(PAKET_NR), 0) FROM PAKETE)) + 1 WHERE SEQNAME = 'PAKET_NR'").ExecuteNonQuery();
             var nr = Convert.ToInt64(Cmd("SELECT SEQVALUE FROM SEQUENCES WHERE SEQNAME = 'PAKET_NR'").ExecuteScalar());
             var weight = Num(v.GetValueOrDefault("ff_pos_weight"));
             var porto = Cmd("SELECT TA_TARIF + GREATEST(0, @p0 - TA_BIS) * IFNULL(TA_KG_AUFPREIS, 0) FROM FFTARIFE WHERE TA_FF_ID = @p1 AND (TA_MANDANT = @p2 OR TA_MANDANT IS NULL) AND (TA_PPKDNR = @p3 OR IFNULL(TA_PPKDNR, '') = '') ORDER BY TA_PPKDNR = @p3 DESC, TA_BIS < @p0, TA_BIS LIMIT 1",
