@@ -229,18 +229,24 @@ namespace netfunc
 			llabel.ff_pos_weight = w;
 		}
 
-		// Packstückart je Paket nur fragen, wenn der Carrier mehr als eine zur Wahl hat
-		public bool ask_product(TFF_Etikett llabel)
+		// die Packstückarten (Gruppe a, ohne Überschriften "_") des Carriers aus carrierproducts
+		private System.Collections.Generic.List<string> packstueckarten(int ca_id)
 		{
-			int n = 0;
-			string start = inttostr(llabel.ff_ca_id) + "|a|";
+			System.Collections.Generic.List<string> Result = new System.Collections.Generic.List<string>();
+			string start = inttostr(ca_id) + "|a|";
 			for (int i = 0; i < carrierproducts.Count; i++)
 			{
 				string s = carrierproducts.get_Strings(i);
 				if (s.StartsWith(start, StringComparison.Ordinal) && str_getfield(s, '|', 3) != "_")
-					n++;
+					Result.Add(str_getfield(s, '|', 3));
 			}
-			return n > 1;
+			return Result;
+		}
+
+		// Packstückart je Paket nur fragen, wenn der Carrier mehr als eine zur Wahl hat
+		public bool ask_product(TFF_Etikett llabel)
+		{
+			return packstueckarten(llabel.ff_ca_id).Count > 1;
 		}
 
 		// ohne Produktcode: erste Packstückart (Gruppe a) des Carriers, sonst "aa"
@@ -248,17 +254,8 @@ namespace netfunc
 		{
 			if (!string.IsNullOrEmpty(llabel.ff_productcode))
 				return;
-			string start = inttostr(llabel.ff_ca_id) + "|a|";
-			for (int i = 0; i < carrierproducts.Count; i++)
-			{
-				string s = carrierproducts.get_Strings(i);
-				if (s.StartsWith(start, StringComparison.Ordinal) && str_getfield(s, '|', 3) != "_")
-				{
-					llabel.ff_productcode = "a" + str_getfield(s, '|', 3);
-					return;
-				}
-			}
-			llabel.ff_productcode = "aa";
+			System.Collections.Generic.List<string> arten = packstueckarten(llabel.ff_ca_id);
+			llabel.ff_productcode = arten.Count > 0 ? "a" + arten[0] : "aa";
 		}
 
 		// Funktionen, die TIFTMIN.str_filldata auswertet, z.B. "copy(FF_X,1,3)"

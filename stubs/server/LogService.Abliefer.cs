@@ -3,8 +3,6 @@
 using System.Globalization;
 using System.ServiceModel;
 using System.Text.RegularExpressions;
-using PdfSharpCore.Drawing;
-using PdfSharpCore.Pdf;
 
 public partial class LogService
 {
@@ -48,14 +46,16 @@ public partial class LogService
     {
         var heads = AblHeads(S(sid), ffid, depots, mode, ablid, sortmode, von, bis, zieldepot);
         if (heads.Count == 0) return "";
-        var doc = new PdfDocument();
+        var lines = new List<string>();
         foreach (var h in heads)
         {
             var rows = db.Rows("SELECT PAKET_NR, IDENTCODE, EMPFAENGER1, STRASSE, PLZ, ORT FROM FFABLIEFERPOS, PAKETE WHERE ABP_ID = @p0 AND ABP_PAKET_NR = PAKET_NR ORDER BY PLZ, STRASSE, PAKET_NR", h[4]);
-            AblPage(doc, $"Abliefernachweis {h[4]}  Depot {h[0]}  Tour {h[1]}  {h[2]}", rows.Select(r => string.Join("  ", r.Select(Str))).ToList());
+            if (lines.Count > 0) lines.Add("\f");
+            lines.Add($"Abliefernachweis {h[4]}  Depot {h[0]}  Tour {h[1]}  {h[2]}");
+            lines.AddRange(rows.Select(r => string.Join("  ", r.Select(Str))));
             db.Exec("UPDATE FFABLDP SET ABLDP_STATUS = 1 WHERE ABLDP_ID = @p0 AND ABLDP_STATUS = 0", h[4]);
         }
-        return AblPdf(doc);
+        return PdfOfLines(lines);
     }
 
     // The summary (takeover voucher): one line a list.
@@ -63,24 +63,7 @@ public partial class LogService
     {
         var heads = AblHeads(S(sid), ffid, depots, mode, ablid, sortmode, von, bis, zieldepot);
         if (heads.Count == 0) return "";
-        var doc = new PdfDocument();
-        AblPage(doc, "Uebernahmebeleg", heads.Select(h => $"{h[4]}  Depot {h[0]}  Tour {h[1]}  {h[2]}  {h[3]} Pakete  Status {h[5]}").ToList());
-        return AblPdf(doc);
-    }
-
-    static void AblPage(PdfDocument doc, string title, List<string> lines)
-    {
-        var page = doc.AddPage();
-        using var g = XGraphics.FromPdfPage(page);
-        g.DrawString(title, new XFont("DejaVu Sans", 14, XFontStyle.Bold), XBrushes.Black, 40, 50);
-        var f = new XFont("DejaVu Sans", 10);
-        for (int i = 0; i < lines.Count; i++) g.DrawString(lines[i], f, XBrushes.Black, 40, 80 + 16 * i);
-    }
-    static string AblPdf(PdfDocument doc)
-    {
-        using var ms = new MemoryStream();
-        doc.Save(ms, false);
-        return Convert.ToBase64String(ms.ToArray());
+        return PdfOfLines(heads.Select(h => $"{h[4]}  Depot {h[0]}  Tour {h[1]}  {h[2]}  {h[3]} Pakete  Status {h[5]}").Prepend("Uebernahmebeleg"));
     }
 
     // Closes a list: fully (6) or, with exceptions, partly (4). Answers the number of the client's message text.

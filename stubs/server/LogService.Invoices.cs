@@ -3,8 +3,6 @@
 using System.Collections.Concurrent;
 using System.Globalization;
 using System.ServiceModel;
-using PdfSharpCore.Drawing;
-using PdfSharpCore.Pdf;
 
 public partial class LogService
 {
@@ -81,26 +79,17 @@ public partial class LogService
                 "WHERE RG_KDNR_VON = @p0 AND (@p1 > 0 AND RG_ID = @p1 OR @p1 = 0 AND RG_STATUS BETWEEN @p2 AND @p3 AND (@p4 = 0 OR RG_KDNR_AN BETWEEN @p4 AND @p5)) ORDER BY RG_ID",
                 s.User, I("RGID", 0), I("statusvon", 0), I("statusbis", 0), I("kdnrvon", 0), I("kdnrbis", 0));
             int umfang = I("umfang", 0);
-            var doc = new PdfDocument();
-            var font = new XFont("DejaVu Sans", 9);
+            var lines = new List<string>();
             foreach (var r in rg)
             {
-                var lines = new List<string>();
+                if (lines.Count > 0) lines.Add("\f");
                 if (umfang != 1)
                     lines.AddRange(new[] { $"Rechnung {Str(r[1])} vom {Str(r[2])}", $"Kunde {Str(r[3])} {Str(r[4])}", $"Betrag {Str(r[5])} {Str(r[6])}", "" });
                 if (umfang != 0)
                     foreach (var p in db.Rows("SELECT RP_ID, RP_TIMESTAMP, RP_REFNR, RP_REMARK, RP_AMOUNT FROM RECHNUNGSPOSITIONEN WHERE RP_RG_ID = @p0 ORDER BY RP_TIMESTAMP, RP_ID", r[0]))
                         lines.Add(string.Join("  ", p.Select(Str)));
-                for (int i = 0; i < lines.Count; i += 60)
-                {
-                    using var g = XGraphics.FromPdfPage(doc.AddPage());
-                    for (int j = i; j < Math.Min(i + 60, lines.Count); j++) g.DrawString(lines[j], font, XBrushes.Black, 40, 50 + (j - i) * 12);
-                }
             }
-            if (doc.PageCount == 0) doc.AddPage();
-            var ms = new MemoryStream();
-            doc.Save(ms);
-            return Results.File(ms.ToArray(), "application/pdf", "rechnung.pdf");
+            return Results.File(Convert.FromBase64String(PdfOfLines(lines)), "application/pdf", "rechnung.pdf");
         });
         app.MapGet("/cgi-bin/ppcgi.exe/bookloop", (HttpContext c) =>
         {

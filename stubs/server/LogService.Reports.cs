@@ -17,7 +17,8 @@ public partial class LogService
             if (g == null || l == "\f" && y > 40 || y > page.Height.Point - 40) { g?.Dispose(); page = doc.AddPage(); g = XGraphics.FromPdfPage(page); y = 40; }
             if (l != "\f") { g.DrawString(l, font, XBrushes.Black, 40, y); y += 13; }
         }
-        g.Dispose();
+        g?.Dispose();
+        if (doc.PageCount == 0) doc.AddPage();
         using var ms = new MemoryStream();
         doc.Save(ms);
         return Convert.ToBase64String(ms.ToArray());
