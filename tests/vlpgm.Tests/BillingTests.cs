@@ -23,10 +23,9 @@ namespace vlpgm.Tests
             TestEnv.Handler(f, "MenuItem131_Click");
             return (f, regiecenter.Units.regiecenter.glregiecenter ?? throw new Exception(string.Join("/", d.Messages)));
         }
-        static T Get<T>(object o, string field) => (T)o.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
         static void Run(object o, string handler, object sender) =>
             o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(o, new[] { sender, EventArgs.Empty });
-        static ItemContainer[] Lines(regiecenter.Tregiecenter c, string panel) => Get<ItemPanel>(c, panel).Items.OfType<ItemContainer>().ToArray();
+        static ItemContainer[] Lines(regiecenter.Tregiecenter c, string panel) => TestEnv.Field<ItemPanel>(c, panel).Items.OfType<ItemContainer>().ToArray();
 
         [Theory]
         [InlineData("ButtonItem14_Click", "9001")]
@@ -51,10 +50,10 @@ namespace vlpgm.Tests
                 var (f, c) = Open(d);
                 Run(c, "ButtonItem14_Click", c);
                 Run(c, "ItemContainer2_MouseEnter", Lines(c, "RgPanel").Single());
-                Assert.Equal("Test 4797", Get<LabelItem>(c, "lbname1").Text);
+                Assert.Equal("Test 4797", TestEnv.Field<LabelItem>(c, "lbname1").Text);
                 Run(c, "rp_tabitem_Click", c);
-                Get<TextBoxItem>(c, "tb_pos_text").ControlText = "Nachbuchung";
-                Get<TextBoxItem>(c, "tb_pos_betrag").ControlText = "2,50";
+                TestEnv.Field<TextBoxItem>(c, "tb_pos_text").ControlText = "Nachbuchung";
+                TestEnv.Field<TextBoxItem>(c, "tb_pos_betrag").ControlText = "2,50";
                 Run(c, "ButtonItem9_Click", c);
                 Assert.Equal(new[] { "Grundgebühr", "Nachbuchung" }, c.rptable.Rows.Cast<System.Data.DataRow>().Select(r => r["RP_REMARK"].ToString()));
                 Assert.Equal("12.50", TestEnv.Sql("SELECT RG_AMOUNT FROM RECHNUNGEN WHERE RG_ID=9001"));

@@ -17,7 +17,7 @@ namespace vlpgm.Tests
                 f.printername.SelectedItem = "ZEBRA-ZPLII";
                 f.printerport.Text = "/tmp/port-4730.prn";
                 Raise(f.printerport, "Leave");
-                Raise(Part<TabPage>(f, "TabPage2"), "Leave");
+                Raise(Field<TabPage>(f, "TabPage2"), "Leave");
                 Assert.Contains(externals.Units.externals.gettext(2001), d.Messages);
             }
             f.Dispose();
@@ -83,10 +83,10 @@ namespace vlpgm.Tests
         public void the_shipping_date_picked_comes_back_at_the_next_login_but_never_in_the_past(int days, int back)
         {
             var f = Login("4734", "geheim", "MASTER");
-            Part<DateTimePicker>(f, "Einlieferungsdatum").Value = DateTime.Today.AddDays(days);
+            Field<DateTimePicker>(f, "Einlieferungsdatum").Value = DateTime.Today.AddDays(days);
             f.Dispose();
             f = Login("4734", "geheim", "MASTER");
-            Assert.Equal(DateTime.Today.AddDays(back), Part<DateTimePicker>(f, "Einlieferungsdatum").Value.Date);
+            Assert.Equal(DateTime.Today.AddDays(back), Field<DateTimePicker>(f, "Einlieferungsdatum").Value.Date);
             f.Dispose();
         }
 

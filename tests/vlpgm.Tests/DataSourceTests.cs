@@ -6,24 +6,23 @@ namespace vlpgm.Tests
 {
     public class DataSourceTests
     {
-        static Borland.Vcl.TStrings Labels(Mainform.Tmainform f) =>
-            (Borland.Vcl.TStrings)typeof(Mainform.Tmainform).GetField("labeltable", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
 
         [Fact]
         public void a_key_typed_into_the_scan_field_fetches_its_record_as_label_and_an_unknown_key_shows_the_message()
         {
             var f = TestEnv.Login("4730");
             TestEnv.DataSource(f, "KUNDEN", "1001;Erika Muster;Hauptstr. 1;10115;Berlin", "1002;Hans Beispiel;Marktplatz 2;80331;Muenchen", "1003;Eva Probe;Ring 3;20095;Hamburg");
+            int n = TestEnv.Queue(f).Count;   // a queue an earlier login left in lastjob.txt comes back
             using (var d = new Dialogs())
             {
                 TestEnv.TypeEnter(f, "dbscanfield", "dbscanfield_KeyUp", "1002");
-                Assert.Equal(1, Labels(f).Count);
+                Assert.Equal(n + 1, TestEnv.Queue(f).Count);
                 var l = new FFEtikett.TFF_Etikett(null);
-                l.Insertstr(Labels(f).get_Strings(0));
+                l.Insertstr(TestEnv.Queue(f).get_Strings(n));
                 Assert.Equal(new[] { "Hans Beispiel", "Marktplatz 2", "80331", "Muenchen" }, new[] { l.ff_cse_name1, l.ff_cse_street, l.ff_cse_zip, l.ff_cse_town });
                 TestEnv.TypeEnter(f, "dbscanfield", "dbscanfield_KeyUp", "4711");
                 Assert.Equal(new[] { externals.Units.externals.gettext(54) + "\r4711" }, d.Messages);
-                Assert.Equal(1, Labels(f).Count);
+                Assert.Equal(n + 1, TestEnv.Queue(f).Count);
             }
             f.Dispose();
         }
@@ -46,9 +45,9 @@ namespace vlpgm.Tests
             using (var d = new Dialogs())
             {
                 d.OnForm = x => { if (!(x is auswahldlg1.Tauswahldlg)) return false; x.DialogResult = System.Windows.Forms.DialogResult.Cancel; return true; };
-                TestEnv.CallPrivate(f, "MenuItem133_Click", f, EventArgs.Empty);   // Bearbeiten > Polling-Timer
+                TestEnv.Call(f, "MenuItem133_Click", f, EventArgs.Empty);   // Bearbeiten > Polling-Timer
                 var timer = cs5frmdtimer.Units.cs5frmdtimer.glcs5frmdtimer;
-                TestEnv.CallPrivate(timer, "ButtonX2_Click", timer, EventArgs.Empty);   // EINEN Testzyklus ausführen
+                TestEnv.Call(timer, "ButtonX2_Click", timer, EventArgs.Empty);   // EINEN Testzyklus ausführen
                 Assert.Empty(d.Messages);
             }
             Assert.Equal("TM100\tErika Muster\nTM101\tHans Beispiel\nTM102\tEva Probe", TestEnv.Sql("SELECT IDENTCODE, EMPFAENGER1 FROM PAKETE WHERE KOSTENSTELLE='4731' ORDER BY PAKET_NR"));

@@ -19,7 +19,7 @@ namespace vlpgm.Tests
             using (var d = new Dialogs())
             {
                 d.OnForm = x => x is Inputdlg.Inputbox ? Answer(x, "2,5") : TestEnv.FillEditor(x, "ButtonX2", "FF_CSE_NAME1=Erika Muster", "FF_CSE_STREET=Hauptstr. 1", "FF_CSE_ZIP=10115", "FF_CSE_TOWN=Berlin");
-                TestEnv.Invoke(f, "Label_hinzufuegen_neu", f, EventArgs.Empty);
+                TestEnv.Call(f, "Label_hinzufuegen_neu", f, EventArgs.Empty);
             }
             Assert.Equal(n + 1, q.Count);
             var l = new TFF_Etikett(null);
@@ -39,7 +39,7 @@ namespace vlpgm.Tests
             using (var d = new Dialogs())
             {
                 d.OnForm = x => x is Inputdlg.Inputbox && Answer(x, "");
-                TestEnv.Invoke(f, "Label_hinzufuegen_neu", f, EventArgs.Empty);
+                TestEnv.Call(f, "Label_hinzufuegen_neu", f, EventArgs.Empty);
                 Assert.Contains(externals.Units.externals.gettext(35), d.Messages);
             }
             Assert.Equal(n, TestEnv.Queue(f).Count);
@@ -88,7 +88,7 @@ namespace vlpgm.Tests
                         TestEnv.Ctl<ComboBox>(x, "FF_CSE_ZIP").Text = "101";
                         var name = TestEnv.Ctl<ComboBox>(x, "FF_CSE_NAME1");
                         name.Text = "Eri";
-                        TestEnv.Invoke(x, "editLeave", name, EventArgs.Empty);
+                        TestEnv.Call(x, "editLeave", name, EventArgs.Empty);
                         for (int i = 0; i < 50 && (ed.adressliste == null || ed.adressliste.Addresses.Count == 0); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(100); }
                         found = ed.adressliste.Addresses.Text;
                         x.DialogResult = DialogResult.Cancel;
@@ -141,15 +141,15 @@ namespace vlpgm.Tests
                     x.BeginInvoke((Action)(() =>
                     {
                         TestEnv.Ctl<TextBox>(x, "ed_artbw_art_no").Text = "A502";
-                        TestEnv.Invoke(x, "ed_artbw_art_no_Leave", x, EventArgs.Empty);
+                        TestEnv.Call(x, "ed_artbw_art_no_Leave", x, EventArgs.Empty);
                         TestEnv.Ctl<TextBox>(x, "ed_artbw_Chargennummer").Text = "12345678901234";
-                        TestEnv.Invoke(x, "ed_artbw_Chargennummer_Leave", x, EventArgs.Empty);
+                        TestEnv.Call(x, "ed_artbw_Chargennummer_Leave", x, EventArgs.Empty);
                         x.Tag = "98";
                         x.DialogResult = DialogResult.OK;
                     }));
                     return true;
                 };
-                TestEnv.Invoke(f, "label_add_inhalt", f, EventArgs.Empty);
+                TestEnv.Call(f, "label_add_inhalt", f, EventArgs.Empty);
             }
             Assert.Equal("A502|6.75", TestEnv.Sql("SELECT CONCAT_WS('|',(SELECT ARTBW_ART_NO FROM FFARTBEWEG WHERE ARTBW_PAKET_NR=7701),PORTO) FROM PAKETE WHERE PAKET_NR=7701"));
             f.Dispose();
@@ -169,13 +169,13 @@ namespace vlpgm.Tests
                     if (!(x is ffinhalt.Tffinhalt)) return false;
                     x.BeginInvoke((Action)(() =>
                     {
-                        var lines = (Borland.Vcl.TStrings)TestEnv.Field(x, "movementLines");
+                        var lines = TestEnv.Field<Borland.Vcl.TStrings>(x, "movementLines");
                         if (shown < 0 && lines.Count == 0)
                         {
                             TestEnv.Ctl<TextBox>(x, "ed_artbw_art_no").Text = "A501";
-                            TestEnv.Invoke(x, "ed_artbw_art_no_Leave", x, EventArgs.Empty);
+                            TestEnv.Call(x, "ed_artbw_art_no_Leave", x, EventArgs.Empty);
                             TestEnv.Ctl<TextBox>(x, "ed_artbw_Chargennummer").Text = "12345678901234";
-                            TestEnv.Invoke(x, "ed_artbw_Chargennummer_Leave", x, EventArgs.Empty);
+                            TestEnv.Call(x, "ed_artbw_Chargennummer_Leave", x, EventArgs.Empty);
                         }
                         else shown = lines.Count;
                         x.Tag = "98";

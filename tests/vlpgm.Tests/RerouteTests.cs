@@ -26,7 +26,7 @@ namespace vlpgm.Tests
             using (var d = new Dialogs())
             {
                 d.OnForm = x => { if (!(x is auswahldlg1.Tauswahldlg)) return false; x.DialogResult = DialogResult.Cancel; return true; };
-                TestEnv.CallPrivate(f, "MenuItem145_Click", f, EventArgs.Empty);   // Depot > Re-Route Label
+                TestEnv.Call(f, "MenuItem145_Click", f, EventArgs.Empty);   // Depot > Re-Route Label
                 var dlg = reroute01.Units.reroute01.RerouteDialog;
                 TestEnv.Ctl<TextBox>(dlg, "tb_identcode").Text = "XX0000";
                 dlg.get_identcode(TestEnv.Ctl<Control>(dlg, "btn_search"), EventArgs.Empty);   // Label holen
@@ -42,7 +42,7 @@ namespace vlpgm.Tests
                 var t = new Timer { Interval = 10 };
                 t.Tick += delegate { if (d.Messages.Count == 2) d.Answer = DialogResult.No; };
                 t.Start();
-                TestEnv.CallPrivate(dlg, "btn_ok_Click", dlg, EventArgs.Empty);
+                TestEnv.Call(dlg, "btn_ok_Click", dlg, EventArgs.Empty);
                 t.Dispose();
                 Assert.Equal(new[] { externals.Units.externals.gettext(2010), externals.Units.externals.gettext(2060) }, d.Messages.GetRange(1, 2));
             }
@@ -56,14 +56,14 @@ namespace vlpgm.Tests
         {
             var f = TestEnv.Login("4741");
             TestEnv.Parcel(f, 9402, "RP1001", "Hans Beispiel", "045", "11");
-            var queue = (Borland.Vcl.TStrings)typeof(Mainform.Tmainform).GetField("labeltable", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f);
+            var queue = TestEnv.Queue(f);
             int asked = 0;
             using (var d = new Dialogs())
             {
                 // the ident code asked for, then none; the editor taken with OK
                 d.OnForm = x => x is Inputdlg.Inputbox ib ? Close(ib, asked++ == 0 ? "RP1001" : "")
-                    : x is ffeditvl2.Tffeditvl2 && TestEnv.CallPrivate(x, "ButtonX2_Click", x, EventArgs.Empty) == null;
-                TestEnv.CallPrivate(f, "MenuItem65_Click", f, EventArgs.Empty);   // Depot > Reprocess Label
+                    : x is ffeditvl2.Tffeditvl2 && TestEnv.Call(x, "ButtonX2_Click", x, EventArgs.Empty) == null;
+                TestEnv.Call(f, "MenuItem65_Click", f, EventArgs.Empty);   // Depot > Reprocess Label
                 Assert.Equal(new[] { externals.Units.externals.gettext(70) }, d.Messages);
             }
             Assert.Equal(1, queue.Count);

@@ -17,8 +17,8 @@ namespace vlpgm.Tests
             var first = f.SessionId;
             Click(f, "MenuItem19");
             Assert.Equal("", f.SessionId);
-            Assert.Equal("&Login", Part<Button>(f, "LogBtn").Text);
-            Assert.False(Part<TabControl>(f, "TabControl1").Visible);
+            Assert.Equal("&Login", Field<Button>(f, "LogBtn").Text);
+            Assert.False(Field<TabControl>(f, "TabControl1").Visible);
             using (var d = new Dialogs())
             {
                 d.OnForm = g =>
@@ -33,7 +33,7 @@ namespace vlpgm.Tests
             }
             Assert.NotEqual("", f.SessionId);
             Assert.NotEqual(first, f.SessionId);
-            Assert.Equal("&Logout", Part<Button>(f, "LogBtn").Text);
+            Assert.Equal("&Logout", Field<Button>(f, "LogBtn").Text);
             f.Dispose();
         }
 
@@ -44,8 +44,8 @@ namespace vlpgm.Tests
         public void each_account_kind_gets_its_window(string kind, string menu)
         {
             var f = Login("4721", "geheim", kind);
-            Assert.Same(Part<MainMenu>(f, menu), f.Menu);
-            Assert.Equal(kind == "DEPOT", Part<MenuItem>(f, "MenuItem25").Visible);
+            Assert.Same(Field<MainMenu>(f, menu), f.Menu);
+            Assert.Equal(kind == "DEPOT", Field<MenuItem>(f, "MenuItem25").Visible);
             f.Dispose();
         }
 
@@ -105,9 +105,9 @@ namespace vlpgm.Tests
                 Click(f, "MenuItem95");
                 Assert.Equal(Url, d.Messages[0]);
                 Assert.StartsWith("Session-ID:" + f.netfunc.SessionId + "\rLogsvcKonto :4724", d.Messages[1]);
-                Assert.False(Part<Panel>(f, "pn_offline").Visible);
+                Assert.False(Field<Panel>(f, "pn_offline").Visible);
                 Click(f, "MenuItem99");
-                Assert.Contains("Hello World OK", Part<TextBox>(f, "protokoll").Text);
+                Assert.Contains("Hello World OK", Field<TextBox>(f, "protokoll").Text);
             }
             f.Dispose();
         }

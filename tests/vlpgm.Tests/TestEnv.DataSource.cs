@@ -32,8 +32,6 @@ namespace vlpgm.Tests
             f.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { f.Controls.Find(box, true).Single(), new KeyEventArgs(Keys.Enter) });
         }
 
-        public static object CallPrivate(object o, string method, params object[] args) =>
-            o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(o, args);
 
         /// <summary>A booked parcel of the account: its PAKETE row with the label record, routed to depot and tour.</summary>
         public static void Parcel(Tmainform f, int nr, string ident, string name, string depot, string tour)

@@ -24,7 +24,7 @@ namespace vlpgm.Tests
                 var c = f.Controls.Find(p[0], true).OfType<ComboBox>().Single();
                 c.Text = p[1];
             }
-            Invoke(f, btn + "_Click", f, EventArgs.Empty);
+            Call(f, btn + "_Click", f, EventArgs.Empty);
             return true;
         }
 
@@ -47,10 +47,7 @@ namespace vlpgm.Tests
         public static Borland.Vcl.TStrings Queue(Mainform.Tmainform f)
             => (Borland.Vcl.TStrings)typeof(Mainform.Tmainform).GetField("labeltable", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
 
-        public static object Field(object o, string name) => o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
         public static T Ctl<T>(Control c, string name) where T : Control => c.Controls.Find(name, true).OfType<T>().First();
 
-        public static object Invoke(object o, string method, params object[] args)
-            => o.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
     }
 }

@@ -12,10 +12,9 @@ namespace vlpgm.Tests
         const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
 
         /// <summary>A field of the form (menu item, control, ...) by its name.</summary>
-        public static T Part<T>(object f, string name) => (T)f.GetType().GetField(name, Any).GetValue(f);
 
         /// <summary>Clicks the form's menu item of that field name, as the user does.</summary>
-        public static void Click(object f, string menuitem) => Part<MenuItem>(f, menuitem).PerformClick();
+        public static void Click(object f, string menuitem) => Field<MenuItem>(f, menuitem).PerformClick();
 
         /// <summary>Raises a control's event (e.g. "Leave") through the handlers the form registered.</summary>
         public static void Raise(Control c, string ev) => typeof(Control).GetMethod("On" + ev, Any).Invoke(c, new object[] { EventArgs.Empty });
