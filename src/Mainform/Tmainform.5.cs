@@ -368,6 +368,9 @@ namespace Mainform
 			if (Borland.Delphi.Units.System.Pos("ABL", pgmmode) > 0)
 			{
 				abln.Hide();
+				// Mono's ShowDialog disables every open form, this one too once it has been shown;
+				// it is enabled again when its modal loop runs.
+				abln.BeginInvoke(new System.Windows.Forms.MethodInvoker(delegate { abln.Enabled = true; }));
 				this.Hide();
 				abln.ShowDialog();
 			}

@@ -404,7 +404,17 @@ namespace DevComponents.DotNetBar.Controls
         }
     }
 
-    public class ComboBoxEx : ComboBox { }
+    public class ComboBoxEx : ComboBox
+    {
+        // The control draws its own items where the form sets an owner-drawn DrawMode.
+        protected override void OnDrawItem(DrawItemEventArgs e)
+        {
+            e.DrawBackground();
+            if (e.Index >= 0) using (var b = new SolidBrush(e.ForeColor)) e.Graphics.DrawString(GetItemText(Items[e.Index]), e.Font, b, e.Bounds);
+            e.DrawFocusRectangle();
+            base.OnDrawItem(e);
+        }
+    }
 
     public class GroupPanel : PanelControl
     {

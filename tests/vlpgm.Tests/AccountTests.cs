@@ -11,6 +11,9 @@ namespace vlpgm.Tests
         [Fact]
         public void Kontostammdaten_saves_a_changed_name_and_shows_it_after_reopening()
         {
+            // A second depot before the login: with one depot only, refreshkundenliste loads that
+            // depot's account in place of the one asked for.
+            TestEnv.Account("4789", "x", "DEPOT");
             var f = TestEnv.Login("4720", "geheim", "DEPOT");
             TestEnv.Account("4790", "x", "CUSTOMER");
             using (var d = new Dialogs())

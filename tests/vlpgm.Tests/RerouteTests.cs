@@ -60,9 +60,9 @@ namespace vlpgm.Tests
             int asked = 0;
             using (var d = new Dialogs())
             {
-                // the ident code asked for, then none; the editor taken with OK
+                // the ident code asked for, then none; the editor, usable, taken with OK
                 d.OnForm = x => x is Inputdlg.Inputbox ib ? Close(ib, asked++ == 0 ? "RP1001" : "")
-                    : x is ffeditvl2.Tffeditvl2 && TestEnv.Call(x, "ButtonX2_Click", x, EventArgs.Empty) == null;
+                    : x is ffeditvl2.Tffeditvl2 && x.Enabled && TestEnv.Call(x, "ButtonX2_Click", x, EventArgs.Empty) == null;
                 TestEnv.Call(f, "MenuItem65_Click", f, EventArgs.Empty);   // Depot > Reprocess Label
                 Assert.Equal(new[] { externals.Units.externals.gettext(70) }, d.Messages);
             }

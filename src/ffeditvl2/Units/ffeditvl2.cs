@@ -83,6 +83,9 @@ namespace ffeditvl2.Units {
 					Borland.Delphi.Units.System.chf = null;
 				}
 				ffedit.Hide();
+				// Mono's ShowDialog disables every open form, this one too once it has been shown;
+				// it is enabled again when its modal loop runs.
+				ffedit.BeginInvoke(new System.Windows.Forms.MethodInvoker(delegate { ffedit.Enabled = true; }));
 			}
 						
 			if (ffedit.ShowDialog() == DialogResult.OK) {
