@@ -12,10 +12,11 @@ namespace vlpgm.Tests
                 + (long.Parse(custno) * 100 + ffid) + ",'" + mandant + "','" + custno + "'," + ffid + ",'" + fix1 + "'," + from + "," + (from + 999) + ");");
         }
 
-        /// <summary>Labels for the recipients (name|zip|town), appended to the queue as the program does.</summary>
+        /// <summary>Labels for the recipients (name|zip|town) as the queue, in place of one a login restored from lastjob.txt.</summary>
         public static void Queue(Tmainform f, int ffid, params string[] recipients)
         {
             var table = Queue(f);
+            table.Clear();
             foreach (var r in recipients)
             {
                 var l = new TFF_Etikett(null);
