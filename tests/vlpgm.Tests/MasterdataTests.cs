@@ -93,6 +93,28 @@ namespace vlpgm.Tests
             f.Dispose();
         }
 
+        [Fact]
+        public void the_depots_routing_file_opens_in_the_editor_and_is_saved_on_closing()
+        {
+            TestEnv.Sql("DELETE FROM FFDEPOTS; INSERT INTO FFDEPOTS (DP_ID, DP_DEPOT_NR, DP_NAME1, DEPOT) VALUES (952,'045','Nord','045');"
+                + "REPLACE INTO FILES (FNAME, CONTENT) VALUES ('100\\\\ROUTING045.TXT', '10115=045/11');");
+            var f = TestEnv.Login();
+            using (var d = new Dialogs())
+            {
+                var b = TestEnv.Editor(f, "MenuItem42_Click");
+                TestEnv.Call(b, "MenuItem3_Click", b, EventArgs.Empty);   // Bearbeiten > Routing
+                var ed = Application.OpenForms.OfType<editdlg1.TEditdlg>().Single();
+                Assert.Equal("10115=045/11", ed.TextBox1.Text);
+                ed.TextBox1.Text += "\r\n80331=077/12";
+                ed.TextBox1.Modified = true;
+                ed.Close();   // asks to save (yes)
+                Assert.Equal(new[] { externals.Units.externals.gettext(2000) }, d.Messages);
+                b.Dispose();
+            }
+            Assert.Contains("80331=077/12", TestEnv.Sql("SELECT CONTENT FROM FILES WHERE FNAME = '100\\\\ROUTING045.TXT'"));
+            f.Dispose();
+        }
+
         [Theory]
         [InlineData("118001", false, "0")]
         [InlineData("118001", true, "5207")]
