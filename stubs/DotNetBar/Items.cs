@@ -257,6 +257,10 @@ namespace DevComponents.DotNetBar
         public override Size GetPreferredSize(Size constrainingSize)
         {
             Size s = strip.GetPreferredSize(constrainingSize);
+            // Mono gives a horizontal strip its lowest item's height; the row is as high as its highest item.
+            if (strip.LayoutStyle == ToolStripLayoutStyle.HorizontalStackWithOverflow)
+                foreach (ToolStripItem i in strip.Items)
+                    if (i.Available) s.Height = Math.Max(s.Height, i.GetPreferredSize(constrainingSize).Height + i.Margin.Vertical + strip.Padding.Vertical);
             return new Size(Math.Max(s.Width, MinimumSize.Width), Math.Max(s.Height, MinimumSize.Height));
         }
     }
