@@ -189,8 +189,7 @@ namespace DevComponents.DotNetBar
     public class ButtonX : Button
     {
         ToolTip tip;
-        Timer pulse;
-        Color pulseBack;
+        Pulser pulser;
         public eButtonColor ColorTable { get; set; }
         public bool Checked { get; set; }
         public eButtonTextAlignment TextAlignment
@@ -199,20 +198,9 @@ namespace DevComponents.DotNetBar
             set { TextAlign = value == eButtonTextAlignment.Left ? ContentAlignment.MiddleLeft : value == eButtonTextAlignment.Right ? ContentAlignment.MiddleRight : ContentAlignment.MiddleCenter; }
         }
         public string Tooltip { get { return tip?.GetToolTip(this); } set { if (tip == null) tip = new ToolTip(); tip.SetToolTip(this, value); } }
-        public void Pulse()
-        {
-            if (pulse != null) return;
-            pulseBack = BackColor;
-            pulse = new Timer { Interval = 300 };
-            bool on = false;
-            pulse.Tick += (s, e) => { on = !on; BackColor = on ? Color.Orange : pulseBack; };
-            pulse.Start();
-        }
-        public void StopPulse()
-        {
-            if (pulse == null) return;
-            pulse.Dispose(); pulse = null; BackColor = pulseBack;
-        }
+        Pulser Pulser => pulser ?? (pulser = new Pulser(() => BackColor, c => BackColor = c));
+        public void Pulse() => Pulser.Start(300);
+        public void StopPulse() => Pulser.Stop();
     }
 
     public class LabelX : Label

@@ -12,11 +12,34 @@ namespace DevComponents.DotNetBar
         public ItemPaintArgs(Graphics g) { Graphics = g; }
     }
 
+    /// <summary>Pulse/StopPulse of buttons and items: the back colour blinks orange until stopped, then comes back.</summary>
+    sealed class Pulser
+    {
+        readonly Func<Color> get;
+        readonly Action<Color> set;
+        Timer timer;
+        Color back;
+        public Pulser(Func<Color> get, Action<Color> set) { this.get = get; this.set = set; }
+        public void Start(int interval)
+        {
+            if (timer != null) return;
+            back = get();
+            timer = new Timer { Interval = interval };
+            bool on = false;
+            timer.Tick += (s, e) => { on = !on; set(on ? Color.Orange : back); };
+            timer.Start();
+        }
+        public void Stop()
+        {
+            if (timer == null) return;
+            timer.Dispose(); timer = null; set(back);
+        }
+    }
+
     /// <summary>Base of all items: a menu item whose sub items drop down from it.</summary>
     public class BaseItem : ToolStripMenuItem
     {
-        Timer pulse;
-        Color pulseBack;
+        Pulser pulser;
         public BaseItem() { }
         public BaseItem(string name) { Name = name; }
         public BaseItem(string name, string text) { Name = name; Text = text; }
@@ -61,20 +84,9 @@ namespace DevComponents.DotNetBar
             Paint(new ItemPaintArgs(e.Graphics));
         }
         public int PulseSpeed { get; set; } = 20;
-        public void Pulse()
-        {
-            if (pulse != null) return;
-            pulseBack = BackColor;
-            pulse = new Timer { Interval = Math.Max(50, 1000 / Math.Max(1, PulseSpeed)) };
-            bool on = false;
-            pulse.Tick += (s, e) => { on = !on; BackColor = on ? Color.Orange : pulseBack; };
-            pulse.Start();
-        }
-        public void StopPulse()
-        {
-            if (pulse == null) return;
-            pulse.Dispose(); pulse = null; BackColor = pulseBack;
-        }
+        Pulser Pulser => pulser ?? (pulser = new Pulser(() => BackColor, c => BackColor = c));
+        public void Pulse() => Pulser.Start(Math.Max(50, 1000 / Math.Max(1, PulseSpeed)));
+        public void StopPulse() => Pulser.Stop();
     }
 
     public class ButtonItem : BaseItem
