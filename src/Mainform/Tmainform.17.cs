@@ -203,7 +203,7 @@ namespace Mainform
 				return;
 			try
 			{
-				if (Borland.Delphi.Units.System.ciw(this.dbname, "") != 0 && (db.dbtable == null || string.Compare(db.dbname, this.dbname, StringComparison.OrdinalIgnoreCase) != 0))
+				if (Borland.Delphi.Units.System.ciw(this.dbname, "") != 0 && (db.quelle == null || string.Compare(db.quelle.tf_name, this.dbname, StringComparison.OrdinalIgnoreCase) != 0))
 					db.opensource(this.dbname, sender, e);
 				else if (alle && db.quelle != null)
 					db.opensource(db.quelle.tf_name, sender, e);

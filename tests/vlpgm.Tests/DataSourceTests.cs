@@ -11,7 +11,7 @@ namespace vlpgm.Tests
         public void a_key_typed_into_the_scan_field_fetches_its_record_as_label_and_an_unknown_key_shows_the_message()
         {
             var f = TestEnv.Login("4730");
-            TestEnv.DataSource(f, "KUNDEN", "1001;Erika Muster;Hauptstr. 1;10115;Berlin", "1002;Hans Beispiel;Marktplatz 2;80331;Muenchen", "1003;Eva Probe;Ring 3;20095;Hamburg");
+            TestEnv.DataSource(f, 1, "KUNDEN", "1001;Erika Muster;Hauptstr. 1;10115;Berlin", "1002;Hans Beispiel;Marktplatz 2;80331;Muenchen", "1003;Eva Probe;Ring 3;20095;Hamburg");
             int n = TestEnv.Queue(f).Count;   // a queue an earlier login left in lastjob.txt comes back
             using (var d = new Dialogs())
             {
@@ -28,17 +28,18 @@ namespace vlpgm.Tests
         }
 
         [Fact]
-        public void one_timer_cycle_fetches_all_records_of_the_polled_source_and_prints_them()
+        public void one_timer_cycle_fetches_all_records_of_the_polled_source_and_prints_them_not_those_of_the_standard_source()
         {
             string port = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "h9timer.prn");
             System.IO.File.Delete(port);
-            System.IO.File.WriteAllText("timersources.txt", "KUNDEN\r\n");
+            System.IO.File.WriteAllText("timersources.txt", "AUFTRAG\r\n");
             TestEnv.Sql("DELETE FROM PAKETE WHERE KOSTENSTELLE='4731'; DELETE FROM FFNUMMERNKREISE WHERE NK_PPKDNR='4731'; INSERT INTO FFNUMMERNKREISE (NK_ID, NK_MANDANT, NK_PPKDNR, NK_FF_ID, NK_ID_FIX1, NK_ID_VON, NK_ID_BIS) SELECT IFNULL(MAX(NK_ID),0)+1, '100', '4731', 5, 'TM', 100, 999 FROM FFNUMMERNKREISE;");
             var f = TestEnv.Login("4731");
             Assert.NotEqual(IntPtr.Zero, f.Handle);
-            string file = TestEnv.DataSource(f, "KUNDEN", "1001;Erika Muster;Hauptstr. 1;10115;Berlin", "1002;Hans Beispiel;Marktplatz 2;80331;Muenchen", "1003;Eva Probe;Ring 3;20095;Hamburg");
+            TestEnv.DataSource(f, 1, "KUNDEN", "1009;Otto Standard;Weg 9;50667;Koeln");   // the scan field's standard source, open while the timer runs
+            string file = TestEnv.DataSource(f, 2, "AUFTRAG", "1001;Erika Muster;Hauptstr. 1;10115;Berlin", "1002;Hans Beispiel;Marktplatz 2;80331;Muenchen", "1003;Eva Probe;Ring 3;20095;Hamburg");
             var x = f.xmlconfigmachine;
-            f.netfunc.set_xmlstr(ref x, "MACHINE", "DATASOURCES", "DB1", "UPDSTR1", "$ff_pos_identcode;$ff_cse_name1");   // the printed labels written back
+            f.netfunc.set_xmlstr(ref x, "MACHINE", "DATASOURCES", "DB2", "UPDSTR1", "$ff_pos_identcode;$ff_cse_name1");   // the printed labels written back
             System.IO.File.Delete(System.IO.Path.ChangeExtension(file, ".upd"));
             f.printername.Text = "ZEBRA-ZPLII";
             f.printerport.Text = port;

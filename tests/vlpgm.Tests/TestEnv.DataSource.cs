@@ -11,16 +11,19 @@ namespace vlpgm.Tests
 {
     public static partial class TestEnv
     {
-        /// <summary>Writes source name (lines KDNR;NAME;STRASSE;PLZ;ORT) as DB1 and standard source of the machine configuration, with its field assignment kept on the server.</summary>
-        public static string DataSource(Tmainform f, string name, params string[] lines)
+        /// <summary>Writes source name (lines KDNR;NAME;STRASSE;PLZ;ORT) as DB&lt;nr&gt; of the machine configuration, DB1 as the standard source, with its field assignment kept on the server.</summary>
+        public static string DataSource(Tmainform f, int nr, string name, params string[] lines)
         {
             string file = Path.Combine(Path.GetTempPath(), name + ".txt");
             File.WriteAllLines(file, new[] { "KDNR;NAME;STRASSE;PLZ;ORT" }.Concat(lines), System.Text.Encoding.Default);
             var x = f.xmlconfigmachine;
             foreach (var kv in new[] { "NAME=" + name, "FILE=" + file, "DELIMITER=;", "SUCHFELD=KDNR" })
-                f.netfunc.set_xmlstr(ref x, "MACHINE", "DATASOURCES", "DB1", kv.Split('=')[0], kv.Substring(kv.IndexOf('=') + 1));
-            f.netfunc.set_xmlstr(ref x, "MACHINE", "WORKING", "STANDARDDB", "DBNAME", name);
-            Sql("REPLACE INTO CONFIGFILES (SECTION, NAME, CONTENT) VALUES ('FELDZUWEISUNGEN', '" + f.autouser + "', '[" + name + "]\r\nff_cse_name1=NAME\r\nff_cse_street=STRASSE\r\nff_cse_zip=PLZ\r\nff_cse_town=ORT\r\nff_cse_cc=DE\r\nff_ca_id=5\r\n');");
+                f.netfunc.set_xmlstr(ref x, "MACHINE", "DATASOURCES", "DB" + nr, kv.Split('=')[0], kv.Substring(kv.IndexOf('=') + 1));
+            if (nr == 1) f.netfunc.set_xmlstr(ref x, "MACHINE", "WORKING", "STANDARDDB", "DBNAME", name);
+            string z = "[" + name + "]\r\nff_cse_name1=NAME\r\nff_cse_street=STRASSE\r\nff_cse_zip=PLZ\r\nff_cse_town=ORT\r\nff_cse_cc=DE\r\nff_ca_id=5\r\n";
+            Sql(nr == 1 ? "REPLACE INTO CONFIGFILES (SECTION, NAME, CONTENT) VALUES ('FELDZUWEISUNGEN', '" + f.autouser + "', '" + z + "');"
+                : "UPDATE CONFIGFILES SET CONTENT = CONCAT(CONTENT, '" + z + "') WHERE SECTION = 'FELDZUWEISUNGEN' AND NAME = '" + f.autouser + "';");
+            File.Delete(f.netfunc.FieldAssignmentIniPath);   // fetched anew from the server
             cs5frmd.Units.Cs5FormHost.Cs5FormInstance = null;
             return file;
         }
