@@ -570,7 +570,7 @@ namespace basedlg1
 				DataSet.Tables[tabname].Columns["NK_ID_PZ_KIND"].DefaultValue = DataSet.Tables[tabname].Columns["NK_FF_ID"].DefaultValue;
 				DataSet.Tables[tabname].Columns["NK_ID_BC_KIND"].DefaultValue = DataSet.Tables[tabname].Columns["NK_FF_ID"].DefaultValue;
 				DataSet.Tables[tabname].Columns["NK_ID_FIX1"].DefaultValue = "";
-				DataSet.Tables[tabname].Columns["NK_ID_VON"].DefaultValue = '1';
+				DataSet.Tables[tabname].Columns["NK_ID_VON"].DefaultValue = "1";
 				DataSet.Tables[tabname].Columns["NK_ID_BIS"].DefaultValue = "9999999";
 			}
 			DataSet.Tables[tabname].Columns["NK_LAND"].DefaultValue = "00049";

@@ -115,6 +115,26 @@ namespace vlpgm.Tests
             f.Dispose();
         }
 
+        [Fact]
+        public void a_new_number_range_made_in_the_account_editor_starts_at_1()
+        {
+            TestEnv.Sql("DELETE FROM FFNUMMERNKREISE WHERE NK_PPKDNR='4741'; REPLACE INTO SEQUENCES (SEQNAME, SEQVALUE) SELECT 'SEQ_RG', IFNULL(MAX(NK_ID), 0) FROM FFNUMMERNKREISE;");   // the new range's NK_ID comes from SEQ_RG
+            var f = TestEnv.Login("4741");
+            using (var d = new Dialogs { OnForm = TestEnv.Inputs("20", "10", "a~", "", "") })   // carrier, depot, product, EKP, ILN
+            {
+                var b = TestEnv.Editor(f, "MenuItem43_Click");   // Stammdaten > Partner
+                var tv = TestEnv.Field<TreeView>(b, "TreeView1");
+                tv.SelectedNode = tv.Nodes.Cast<TreeNode>().Single(n => n.Text == "-Test 4741");
+                var nk = TestEnv.Editor(b, "MenuItem2_Click");   // Bearbeiten > Nummernkreise
+                TestEnv.Call(nk, "addbtn_Click", nk.addbtn, EventArgs.Empty);
+                TestEnv.Call(nk, "savebtn_Click", nk.savebtn, EventArgs.Empty);
+                Assert.Equal(new[] { "Nummernkreis erstellen ?", externals.Units.externals.gettext(2000), externals.Units.externals.gettext(11) }, d.Messages);
+                nk.Dispose(); b.Dispose();
+            }
+            Assert.Equal("100\t20\t1\t9999999\t1", TestEnv.Sql("SELECT NK_MANDANT, NK_FF_ID, NK_ID_VON, NK_ID_BIS, NK_ID_COUNTER FROM FFNUMMERNKREISE WHERE NK_PPKDNR='4741'"));
+            f.Dispose();
+        }
+
         [Theory]
         [InlineData("118001", false, "0")]
         [InlineData("118001", true, "5207")]

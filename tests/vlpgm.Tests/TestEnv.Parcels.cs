@@ -29,8 +29,8 @@ namespace vlpgm.Tests
             return Application.OpenForms.OfType<datenliste.Tdatenliste>().Except(old).SingleOrDefault();
         }
 
-        /// <summary>The master data editor (basedlg) that the main form's handler of this name opens.</summary>
-        public static basedlg1.basedlg Editor(Tmainform f, string handler)
+        /// <summary>The master data editor (basedlg) that the handler of this name of the main form or an editor opens.</summary>
+        public static basedlg1.basedlg Editor(object f, string handler)
         {
             var old = Application.OpenForms.OfType<basedlg1.basedlg>().ToList();
             Call(f, handler, f, EventArgs.Empty);
