@@ -127,9 +127,9 @@ namespace vlpgm.Tests
                 tv.SelectedNode = tv.Nodes.Cast<TreeNode>().Single(n => n.Text == "-Test 4741");
                 var nk = TestEnv.Editor(b, "MenuItem2_Click");   // Bearbeiten > Nummernkreise
                 TestEnv.Call(nk, "addbtn_Click", nk.addbtn, EventArgs.Empty);
-                TestEnv.Call(nk, "savebtn_Click", nk.savebtn, EventArgs.Empty);
-                Assert.Equal(new[] { "Nummernkreis erstellen ?", externals.Units.externals.gettext(2000), externals.Units.externals.gettext(11) }, d.Messages);
-                nk.Dispose(); b.Dispose();
+                TestEnv.Call(nk, "savebtn_Click", TestEnv.Field<Button>(nk, "closebtn"), EventArgs.Empty);   // Schließen saves (Speichern is off on an empty list)
+                Assert.Equal(new[] { "Nummernkreis erstellen ?", externals.Units.externals.gettext(2000) }, d.Messages);
+                b.Dispose();
             }
             Assert.Equal("100\t20\t1\t9999999\t1", TestEnv.Sql("SELECT NK_MANDANT, NK_FF_ID, NK_ID_VON, NK_ID_BIS, NK_ID_COUNTER FROM FFNUMMERNKREISE WHERE NK_PPKDNR='4741'"));
             f.Dispose();
