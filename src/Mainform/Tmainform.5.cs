@@ -441,8 +441,8 @@ namespace Mainform
 								no = netfunc.zwangs_encodemr(no);
 								newpayment = netfunc.zwangs_encodemr(newpayment);
 								chkvalue = WebService.set_prepayed_amount(netfunc.SessionId, no, newpayment);
-								// Only the reply "5231" counts as success. Any other reply is
-								// shown after message 5233 so the server's answer stays visible.
+								// The reply "5231" means the booking was refused (not allowed).
+								// Any other reply is the new balance, shown after message 5233.
 								if (Borland.Delphi.Units.System.ciw(chkvalue, "5231") != 0)
 								{
 									MessageBox.Show(externals.Units.externals.gettext(5233) + chkvalue);

@@ -52,15 +52,16 @@ public partial class LogService
         var r = db.Rows("SELECT PREPAYED_BALANCE FROM WEBUSER WHERE CUSTNO = @p0 AND PREPAYEDACCOUNT = 'J'", custno);
         return r.Count == 0 ? "" : Str(r[0][0] ?? 0m);
     }
-    // Custno and amount come zwangs_encodemr, the amount with 'A' for the decimal point; "5231" when booked.
+    // Custno and amount come zwangs_encodemr, the amount with 'A' for the decimal point; the new balance when booked,
+    // "5231" (not allowed) for an account that is not a prepaid one of the session's client.
     [OperationContract] public string set_prepayed_amount(string sid, string custno, string amount)
     {
         var s = S(sid);
         string no = s.Dec(custno), a = s.Dec(amount).Replace('A', '.');
         if (!decimal.TryParse(a, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out var d) || d <= 0) return "5232";
-        if (get_prepayed_amount(sid, no) == "") return "no prepaid account";
+        if (get_prepayed_amount(sid, no) == "") return "5231";
         db.Exec("UPDATE WEBUSER SET PREPAYED_BALANCE = COALESCE(PREPAYED_BALANCE, 0) + @p0 WHERE CUSTNO = @p1", d, no);
-        return "5231";
+        return get_prepayed_amount(sid, no);
     }
     // The reload page, base64 (frombase64neu), on the host the client called.
     [OperationContract] public string get_prepayed_reload_link(string sid, string custno)

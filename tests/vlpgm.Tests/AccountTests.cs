@@ -34,7 +34,7 @@ namespace vlpgm.Tests
         }
 
         [Theory]
-        [InlineData("J", "12.50", 5231, "32.50")]
+        [InlineData("J", "12.50", 5233, "32.50")]
         [InlineData("J", "zwölf", 5232, "20.00")]
         [InlineData("N", "12.50", 0, "20.00")]
         public void Betrag_buchen_books_on_a_prepaid_account_only_and_a_number_only(string prepaid, string amount, int text, string balance)
@@ -52,7 +52,7 @@ namespace vlpgm.Tests
                     return false;
                 };
                 TestEnv.Handler(f, "MenuItem89_Click");
-                Assert.Contains(text == 0 ? "Aktueller Betrag ist LEER - Dieses Konto ist evtl. kein Prepayed-Konto." : X.gettext(text), d.Messages);
+                Assert.Contains(text == 0 ? "Aktueller Betrag ist LEER - Dieses Konto ist evtl. kein Prepayed-Konto." : X.gettext(text) + (text == 5233 ? balance : ""), d.Messages);
             }
             Assert.Equal(balance, TestEnv.Sql("SELECT PREPAYED_BALANCE FROM WEBUSER WHERE CUSTNO='4791'"));
             f.Dispose();
