@@ -142,11 +142,15 @@ public partial class LogService(Db db, Sessions sessions, IHttpContextAccessor h
              ?? db.Scalar("SELECT LOGO FROM WEBUSER WHERE CUSTNO = @p0", s.Mandant) as byte[];
         return b == null ? "" : Convert.ToBase64String(b);
     }
-    // Depot accounts: every depot of the session's client (all for GOD).
+    // The accounts under the login, as the statistics tree nests them: a GOD's clients (MASTER), a MASTER's depots
+    // (DEPOT of its client), a DEPOT's customers (MAKLERNO the depot). Fields as the label editor takes a customer:
+    // number, names, street, zip, town, mail, bank, match code and match number.
     [OperationContract] public string getdepotaccountsmr(string sid)
     {
         var s = S(sid);
-        return s.Enc(Lines(db.Rows("SELECT CUSTNO, USERNAME1, USERNAME2, DEPOT, USERTOWN FROM WEBUSER WHERE ACC_KIND = 'DEPOT' AND (MANDANT = @p0 OR @p1 = 'GOD') ORDER BY CUSTNO", s.Mandant, s.AccKind)));
+        return s.Enc(Lines(db.Rows("SELECT CUSTNO, USERNAME1, USERNAME2, USERNAME3, USERSTREET, USERZIPCODE, USERTOWN, USERMAIL, BANKNAME, BANKBLZ, BANKACCOUNT, BANK_ACCOUNT_NAME, MATCHCODE, MATCHKDNR " +
+            "FROM WEBUSER WHERE CUSTNO <> @p0 AND CASE @p2 WHEN 'GOD' THEN ACC_KIND = 'MASTER' WHEN 'MASTER' THEN ACC_KIND = 'DEPOT' AND MANDANT = @p1 ELSE MAKLERNO = @p0 END ORDER BY CUSTNO",
+            s.User, s.Mandant, s.AccKind)));
     }
     [OperationContract] public string getsubaccountsmr(string sid)
     {

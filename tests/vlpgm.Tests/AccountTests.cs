@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using DevComponents.DotNetBar.Controls;
 using Xunit;
@@ -11,15 +12,15 @@ namespace vlpgm.Tests
         [Fact]
         public void Kontostammdaten_saves_a_changed_name_and_shows_it_after_reopening()
         {
-            // A second depot before the login: with one depot only, refreshkundenliste loads that
-            // depot's account in place of the one asked for.
-            TestEnv.Account("4789", "x", "DEPOT");
-            var f = TestEnv.Login("4720", "geheim", "DEPOT");
+            // The depot's one customer (MAKLERNO the depot) is its account list, which refreshkundenliste loads.
             TestEnv.Account("4790", "x", "CUSTOMER");
+            TestEnv.Sql("UPDATE WEBUSER SET MAKLERNO=NULL WHERE MAKLERNO='4720'; UPDATE WEBUSER SET MAKLERNO='4720', BELONGSTOCUSTNO='4720' WHERE CUSTNO='4790';");
+            var f = TestEnv.Login("4720", "geheim", "DEPOT");
             using (var d = new Dialogs())
             {
                 ffaccount01.Units.ffaccount01.ffaccount("4790");
                 var a = ffaccount01.Units.ffaccount01.glffaccount;
+                Assert.Equal(new object[] { "", "4790|Test 4790|0|" }, TestEnv.Ctl<ListBox>(a, "lbkunden").Items.Cast<object>());
                 Assert.Equal("Test 4790", TestEnv.Ctl<TextBoxX>(a, "field_3").Text);
                 TestEnv.Ctl<TextBoxX>(a, "field_3").Text = "Neuer Name";
                 TestEnv.Ctl<Button>(a, "savebtn").PerformClick();

@@ -10,12 +10,13 @@ namespace vlpgm.Tests
 {
     public class BillingTests
     {
-        // Three invoices of depot 4720 to 4797 (one of its depot accounts): running (9001, one free booking of 10.00), last run (9002), archive (9003);
+        // Three invoices of depot 4720 to 4797 (one of its two customers): running (9001, one free booking of 10.00), last run (9002), archive (9003);
         // the centre opened from Depot > Regiecenter.
         static (Mainform.Tmainform, regiecenter.Tregiecenter) Open(Dialogs d)
         {
-            TestEnv.Account("4797", "x", "DEPOT");
-            TestEnv.Account("4798", "x", "DEPOT");
+            TestEnv.Account("4797", "x", "KUNDE");
+            TestEnv.Account("4798", "x", "KUNDE");
+            TestEnv.Sql("UPDATE WEBUSER SET MAKLERNO=NULL WHERE MAKLERNO='4720'; UPDATE WEBUSER SET MAKLERNO='4720' WHERE CUSTNO IN ('4797','4798');");
             var f = TestEnv.Login("4720", "geheim", "DEPOT");
             TestEnv.Sql("DELETE FROM RECHNUNGEN; DELETE FROM RECHNUNGSPOSITIONEN; INSERT INTO RECHNUNGEN VALUES " +
                 "(9001,'4720','4797','R1',NOW(),10,'EUR',0),(9002,'4720','4797','R2',NOW(),20,'EUR',1),(9003,'4720','4797','R3',NOW() - INTERVAL 10 DAY,30,'EUR',3);" +
