@@ -64,17 +64,20 @@ public partial class LogService
         var f = s.Dec(label).TrimEnd('\r', '\n').Split('|');
         if (f.Length <= LblSellPostage) return s.Enc(string.Join("|", f));
         decimal w = Num(f[LblWeight]);
-        string cc = f[LblCc] == "" ? "DE" : f[LblCc], cust = f[LblPpCustno] == "" ? s.User : f[LblPpCustno];
-        decimal Price(int typ) => Postage(s, f[LblCaId], typ, cust, cc, f[LblZip], w);
+        decimal Price(int typ) => Postage(s, f[LblCaId], typ, f[LblPpCustno], f[LblCc], f[LblZip], w);
         f[LblPostage] = Str(Price(0));
         f[LblSellPostage] = Str(Price(1));
         return s.Enc(string.Join("|", f));
     }
 
+    // The one rule that prices a parcel (editor, recalculation, printing): the account's own band before the general
+    // one, for the country (ISO id or the dialling code of LAENDER, no country DE), postcode range, weight and valid-from
+    // date; calculation type 2 adds the price per kg. An empty account is the session's.
     decimal Postage(Session s, object caid, int typ, string cust, string cc, string zip, decimal w)
     {
+        (cust, cc) = (string.IsNullOrEmpty(cust) ? s.User : cust, string.IsNullOrEmpty(cc) ? "DE" : cc);
         var r = db.Rows("SELECT TA_TARIF, TA_KG_AUFPREIS, TA_CALCART FROM FFTARIFE WHERE TA_FF_ID = @p0 AND TA_TYP = @p1 AND (TA_MANDANT IS NULL OR TA_MANDANT IN ('', @p2)) " +
-            "AND (TA_PPKDNR IS NULL OR TA_PPKDNR IN ('', @p3)) AND IFNULL(TA_ZIELLAND,'') IN ('', @p4) AND (IFNULL(TA_VON_PLZ,'') = '' OR TA_VON_PLZ <= @p5) " +
+            "AND (TA_PPKDNR IS NULL OR TA_PPKDNR IN ('', @p3)) AND IFNULL(TA_ZIELLAND,'') IN ('', @p4, (SELECT LD_CODE FROM LAENDER WHERE LD_ISO = @p4)) AND (IFNULL(TA_VON_PLZ,'') = '' OR TA_VON_PLZ <= @p5) " +
             "AND (IFNULL(TA_BIS_PLZ,'') = '' OR TA_BIS_PLZ >= @p5) AND TA_BIS >= @p6 AND (TA_GUELTIG_AB IS NULL OR TA_GUELTIG_AB <= NOW()) " +
             "ORDER BY IFNULL(TA_PPKDNR,'') = '', TA_BIS, TA_GUELTIG_AB DESC LIMIT 1", caid, typ, s.Mandant, cust, cc, zip ?? "", w);
         if (r.Count == 0) return 0;
@@ -88,7 +91,7 @@ public partial class LogService
         var nr = (arg ?? "").Replace("PAKET_NR:", "").Trim();
         var p = db.Rows("SELECT FRACHTFUEHRER, CC, PLZ, GEWICHT + IFNULL((SELECT SUM(ARTBW_WEIGHT * ARTBW_MENGE) FROM FFARTBEWEG WHERE ARTBW_PAKET_NR = PAKET_NR), 0) FROM PAKETE WHERE PAKET_NR = @p0 AND MANDANT = @p1", nr, s.Mandant);
         if (p.Count == 0) return "";
-        var porto = Postage(s, p[0][0], 0, s.User, Str(p[0][1]) == "" ? "DE" : Str(p[0][1]), Str(p[0][2]), Convert.ToDecimal(p[0][3] ?? 0m));
+        var porto = Postage(s, p[0][0], 0, "", Str(p[0][1]), Str(p[0][2]), Convert.ToDecimal(p[0][3] ?? 0m));
         db.Exec("UPDATE PAKETE SET PORTO = @p0 WHERE PAKET_NR = @p1", porto, nr);
         return Str(porto);
     }

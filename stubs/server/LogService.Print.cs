@@ -58,11 +58,9 @@ public partial class LogService
             Cmd("UPDATE SEQUENCES SET SEQVALUE = GREATEST(SEQVALUE, (SELECT COALESCE(MAX(PAKET_NR), 0) FROM PAKETE)) + 1 WHERE SEQNAME = 'PAKET_NR'").ExecuteNonQuery();
             var nr = Convert.ToInt64(Cmd("SELECT SEQVALUE FROM SEQUENCES WHERE SEQNAME = 'PAKET_NR'").ExecuteScalar());
             var weight = Num(v.GetValueOrDefault("ff_pos_weight"));
-            var porto = Cmd("SELECT TA_TARIF + GREATEST(0, @p0 - TA_BIS) * IFNULL(TA_KG_AUFPREIS, 0) FROM FFTARIFE WHERE TA_FF_ID = @p1 AND (TA_MANDANT = @p2 OR TA_MANDANT IS NULL) AND (TA_PPKDNR = @p3 OR IFNULL(TA_PPKDNR, '') = '') ORDER BY TA_PPKDNR = @p3 DESC, TA_BIS < @p0, TA_BIS LIMIT 1",
-                weight, ca, s.Mandant, s.User).ExecuteScalar();
             v["ff_pos_identcode"] = nk[1] + no.ToString() + nk[5];
             v["ff_paket_nr"] = nr.ToString();
-            v["ff_pos_postage"] = Str(Math.Round(porto is DBNull || porto == null ? 0m : Convert.ToDecimal(porto), 2));
+            v["ff_pos_postage"] = Str(Postage(s, ca, 0, v.GetValueOrDefault("ff_ppcustno"), v.GetValueOrDefault("ff_cse_cc"), v.GetValueOrDefault("ff_cse_zip"), weight));
             var line = LabelLine(v);
             Cmd("INSERT INTO PAKETE (PAKET_NR, MANDANT, KOSTENSTELLE, FRACHTFUEHRER, DATUM, IDENTCODE, EMPFAENGER1, EMPFAENGER2, STRASSE, CC, PLZ, ORT, GEWICHT, PORTO, STATUS, LABEL) VALUES (@p0, @p1, @p2, @p3, NOW(), @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11, @p12, 105, @p13)",
                 nr, s.Mandant, s.User, ca, v["ff_pos_identcode"], v.GetValueOrDefault("ff_cse_name1"), v.GetValueOrDefault("ff_cse_name2"), v.GetValueOrDefault("ff_cse_street"),

@@ -15,7 +15,9 @@ namespace vlpgm.Tests
             File.Delete(port); File.Delete(prot);
             Cs5func.Units.Cs5func.set_inistring(TestEnv.IniPath, "PROTOKOLL", "PROTFILENAME", prot);
             Cs5func.Units.Cs5func.set_inistring(TestEnv.IniPath, "PROTOKOLL", "DEFSTR", "$ff_pos_identcode;$ff_cse_name1");
-            TestEnv.Sql("DELETE FROM PAKETE WHERE KOSTENSTELLE='4720'; DELETE FROM FFTARIFE WHERE TA_ID=4720; INSERT INTO FFTARIFE (TA_ID, TA_MANDANT, TA_FF_ID, TA_BIS, TA_TARIF) VALUES (4720,'100',5,10,4.90);");
+            // The postage booked is the editor's: the purchase band of the country (DE under its dialling code), not a sale or an other country's band.
+            TestEnv.Sql("DELETE FROM PAKETE WHERE KOSTENSTELLE='4720'; DELETE FROM FFTARIFE WHERE TA_FF_ID=5; INSERT INTO FFTARIFE (TA_ID, TA_MANDANT, TA_FF_ID, TA_TYP, TA_ZIELLAND, TA_BIS, TA_TARIF) VALUES "
+                + "(4720,'100',5,0,'00049',10,4.90),(4721,'100',5,1,'00049',5,5.90),(4722,'100',5,0,'00043',5,7.00);");
             TestEnv.NumberRange("4720", 5, "LX", 1000);
             var f = TestEnv.Login("4720");
             Assert.NotEqual(IntPtr.Zero, f.Handle);   // the window as the program shows it: the answer comes back on its thread
