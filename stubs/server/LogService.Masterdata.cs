@@ -70,7 +70,7 @@ public partial class LogService
         if (r.Count == 0) return "5206";
         if (!God(s) && Str(r[0][0]) != s.Mandant) return "5231";
         if (Convert.ToInt32(db.Scalar("SELECT COUNT(*) FROM FFNUMMERNKREISE WHERE NK_PPKDNR = @p0 AND NK_FF_ID = @p1", kontonr, ffid)) > 0) return "5207";
-        var id = db.Scalar("SELECT COALESCE(MAX(NK_ID), 0) + 1 FROM FFNUMMERNKREISE");
+        var id = get_next_seqvalue(sid, s.Enc("SEQ_RG"));
         db.Exec("INSERT INTO FFNUMMERNKREISE (NK_ID, NK_MANDANT, NK_PPKDNR, NK_FF_ID, NK_LAND, NK_PRODUKT, NK_DEPOT_NR, NK_ID_VON, NK_ID_BIS, NK_ID_COUNTER) "
             + "VALUES (@p0, @p1, @p2, @p3, '00049', @p4, @p5, 1, 9999999, 1)", id, r[0][0], kontonr, ffid, arg1, r[0][1]);
         return "0";

@@ -70,7 +70,9 @@ public partial class LogService(Db db, Sessions sessions, IHttpContextAccessor h
         var n = s.Dec(seqname);
         using var c = db.Open();
         using var t = c.BeginTransaction();
-        var cmd = new MySqlConnector.MySqlCommand("INSERT INTO SEQUENCES (SEQNAME, SEQVALUE) VALUES (@n, 1) ON DUPLICATE KEY UPDATE SEQVALUE = SEQVALUE + 1", c, t);
+        // SEQ_RG numbers the number ranges (NK_ID): it goes past the ids the table already holds.
+        var used = n == "SEQ_RG" ? "SELECT COALESCE(MAX(NK_ID), 0) FROM FFNUMMERNKREISE" : "SELECT 0";
+        var cmd = new MySqlConnector.MySqlCommand($"INSERT INTO SEQUENCES (SEQNAME, SEQVALUE) VALUES (@n, ({used}) + 1) ON DUPLICATE KEY UPDATE SEQVALUE = GREATEST(SEQVALUE + 1, VALUES(SEQVALUE))", c, t);
         cmd.Parameters.AddWithValue("@n", n); cmd.ExecuteNonQuery();
         cmd.CommandText = "SELECT SEQVALUE FROM SEQUENCES WHERE SEQNAME = @n";
         var v = cmd.ExecuteScalar();

@@ -115,6 +115,33 @@ namespace vlpgm.Tests
             f.Dispose();
         }
 
+        // Stammdaten > Partner, Bearbeiten > Nummernkreise: the range's numbers are bound, and Hinzufügen takes an id that
+        // the ranges already there do not hold.
+        [Fact]
+        public void the_number_range_editor_binds_the_numbers_and_adds_a_range_under_a_free_id()
+        {
+            TestEnv.Account("118002", "x", "DEPOT");
+            TestEnv.Sql("DELETE FROM FFNUMMERNKREISE WHERE NK_PPKDNR='118002'; REPLACE INTO SEQUENCES VALUES ('SEQ_RG', 99001);"
+                + "INSERT INTO FFNUMMERNKREISE (NK_ID, NK_MANDANT, NK_PPKDNR, NK_FF_ID, NK_ID_VON, NK_ID_BIS) VALUES (99002,'100','118002',20,1,9999999);");
+            var f = TestEnv.Login();
+            var typed = new System.Collections.Generic.Queue<string>(new[] { "34", "0815", "100000", "199999", "10", "a~", "EKP1", "ILN1", "0815" });
+            using (var d = new Dialogs { OnForm = x => { if (!(x is Inputdlg.Inputbox i)) return false; i.Inputstr.Text = typed.Dequeue(); i.DialogResult = DialogResult.OK; return true; } })
+            {
+                var p = TestEnv.Editor(f, "sd_partner");
+                var t = p.DataSet.Tables["CUSTOMERS"];
+                p.BindingManager.Position = t.Rows.IndexOf(t.Select("CUSTNO = '118002'")[0]);
+                TestEnv.Call(p, "MenuItem2_Click", p, EventArgs.Empty);
+                var b = TestEnv.Opened<basedlg1.basedlg>();
+                Assert.Equal("9999999", TestEnv.Field<Control>(b, "fieldpanel").Controls["tbNK_ID_BIS"].Text);
+                TestEnv.Set(b, "fieldpanel", "tbNK_ID_BIS", "500000");
+                TestEnv.Call(b, "addbtn_Click", b.addbtn, EventArgs.Empty);
+                TestEnv.Call(b, "savebtn_Click", b.savebtn, EventArgs.Empty);
+                b.Dispose(); p.Dispose();
+            }
+            Assert.Equal("20\t1\t500000\n34\t100000\t199999", TestEnv.Sql("SELECT NK_FF_ID, NK_ID_VON, NK_ID_BIS FROM FFNUMMERNKREISE WHERE NK_PPKDNR='118002' ORDER BY NK_ID"));
+            f.Dispose();
+        }
+
         [Theory]
         [InlineData("118001", false, "0")]
         [InlineData("118001", true, "5207")]
