@@ -21,6 +21,16 @@ public partial class LogService
         return s.Enc(Text.DsText(ds));
     }
 
+    // The pickup list page (Abholliste, at WEBHOST): the depot's pickup orders of the carrier whose parcels are between
+    // the statuses asked for, one a line.
+    public string abholliste(string sid, int caid, string depot, int statusvon, int statusbis)
+    {
+        var s = S(sid);
+        var rows = db.Rows("SELECT P.IDENTCODE, P.EMPFAENGER1, P.STRASSE, P.PLZ, P.ORT, P.GEWICHT, P.STATUS FROM FETCHORDERS F JOIN PAKETE P ON P.PAKET_NR = F.FO_PAKET_NR "
+            + "WHERE F.FO_FF_ID = @p0 AND F.FO_DEPOT = @p1 AND P.STATUS BETWEEN @p2 AND @p3 AND (F.FO_MANDANT = @p4 OR @p5 = 'GOD') ORDER BY F.FO_ID", caid, depot, statusvon, statusbis, s.Mandant, s.AccKind);
+        return $"Abholliste Depot {depot}: {rows.Count} Aufträge\r\n" + string.Concat(rows.Select(r => string.Join("  ", r.Select(Str)) + "\r\n"));
+    }
+
     [OperationContract] public string fetchorders_available(string sid, string depot)
     {
         var s = S(sid);

@@ -12,6 +12,8 @@ var app = builder.Build();
 app.MapGet("/cs5svc.txt", (Sessions s) => s.PublicKeyXml);
 // The sub-account close-day page ([CONFIG] CLOSEDAYURL).
 app.MapGet("/cgi-bin/stscan.exe/closeday", (LogService l, string SID) => Results.Content(l.closeday(SID), "text/html"));
+// The pickup list page of Pakete > Abholaufträge ([CONFIG] WEBHOST).
+app.MapGet("/cgi-bin/stscan.exe/liste", (LogService l, string SID, int CA_ID, string DP_NR, int statusvon, int statusbis) => l.abholliste(SID, CA_ID, DP_NR, statusvon, statusbis));
 // The tour routing service the client calls at the address of its setting [CONFIG] ROUTINGURL.
 app.MapPost("/routing/IWebService_Routing", (HttpContext c, Db db) => LogService.WSRouting(c, db));
 // The map page "In Karte anzeigen" opens at [CONFIG] MAPURL: the address asked for.

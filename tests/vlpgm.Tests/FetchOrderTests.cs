@@ -1,6 +1,9 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Text;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using datenliste2;
 using DevComponents.DotNetBar;
@@ -47,6 +50,26 @@ namespace vlpgm.Tests
             Assert.Contains("^FDAB47303^FS", output);
             Assert.DoesNotContain("AB47302", output);
             Assert.Equal("47301\t106\n47302\t105\n47303\t106", TestEnv.Sql("SELECT PAKET_NR, STATUS FROM PAKETE WHERE KOSTENSTELLE='4730' ORDER BY PAKET_NR"));
+            f.Dispose();
+        }
+
+        // "Abholliste drucken" opens the pickup list page at WEBHOST: the depot's activated orders of the account's carrier.
+        [Fact]
+        public void the_pickup_list_page_lists_the_activated_orders_of_the_depot()
+        {
+            var f = TestEnv.LoginAs("4731", "UPDATE WEBUSER SET FRACHTFUEHRER = 20 WHERE CUSTNO = '4731'", "DEPOT");
+            Orders(105, 106, 106);
+            f.plotten = true;
+            using (var d = new Dialogs())
+            {
+                var dl = Open(f);
+                // Mono can't hand the address to a browser: the handler ends in its error, the protocol keeps the address.
+                Assert.Throws<System.Reflection.TargetInvocationException>(() => TestEnv.Call(dl, "Abholliste", dl, EventArgs.Empty));
+                dl.Close();
+            }
+            var url = Regex.Match(TestEnv.Field<TextBox>(f, "protokoll").Text, @"datenliste2:(\S+)").Groups[1].Value.Replace("SID=***", "SID=" + f.netfunc.SessionId);
+            Assert.Equal("Abholliste Depot 10: 2 Aufträge\r\nAB47302  Empfänger 2    20095  Hamburg    106\r\nAB47303  Empfänger 3    20095  Hamburg    106\r\n",
+                new WebClient { Encoding = Encoding.UTF8 }.DownloadString(url));
             f.Dispose();
         }
 

@@ -124,8 +124,7 @@ namespace vlpgm.Tests
             TestEnv.Sql("DELETE FROM FFNUMMERNKREISE WHERE NK_PPKDNR='118002'; REPLACE INTO SEQUENCES VALUES ('SEQ_RG', 99001);"
                 + "INSERT INTO FFNUMMERNKREISE (NK_ID, NK_MANDANT, NK_PPKDNR, NK_FF_ID, NK_ID_VON, NK_ID_BIS) VALUES (99002,'100','118002',20,1,9999999);");
             var f = TestEnv.Login();
-            var typed = new System.Collections.Generic.Queue<string>(new[] { "34", "0815", "100000", "199999", "10", "a~", "EKP1", "ILN1", "0815" });
-            using (var d = new Dialogs { OnForm = x => { if (!(x is Inputdlg.Inputbox i)) return false; i.Inputstr.Text = typed.Dequeue(); i.DialogResult = DialogResult.OK; return true; } })
+            using (var d = new Dialogs { OnForm = TestEnv.Inputs("34", "0815", "100000", "199999", "10", "a~", "EKP1", "ILN1", "0815") })
             {
                 var p = TestEnv.Editor(f, "sd_partner");
                 var t = p.DataSet.Tables["CUSTOMERS"];

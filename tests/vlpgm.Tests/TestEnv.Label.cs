@@ -29,9 +29,9 @@ namespace vlpgm.Tests
         }
 
         /// <summary>Logs in an account that the setup SQL (run after the account is made) changes.</summary>
-        public static Mainform.Tmainform LoginAs(string custno, string setup)
+        public static Mainform.Tmainform LoginAs(string custno, string setup, string kind = "MASTER")
         {
-            Account(custno, "geheim", "MASTER");
+            Account(custno, "geheim", kind);
             Sql(setup);
             var f = Start();
             f.autouser = custno;
