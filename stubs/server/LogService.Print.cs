@@ -27,12 +27,20 @@ public partial class LogService
         var job = XDocument.Parse(xml).Root;
         var cfg = job.Element("CONFIG");
         var s = S((string)cfg?.Element("SESSION_ID"));
-        var printer = cfg.Element("MAILTO") != null ? "PDF" : (string)cfg.Element("PRINTER") ?? "";
+        var mailto = (string)cfg.Element("MAILTO");
+        var printer = mailto != null ? "PDF" : (string)cfg.Element("PRINTER") ?? "";
         var labels = new XElement("LABELS");
+        // There is no mail server: each mailed label's mail (address and the label's PDF) is kept in MAILOUT.
+        object[] Out(string line)
+        {
+            var o = Objects(line, printer);
+            if (mailto != null) db.Exec("INSERT INTO MAILOUT (MAIL_CUSTNO, MAIL_TO, MAIL_PDF, MAIL_TIME) VALUES (@p0, @p1, @p2, NOW())", s.User, mailto, Convert.FromBase64String(((XElement)o[1]).Value));
+            return o;
+        }
         foreach (var r in job.Element("LABELS")?.Elements("REPRINT") ?? [])
         {
             var line = (string)db.Scalar("SELECT LABEL FROM PAKETE WHERE PAKET_NR = @p0 AND (MANDANT = @p1 OR @p2 = 'GOD')", (string)r, s.Mandant, s.AccKind);
-            if (line != null) labels.Add(new XElement("REPRINT", Objects(line, printer)));
+            if (line != null) labels.Add(new XElement("REPRINT", Out(line)));
         }
         foreach (var l in job.Element("LABELS")?.Elements("LABEL") ?? [])
         {
@@ -68,7 +76,7 @@ public partial class LogService
                 nr, s.Mandant, s.User, ca, v["ff_pos_identcode"], v.GetValueOrDefault("ff_cse_name1"), v.GetValueOrDefault("ff_cse_name2"), v.GetValueOrDefault("ff_cse_street"),
                 v.GetValueOrDefault("ff_cse_cc"), v.GetValueOrDefault("ff_cse_zip"), v.GetValueOrDefault("ff_cse_town"), weight, v["ff_pos_postage"], line).ExecuteNonQuery();
             t.Commit();
-            labels.Add(new XElement("LABEL", Objects(line, printer)));
+            labels.Add(new XElement("LABEL", Out(line)));
         }
         return Answer(labels);
     }

@@ -36,6 +36,25 @@ namespace vlpgm.Tests
             f.Dispose();
         }
 
+        // Datei > "Label per Mail versenden": the labels are booked, and their mail is kept with the address and the label PDF.
+        [Fact]
+        public void labels_sent_by_mail_are_booked_and_their_mail_kept_with_the_label_pdf()
+        {
+            TestEnv.Sql("DELETE FROM PAKETE WHERE KOSTENSTELLE='4722'; DELETE FROM MAILOUT WHERE MAIL_CUSTNO='4722';");
+            TestEnv.NumberRange("4722", 5, "LM", 1000);
+            var f = TestEnv.Login("4722");
+            Assert.NotEqual(IntPtr.Zero, f.Handle);
+            TestEnv.Queue(f, 5, "Erika Muster|10115|Berlin");
+            using (var d = new Dialogs { OnForm = TestEnv.Inputs("versand@example.org", "versand@example.org") })
+            {
+                TestEnv.Click(f, "MenuItem144");
+                Assert.Contains(externals.Units.externals.gettext(125) + "versand@example.org" + externals.Units.externals.gettext(126), d.Messages);
+            }
+            Assert.Equal("LM1000", TestEnv.Sql("SELECT IDENTCODE FROM PAKETE WHERE KOSTENSTELLE='4722'"));
+            Assert.Equal("versand@example.org\t%PDF", TestEnv.Sql("SELECT MAIL_TO, LEFT(MAIL_PDF, 4) FROM MAILOUT WHERE MAIL_CUSTNO='4722'"));
+            f.Dispose();
+        }
+
         [Fact]
         public void an_account_without_number_range_gets_the_error_shown_and_nothing_is_booked()
         {
