@@ -548,7 +548,7 @@ waitbar1.Text = "XML :" + i.ToString() + "/" + labeltable.Count.ToString();
         }
 
         private void Button2_Click(object sender, System.EventArgs e) {
-            this.netfunc.RunProcess(this.netfunc.weburl("http://www.parcel-counter.example/cgi-bin/pltcgi.exe/login?kdnr="+ Uri.EscapeDataString(System.Convert.ToString(this.netfunc.UserId.Data))+"&passw="+ Uri.EscapeDataString(this.netfunc.decodersa( System.Convert.ToString(this.netfunc.password.Data)) ?? "")), "", false);
+            this.netfunc.RunProcess(this.netfunc.weburl("http://www.parcel-counter.example/cgi-bin/pltcgi.exe/login?kdnr="+ Uri.EscapeDataString(DelphiSystem.cjp(this.netfunc.UserId.Data))+"&passw="+ Uri.EscapeDataString(this.netfunc.decodersa( DelphiSystem.cjp(this.netfunc.password.Data)) ?? "")), "", false);
         }
 
         private void MenuItem10_Click(object sender, EventArgs e) {

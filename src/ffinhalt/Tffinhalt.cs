@@ -1064,14 +1064,14 @@ namespace ffinhalt
 			try
 			{
 				gl_ffartbeweg.FF_artbw_paket_nr = (int) glnetfunc.stringtoint(dlglabel.ff_paket_nr);
-				gl_ffartbeweg.FF_artbw_mandant = System.Convert.ToString(glnetfunc.mandant.Data);
+				gl_ffartbeweg.FF_artbw_mandant = Borland.Delphi.Units.System.cjp(glnetfunc.mandant.Data);
 				if (!string.IsNullOrEmpty(dlglabel.ff_ppcustno))
 				{
 					gl_ffartbeweg.FF_artbw_ppcustno = dlglabel.ff_ppcustno;
 				}
 				else
 				{
-					gl_ffartbeweg.FF_artbw_ppcustno = System.Convert.ToString(glnetfunc.UserId.Data);
+					gl_ffartbeweg.FF_artbw_ppcustno = Borland.Delphi.Units.System.cjp(glnetfunc.UserId.Data);
 				}
 				gl_ffartbeweg.FF_artbw_art_id = (int) glnetfunc.stringtoint(rw_artstamm["art_id"].ToString());
 				gl_ffartbeweg.FF_artbw_art_no = ed_artbw_art_no.Text;

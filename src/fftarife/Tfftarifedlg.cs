@@ -429,7 +429,7 @@ namespace fftarife {
 				        this.set_depot ();
 					    this.templabel.FF_Depot = this.tbdepot.Text;
 					    rstr = rstr + "|" + this.templabel.FF_Depot;
-					    rstr = rstr + "|" + System.Convert.ToString (glnetfunc.mandant.Data); //mandant
+					    rstr = rstr + "|" + Borland.Delphi.Units.System.cjp (glnetfunc.mandant.Data); //mandant
 					    rstr = rstr + "|" + glnetfunc.extract_id (this.cbppkdnr.Text); //ppkdnr
 					    rstr = rstr + "|" + glnetfunc.extract_id (this.tbprodukt.Text);  //prid
 					    if (this.rbek.Checked)
@@ -1578,9 +1578,9 @@ namespace fftarife {
 		    if (glnetfunc.depotaccounts.Count>0) // wenn in den webuser-rechten die depots ermittelt worden sind, dann zusätzliches Traditionskonto in der Kombobox rauhängen
 		       {
 		    	cbppkdnr.Items.Clear();
-			    cbppkdnr.Items.Add(System.Convert.ToString(this.netfunc.UserId.Data)+"-Login Konto");
-			    cbtarifrefkdnrvon.Items.Add(System.Convert.ToString(this.netfunc.UserId.Data)+"-Login Konto");
-			    cbtarifrefkdnran.Items.Add(System.Convert.ToString(this.netfunc.UserId.Data)+"-Login Konto");
+			    cbppkdnr.Items.Add(Borland.Delphi.Units.System.cjp(this.netfunc.UserId.Data)+"-Login Konto");
+			    cbtarifrefkdnrvon.Items.Add(Borland.Delphi.Units.System.cjp(this.netfunc.UserId.Data)+"-Login Konto");
+			    cbtarifrefkdnran.Items.Add(Borland.Delphi.Units.System.cjp(this.netfunc.UserId.Data)+"-Login Konto");
 		    	 for (int i=0; i<=(glnetfunc.depotaccounts.Count-1); i++)
 				     {
 					  // Account text: field 1 split on '|', a dash, then the space-separated
@@ -1843,7 +1843,7 @@ namespace fftarife {
 			    }
 			  else
 			   {
-			    this.tbdepot.Text = System.Convert.ToString (glnetfunc.depot.Data);
+			    this.tbdepot.Text = Borland.Delphi.Units.System.cjp (glnetfunc.depot.Data);
 			   }
 			    if (this.tbdepot.Text == "")
 			    	{
@@ -2101,14 +2101,14 @@ namespace fftarife {
 		    bool spvisi = true;
 		   
 			
-			if ((System.Convert.ToString (this.netfunc.acc_kind.Data) == "DEPOT") || (System.Convert.ToString (this.netfunc.acc_kind.Data) == "MASTER"))
+			if ((Borland.Delphi.Units.System.cjp (this.netfunc.acc_kind.Data) == "DEPOT") || (Borland.Delphi.Units.System.cjp (this.netfunc.acc_kind.Data) == "MASTER"))
 			    {
 				    if ((this.tarifevon == glnetfunc.extract_id (this.cbppkdnr.Text)) && !string.IsNullOrEmpty (this.tarifevon))
 				       {
 					    spvisi = false;
 				       }
 			    }
-		    if (System.Convert.ToString (glnetfunc.UserId.Data) == System.Convert.ToString (glnetfunc.mandant.Data))
+		    if (Borland.Delphi.Units.System.cjp (glnetfunc.UserId.Data) == Borland.Delphi.Units.System.cjp (glnetfunc.mandant.Data))
 		       {
 			    spvisi = false;
 		       }
@@ -2123,7 +2123,7 @@ namespace fftarife {
 		       }
 		    if (this.kunde_setzt_tarife)
 		       {
-			    if (string.IsNullOrEmpty (this.tarifevon) || (this.tarifevon == System.Convert.ToString (glnetfunc.UserId.Data)))
+			    if (string.IsNullOrEmpty (this.tarifevon) || (this.tarifevon == Borland.Delphi.Units.System.cjp (glnetfunc.UserId.Data)))
 				    {
 				     spvisi = false;
 				    }
@@ -2318,17 +2318,17 @@ namespace fftarife {
 		private void Button9_Click (object sender, EventArgs e)
 		{
 		    string sqlselect;
-		    if (System.Convert.ToString (glnetfunc.acc_kind.Data) == "DEPOT")
+		    if (Borland.Delphi.Units.System.cjp (glnetfunc.acc_kind.Data) == "DEPOT")
 		       {
-			    sqlselect = "select * from FFTARIFREF WHERE TR_MANDANT = " + glnetfunc.quotedstr (System.Convert.ToString (glnetfunc.mandant.Data)) + " AND TR_CUSTNO_FROM IN " + "( SELECT CUSTNO FROM WEBUSER WHERE MAKLERNO = " + this.netfunc.quotedstr (System.Convert.ToString (this.netfunc.UserId.Data)) + ")";
+			    sqlselect = "select * from FFTARIFREF WHERE TR_MANDANT = " + glnetfunc.quotedstr (Borland.Delphi.Units.System.cjp (glnetfunc.mandant.Data)) + " AND TR_CUSTNO_FROM IN " + "( SELECT CUSTNO FROM WEBUSER WHERE MAKLERNO = " + this.netfunc.quotedstr (Borland.Delphi.Units.System.cjp (this.netfunc.UserId.Data)) + ")";
 			    this.Cursor = Cursors.WaitCursor;
 			    glnetfunc.Datalist (null, sqlselect, true, 15, this.Top + 25, this.Left + 25);
 			    this.Cursor = Cursors.Arrow;
 		       }
 		    else
-		    if (System.Convert.ToString (glnetfunc.acc_kind.Data) == "MASTER")
+		    if (Borland.Delphi.Units.System.cjp (glnetfunc.acc_kind.Data) == "MASTER")
 		       {
-			    sqlselect = "select * from FFTARIFREF WHERE TR_MANDANT = " + glnetfunc.quotedstr (System.Convert.ToString (glnetfunc.mandant.Data)) + " AND TR_CUSTNO_FROM IN " + "( SELECT CUSTNO FROM WEBUSER WHERE MAKLERNO = " + this.netfunc.quotedstr (System.Convert.ToString (this.netfunc.UserId.Data)) + ")";
+			    sqlselect = "select * from FFTARIFREF WHERE TR_MANDANT = " + glnetfunc.quotedstr (Borland.Delphi.Units.System.cjp (glnetfunc.mandant.Data)) + " AND TR_CUSTNO_FROM IN " + "( SELECT CUSTNO FROM WEBUSER WHERE MAKLERNO = " + this.netfunc.quotedstr (Borland.Delphi.Units.System.cjp (this.netfunc.UserId.Data)) + ")";
 			    this.Cursor = Cursors.WaitCursor;
 			    glnetfunc.Datalist (null, sqlselect, true, 15, this.Top + 25, this.Left + 25);
 			    this.Cursor = Cursors.Arrow;
@@ -2649,7 +2649,7 @@ namespace fftarife {
 			    this.set_depot ();
 			    this.templabel.FF_Depot = this.tbdepot.Text;
 			    str = str + "|" + this.templabel.FF_Depot;
-			    str = str + "|" + System.Convert.ToString (glnetfunc.mandant.Data);
+			    str = str + "|" + Borland.Delphi.Units.System.cjp (glnetfunc.mandant.Data);
 			    str = str + "|" + glnetfunc.extract_id (this.cbppkdnr.Text);
 			    str = str + "|" + glnetfunc.extract_id (this.tbprodukt.Text);
 			    if (this.rbek.Checked)

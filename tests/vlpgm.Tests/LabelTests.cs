@@ -184,7 +184,7 @@ namespace vlpgm.Tests
                     return true;
                 };
                 Assert.Equal("ok", ffinhalt.Units.ffinhalt.add_inhalt(ref l));
-                Assert.Equal("A501|12345678901234|Schraube", TestEnv.Sql("SELECT CONCAT_WS('|',ARTBW_ART_NO,ARTBW_CHARGENNUMMER,ARTBW_DESCR) FROM FFARTBEWEG WHERE ARTBW_PAKET_NR=" + l.ff_paket_nr));
+                Assert.Equal("A501|12345678901234|Schraube|100|4711", TestEnv.Sql("SELECT CONCAT_WS('|',ARTBW_ART_NO,ARTBW_CHARGENNUMMER,ARTBW_DESCR,ARTBW_MANDANT,ARTBW_PPCUSTNO) FROM FFARTBEWEG WHERE ARTBW_PAKET_NR=" + l.ff_paket_nr));
                 ffinhalt.Units.ffinhalt.add_inhalt(ref l);
             }
             Assert.Equal(1, shown);

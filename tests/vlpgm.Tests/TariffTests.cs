@@ -63,6 +63,26 @@ namespace vlpgm.Tests
             Assert.Equal("00043\t5.000\t4.90\n00049\t5.000\t4.90", TestEnv.Sql(Bands));
         }
 
+        [Fact]
+        public void The_login_account_heads_the_account_list_and_referenced_tariffs_are_read_only()
+        {
+            using (var d = new Dialogs())
+            {
+                var (f, t) = Open(d);
+                TestEnv.Account("4797", "x", "CUSTOMER");
+                TestEnv.Ctl<ComboBox>(t, "cbtarifrefkdnrvon").Text = "4797";
+                TestEnv.Ctl<ComboBox>(t, "cbtarifrefkdnran").Text = "4795";
+                TestEnv.Handler(t, "Button8_Click");
+                var kdnr = TestEnv.Ctl<ComboBox>(t, "cbppkdnr");
+                TestEnv.Handler(t, "cbppkdnr_Enter");
+                Assert.Equal("4720-Login Konto", kdnr.Items[0]);
+                kdnr.Text = "4797";
+                TestEnv.Handler(t, "Button1_Click");
+                Assert.True(TestEnv.Ctl<DataGrid>(t, "DataGrid1").ReadOnly);
+                t.Dispose(); f.Dispose();
+            }
+        }
+
         [Theory]
         [InlineData("4795", "4796", 0)]
         [InlineData("4795", "4799", 5526)]
