@@ -83,6 +83,26 @@ namespace vlpgm.Tests
             }
         }
 
+        [Fact]
+        public void The_product_picker_lists_the_carriers_package_kinds()
+        {
+            TestEnv.Sql("DELETE FROM FFPRODUKTE; INSERT INTO FFPRODUKTE VALUES (1,40,'a','_','Packstück','0'),(2,40,'a','p','Palette','0')");
+            using (var d = new Dialogs())
+            {
+                var (f, t) = Open(d);
+                d.OnForm = g =>
+                {
+                    if (!(g is ffSelProdukt.TSelform s)) return false;
+                    TestEnv.Ctl<Panel>(s, "ppanel").Controls[0].Controls.OfType<RadioButton>().Single(r => r.Text == "p-Palette").PerformClick();
+                    s.DialogResult = DialogResult.OK;
+                    return true;
+                };
+                TestEnv.Handler(t, "BtnProdukt_Click");
+                Assert.Equal("ap", TestEnv.Ctl<TextBox>(t, "tbprodukt").Text);
+                t.Dispose(); f.Dispose();
+            }
+        }
+
         [Theory]
         [InlineData("4795", "4796", 0)]
         [InlineData("4795", "4799", 5526)]
