@@ -63,6 +63,46 @@ namespace vlpgm.Tests
             Assert.Equal("00043\t5.000\t4.90\n00049\t5.000\t4.90", TestEnv.Sql(Bands));
         }
 
+        [Fact]
+        public void The_login_account_heads_the_account_list_and_referenced_tariffs_are_read_only()
+        {
+            using (var d = new Dialogs())
+            {
+                var (f, t) = Open(d);
+                TestEnv.Account("4797", "x", "CUSTOMER");
+                TestEnv.Ctl<ComboBox>(t, "cbtarifrefkdnrvon").Text = "4797";
+                TestEnv.Ctl<ComboBox>(t, "cbtarifrefkdnran").Text = "4795";
+                TestEnv.Handler(t, "Button8_Click");
+                var kdnr = TestEnv.Ctl<ComboBox>(t, "cbppkdnr");
+                TestEnv.Handler(t, "cbppkdnr_Enter");
+                Assert.Equal("4720-Login Konto", kdnr.Items[0]);
+                kdnr.Text = "4797";
+                TestEnv.Handler(t, "Button1_Click");
+                Assert.True(TestEnv.Ctl<DataGrid>(t, "DataGrid1").ReadOnly);
+                t.Dispose(); f.Dispose();
+            }
+        }
+
+        [Fact]
+        public void The_product_picker_lists_the_carriers_package_kinds()
+        {
+            TestEnv.Sql("DELETE FROM FFPRODUKTE; INSERT INTO FFPRODUKTE VALUES (1,40,'a','_','Packstück','0'),(2,40,'a','p','Palette','0')");
+            using (var d = new Dialogs())
+            {
+                var (f, t) = Open(d);
+                d.OnForm = g =>
+                {
+                    if (!(g is ffSelProdukt.TSelform s)) return false;
+                    TestEnv.Ctl<Panel>(s, "ppanel").Controls[0].Controls.OfType<RadioButton>().Single(r => r.Text == "p-Palette").PerformClick();
+                    s.DialogResult = DialogResult.OK;
+                    return true;
+                };
+                TestEnv.Handler(t, "BtnProdukt_Click");
+                Assert.Equal("ap", TestEnv.Ctl<TextBox>(t, "tbprodukt").Text);
+                t.Dispose(); f.Dispose();
+            }
+        }
+
         [Theory]
         [InlineData("4795", "4796", 0)]
         [InlineData("4795", "4799", 5526)]
