@@ -115,23 +115,51 @@ namespace vlpgm.Tests
             f.Dispose();
         }
 
+        // Stammdaten > Partner, Bearbeiten > Nummernkreise: the range's numbers are bound, and Hinzufügen takes an id that
+        // the ranges already there do not hold.
         [Fact]
-        public void a_new_number_range_made_in_the_account_editor_starts_at_1()
+        public void the_number_range_editor_binds_the_numbers_and_adds_a_range_under_a_free_id()
         {
-            TestEnv.Sql("DELETE FROM FFNUMMERNKREISE WHERE NK_PPKDNR='4741'; REPLACE INTO SEQUENCES (SEQNAME, SEQVALUE) SELECT 'SEQ_RG', IFNULL(MAX(NK_ID), 0) FROM FFNUMMERNKREISE;");   // the new range's NK_ID comes from SEQ_RG
+            TestEnv.Account("118002", "x", "DEPOT");
+            TestEnv.Sql("DELETE FROM FFNUMMERNKREISE WHERE NK_PPKDNR='118002'; REPLACE INTO SEQUENCES VALUES ('SEQ_RG', 99001);"
+                + "INSERT INTO FFNUMMERNKREISE (NK_ID, NK_MANDANT, NK_PPKDNR, NK_FF_ID, NK_ID_VON, NK_ID_BIS) VALUES (99002,'100','118002',20,1,9999999);");
+            var f = TestEnv.Login();
+            using (var d = new Dialogs { OnForm = TestEnv.Inputs("34", "0815", "100000", "199999", "10", "a~", "EKP1", "ILN1", "0815") })
+            {
+                var p = TestEnv.Editor(f, "sd_partner");
+                var t = p.DataSet.Tables["CUSTOMERS"];
+                p.BindingManager.Position = t.Rows.IndexOf(t.Select("CUSTNO = '118002'")[0]);
+                TestEnv.Call(p, "MenuItem2_Click", p, EventArgs.Empty);
+                var b = TestEnv.Opened<basedlg1.basedlg>();
+                Assert.Equal("9999999", TestEnv.Field<Control>(b, "fieldpanel").Controls["tbNK_ID_BIS"].Text);
+                TestEnv.Set(b, "fieldpanel", "tbNK_ID_BIS", "500000");
+                TestEnv.Call(b, "addbtn_Click", b.addbtn, EventArgs.Empty);
+                TestEnv.Call(b, "savebtn_Click", b.savebtn, EventArgs.Empty);
+                b.Dispose(); p.Dispose();
+            }
+            Assert.Equal("20\t1\t500000\n34\t100000\t199999", TestEnv.Sql("SELECT NK_FF_ID, NK_ID_VON, NK_ID_BIS FROM FFNUMMERNKREISE WHERE NK_PPKDNR='118002' ORDER BY NK_ID"));
+            f.Dispose();
+        }
+
+        // A range of a carrier other than 34 starts at 1, and its counter too.
+        [Fact]
+        public void a_new_number_range_of_another_carrier_starts_at_1()
+        {
+            TestEnv.Sql("DELETE FROM FFNUMMERNKREISE WHERE NK_PPKDNR='4741';");
             var f = TestEnv.Login("4741");
             using (var d = new Dialogs { OnForm = TestEnv.Inputs("20", "10", "a~", "", "") })   // carrier, depot, product, EKP, ILN
             {
-                var b = TestEnv.Editor(f, "MenuItem43_Click");   // Stammdaten > Partner
-                var tv = TestEnv.Field<TreeView>(b, "TreeView1");
-                tv.SelectedNode = tv.Nodes.Cast<TreeNode>().Single(n => n.Text == "-Test 4741");
-                var nk = TestEnv.Editor(b, "MenuItem2_Click");   // Bearbeiten > Nummernkreise
-                TestEnv.Call(nk, "addbtn_Click", nk.addbtn, EventArgs.Empty);
-                TestEnv.Call(nk, "savebtn_Click", TestEnv.Field<Button>(nk, "closebtn"), EventArgs.Empty);   // Schließen saves (Speichern is off on an empty list)
+                var p = TestEnv.Editor(f, "sd_partner");
+                var t = p.DataSet.Tables["CUSTOMERS"];
+                p.BindingManager.Position = t.Rows.IndexOf(t.Select("CUSTNO = '4741'")[0]);
+                TestEnv.Call(p, "MenuItem2_Click", p, EventArgs.Empty);
+                var b = TestEnv.Opened<basedlg1.basedlg>();
+                TestEnv.Call(b, "addbtn_Click", b.addbtn, EventArgs.Empty);
+                TestEnv.Call(b, "savebtn_Click", TestEnv.Field<Button>(b, "closebtn"), EventArgs.Empty);   // Schließen saves (Speichern is off on an empty list)
                 Assert.Equal(new[] { "Nummernkreis erstellen ?", externals.Units.externals.gettext(2000) }, d.Messages);
-                b.Dispose();
+                p.Dispose();
             }
-            Assert.Equal("100\t20\t1\t9999999\t1", TestEnv.Sql("SELECT NK_MANDANT, NK_FF_ID, NK_ID_VON, NK_ID_BIS, NK_ID_COUNTER FROM FFNUMMERNKREISE WHERE NK_PPKDNR='4741'"));
+            Assert.Equal("20\t1\t9999999\t1", TestEnv.Sql("SELECT NK_FF_ID, NK_ID_VON, NK_ID_BIS, NK_ID_COUNTER FROM FFNUMMERNKREISE WHERE NK_PPKDNR='4741'"));
             f.Dispose();
         }
 

@@ -15,7 +15,9 @@ namespace vlpgm.Tests
             File.Delete(port); File.Delete(prot);
             Cs5func.Units.Cs5func.set_inistring(TestEnv.IniPath, "PROTOKOLL", "PROTFILENAME", prot);
             Cs5func.Units.Cs5func.set_inistring(TestEnv.IniPath, "PROTOKOLL", "DEFSTR", "$ff_pos_identcode;$ff_cse_name1");
-            TestEnv.Sql("DELETE FROM PAKETE WHERE KOSTENSTELLE='4720'; DELETE FROM FFTARIFE WHERE TA_ID=4720; INSERT INTO FFTARIFE (TA_ID, TA_MANDANT, TA_FF_ID, TA_BIS, TA_TARIF) VALUES (4720,'100',5,10,4.90);");
+            // The postage booked is the editor's: the purchase band of the country (DE under its dialling code), not a sale or an other country's band.
+            TestEnv.Sql("DELETE FROM PAKETE WHERE KOSTENSTELLE='4720'; DELETE FROM FFTARIFE WHERE TA_FF_ID=5; INSERT INTO FFTARIFE (TA_ID, TA_MANDANT, TA_FF_ID, TA_TYP, TA_ZIELLAND, TA_BIS, TA_TARIF) VALUES "
+                + "(4720,'100',5,0,'00049',10,4.90),(4721,'100',5,1,'00049',5,5.90),(4722,'100',5,0,'00043',5,7.00);");
             TestEnv.NumberRange("4720", 5, "LX", 1000);
             var f = TestEnv.Login("4720");
             Assert.NotEqual(IntPtr.Zero, f.Handle);   // the window as the program shows it: the answer comes back on its thread
@@ -33,6 +35,25 @@ namespace vlpgm.Tests
             File.Delete(port);
             TestEnv.Click(f, "MenueArchiv0");   // Archiv > Last prints the last answer again
             Assert.Equal(output, File.ReadAllText(port));
+            f.Dispose();
+        }
+
+        // Datei > "Label per Mail versenden": the labels are booked, and their mail is kept with the address and the label PDF.
+        [Fact]
+        public void labels_sent_by_mail_are_booked_and_their_mail_kept_with_the_label_pdf()
+        {
+            TestEnv.Sql("DELETE FROM PAKETE WHERE KOSTENSTELLE='4722'; DELETE FROM MAILOUT WHERE MAIL_CUSTNO='4722';");
+            TestEnv.NumberRange("4722", 5, "LM", 1000);
+            var f = TestEnv.Login("4722");
+            Assert.NotEqual(IntPtr.Zero, f.Handle);
+            TestEnv.Queue(f, 5, "Erika Muster|10115|Berlin");
+            using (var d = new Dialogs { OnForm = TestEnv.Inputs("versand@example.org", "versand@example.org") })
+            {
+                TestEnv.Click(f, "MenuItem144");
+                Assert.Contains(externals.Units.externals.gettext(125) + "versand@example.org" + externals.Units.externals.gettext(126), d.Messages);
+            }
+            Assert.Equal("LM1000", TestEnv.Sql("SELECT IDENTCODE FROM PAKETE WHERE KOSTENSTELLE='4722'"));
+            Assert.Equal("versand@example.org\t%PDF", TestEnv.Sql("SELECT MAIL_TO, LEFT(MAIL_PDF, 4) FROM MAILOUT WHERE MAIL_CUSTNO='4722'"));
             f.Dispose();
         }
 
