@@ -434,7 +434,16 @@ namespace DevComponents.DotNetBar.Controls
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
     }
 
-    public class ReflectionLabel : Label { }
+    /// <summary>A label whose text is markup (b, font, p align): it shows the text without the tags, bold and centred.</summary>
+    public class ReflectionLabel : Label
+    {
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            using (var bold = new Font(Font, FontStyle.Bold))
+                TextRenderer.DrawText(e.Graphics, System.Text.RegularExpressions.Regex.Replace(Text, "<[^>]*>", ""), bold, ClientRectangle, ForeColor,
+                    TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.WordBreak);
+        }
+    }
 }
 
 namespace DevComponents.Editors
