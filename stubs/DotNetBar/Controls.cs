@@ -17,6 +17,7 @@ namespace DevComponents.DotNetBar
         public ItemControl()
         {
             GripStyle = ToolStripGripStyle.Hidden;
+            Renderer = new ItemRenderer();
             BackgroundStyle.Changed += (s, e) => { if (!BackgroundStyle.BackColor.IsEmpty) BackColor = BackgroundStyle.BackColor; if (!BackgroundStyle.TextColor.IsEmpty) ForeColor = BackgroundStyle.TextColor; };
         }
         internal BaseItem ContainerItem;
@@ -42,6 +43,17 @@ namespace DevComponents.DotNetBar
         public int ItemPaddingTop { get; set; }
         public int ItemPaddingBottom { get; set; }
         public BaseItem HitTest(int x, int y) { return GetItemAt(x, y) as BaseItem; }
+    }
+
+    /// <summary>Mono breaks an item's text that is wider than the item onto a line that is cut off, and its font is wider than the one
+    /// the forms were laid out for: such a text loses its padding blanks, not its letters.</summary>
+    class ItemRenderer : ToolStripProfessionalRenderer
+    {
+        protected override void OnRenderItemText(ToolStripItemTextRenderEventArgs e)
+        {
+            if (TextRenderer.MeasureText(e.Text, e.TextFont).Width > e.TextRectangle.Width) e.Text = e.Text.Trim();
+            base.OnRenderItemText(e);
+        }
     }
 
     public class ItemPanel : ItemControl

@@ -69,19 +69,28 @@ namespace DevComponents.DotNetBar
             get { return HasDropDownItems && DropDown.Visible; }
             set { if (value) ShowDropDown(); else HideDropDown(); }
         }
-        // Items paint in their own coordinates, so the item's origin is 0,0.
-        public int LeftInternal => 0;
-        public int TopInternal => 0;
+        // Items paint on their container's surface, where the item stands at LeftInternal, TopInternal.
+        public int LeftInternal => Bounds.X;
+        public int TopInternal => Bounds.Y;
         public int WidthInternal { get { return Width; } set { AutoSize = false; Width = value; } }
         public int HeightInternal { get { return Height; } set { AutoSize = false; Height = value; } }
-        public new Rectangle Bounds => new Rectangle(0, 0, Width, Height);
         public void Refresh() { Invalidate(); }
         public void Focus() { Select(); }
-        public virtual void Paint(ItemPaintArgs e) { }
+        PaintEventArgs painting;
+        /// <summary>Without a Paint of its own an item draws as the tool strip item it is.</summary>
+        public virtual void Paint(ItemPaintArgs e)
+        {
+            e.Graphics.TranslateTransform(LeftInternal, TopInternal);
+            base.OnPaint(painting);
+        }
         protected override void OnPaint(PaintEventArgs e)
         {
-            base.OnPaint(e);
+            painting = e;
+            // The strip hands the surface shifted to the item; Paint gets the container's.
+            var s = e.Graphics.Save();
+            e.Graphics.TranslateTransform(-LeftInternal, -TopInternal);
             Paint(new ItemPaintArgs(e.Graphics));
+            e.Graphics.Restore(s);
         }
         public int PulseSpeed { get; set; } = 20;
         Pulser Pulser => pulser ?? (pulser = new Pulser(() => BackColor, c => BackColor = c));

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -29,6 +30,16 @@ namespace vlpgm.Tests
                     c.SubItems.OfType<linechart02.Tlinechart2>().Single().DataLines.Text.Split(new[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries).Reverse().Take(3).Reverse())).ToArray();
                 string Mm(int back) => DateTime.Today.AddMonths(-back).ToString("MM");
                 Assert.Equal(new[] { $"4721:{Mm(2)}|5,{Mm(1)}|7,{Mm(0)}|3", $"4722:{Mm(2)}|40,{Mm(1)}|12,{Mm(0)}|20" }, rows);
+                // Each row draws its bars in its chart, none left of it on the row, and its total beside it.
+                foreach (var row in panel.Items.Cast<DevComponents.DotNetBar.ItemContainer>())
+                {
+                    var strip = row.Control;
+                    Rectangle chart = row.SubItems.OfType<linechart02.Tlinechart2>().Single().Bounds, total = row.SubItems[4].Bounds;
+                    Func<Color, bool> bar = c => c.B > 200 && c.R < 100 && c.G < 100;
+                    Assert.NotEqual(0, TestEnv.Pixels(strip, chart, bar));
+                    Assert.Equal(0, TestEnv.Pixels(strip, new Rectangle(0, 0, chart.Left, strip.Height), bar));
+                    Assert.NotEqual(0, TestEnv.Pixels(strip, Rectangle.Inflate(total, -3, -3), c => c.R + c.G + c.B < 200));
+                }
                 TestEnv.Field<DateTimePicker>(dlg, "ddp_von").Value = new DateTime(2001, 1, 1);
                 TestEnv.Field<DateTimePicker>(dlg, "ddp_bis").Value = new DateTime(2001, 3, 31);
                 TestEnv.Field<Button>(dlg, "ButtonX1").PerformClick();
