@@ -43,6 +43,27 @@ namespace DevComponents.DotNetBar
         public int ItemPaddingTop { get; set; }
         public int ItemPaddingBottom { get; set; }
         public BaseItem HitTest(int x, int y) { return GetItemAt(x, y) as BaseItem; }
+        /// <summary>Beside its items it lays out its own controls as a panel does: the docked ones at its edges, the last added
+        /// outermost, and item controls that size themselves to their items; the controls of items follow their items.</summary>
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
+            Rectangle r = DisplayRectangle;
+            for (int i = Controls.Count - 1; i >= 0; i--)
+            {
+                Control c = Controls[i];
+                if (!c.Visible) continue;
+                switch (c.Dock)
+                {
+                    case DockStyle.Left: c.SetBounds(r.X, r.Y, c.Width, r.Height); r.X += c.Width; r.Width -= c.Width; break;
+                    case DockStyle.Right: c.SetBounds(r.Right - c.Width, r.Y, c.Width, r.Height); r.Width -= c.Width; break;
+                    case DockStyle.Top: c.SetBounds(r.X, r.Y, r.Width, c.Height); r.Y += c.Height; r.Height -= c.Height; break;
+                    case DockStyle.Bottom: c.SetBounds(r.X, r.Bottom - c.Height, r.Width, c.Height); r.Height -= c.Height; break;
+                    case DockStyle.Fill: c.Bounds = r; break;
+                    default: if (c is ItemControl k && k.AutoSize && k.ContainerItem == null && k.Items.Count > 0) k.Size = k.PreferredSize; break;
+                }
+            }
+        }
     }
 
     /// <summary>Mono breaks an item's text that is wider than the item onto a line that is cut off, and its font is wider than the one

@@ -175,6 +175,12 @@ namespace DevComponents.DotNetBar
     {
         public CheckBoxItem() { CheckOnClick = true; }
         public bool TextVisible { get { return DisplayStyle != ToolStripItemDisplayStyle.Image; } set { DisplayStyle = value ? ToolStripItemDisplayStyle.ImageAndText : ToolStripItemDisplayStyle.Image; } }
+        // A menu item on a strip shows no check mark: the item draws its box, ticked when checked.
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            ControlPaint.DrawCheckBox(e.Graphics, 2, (Height - 13) / 2, 13, 13, Checked ? ButtonState.Checked : ButtonState.Normal);
+        }
     }
 
     public class RibbonTabItem : ButtonItem
@@ -265,7 +271,7 @@ namespace DevComponents.DotNetBar
     /// <summary>A container of items laid out in a row or column on their own strip.</summary>
     public class ItemContainer : ControlContainerItem
     {
-        readonly ItemControl strip = new ItemControl();
+        readonly ItemControl strip = new ItemControl { Dock = DockStyle.None };
         public ItemContainer() { strip.AutoSize = true; strip.ContainerItem = this; strip.Click += (s, e) => OnClick(e); Control = strip; }
         public override ToolStripItemCollection SubItems => strip.Items;
         public ElementStyle BackgroundStyle => strip.BackgroundStyle;

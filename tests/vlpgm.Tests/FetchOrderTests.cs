@@ -36,7 +36,17 @@ namespace vlpgm.Tests
             {
                 var dl = Open(f);
                 Assert.Equal(3, dl.Table.Rows.Count);
-                ((CheckBoxItem)dl.Grid.marker_array[0]).Checked = true;
+                // The grid fills its panel, its column heads stand side by side, each order has its line and a tick box that shows its tick.
+                var g = dl.Grid;
+                Assert.Equal(g.mainpanel.Parent.DisplayRectangle, g.mainpanel.Bounds);
+                var heads = g.title_columns.Where(p => p != null).ToArray();
+                Assert.All(heads.Skip(1), (h, i) => Assert.True(h.Left > heads[i].Right));
+                Assert.All(g.lines_panel.Items.Cast<ToolStripItem>(), l => Assert.True(l.Placement == ToolStripItemPlacement.Main && l.Bounds.Bottom <= g.lines_panel.Height));
+                var mark = (CheckBoxItem)g.marker_array[0];
+                Func<int> ink = () => TestEnv.Pixels(mark.Owner, mark.Bounds, c => c.R + c.G + c.B < 200);
+                int unticked = ink();
+                mark.PerformClick();
+                Assert.True(mark.Checked && ink() > unticked);
                 ((CheckBoxItem)dl.Grid.marker_array[2]).Checked = true;
                 dl.print_fetchorders(new ButtonItem { Name = "fetchorders_btn_3" }, EventArgs.Empty);
                 Assert.Contains(externals.Units.externals.gettext(5593), d.Messages);
