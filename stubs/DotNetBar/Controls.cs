@@ -44,10 +44,12 @@ namespace DevComponents.DotNetBar
         public int ItemPaddingBottom { get; set; }
         public BaseItem HitTest(int x, int y) { return GetItemAt(x, y) as BaseItem; }
         /// <summary>Beside its items it lays out its own controls as a panel does: the docked ones at its edges, the last added
-        /// outermost, and item controls that size themselves to their items; the controls of items follow their items.</summary>
+        /// outermost, and item controls that size themselves to their items; the controls of items stand where their items stand
+        /// (also after the form scaled the controls).</summary>
         protected override void OnLayout(LayoutEventArgs e)
         {
             base.OnLayout(e);
+            foreach (ToolStripItem i in Items) (i as ControlContainerItem)?.Place();
             Rectangle r = DisplayRectangle;
             for (int i = Controls.Count - 1; i >= 0; i--)
             {

@@ -247,7 +247,7 @@ namespace DevComponents.DotNetBar
                 Place();
             }
         }
-        void Place()
+        internal void Place()
         {
             if (control == null) return;
             ToolStrip p = Owner;
@@ -319,7 +319,9 @@ namespace DevComponents.DotNetBar
         public string Caption { get; set; }
         public string ControlText { get { return box.Text; } set { box.Text = value; } }
         public int MaxLength { get { return box.MaxLength; } set { box.MaxLength = value; } }
-        public int TextBoxWidth { get { return box.Width; } set { box.Width = value; } }
+        public int TextBoxWidth { get; set; } = 100;
+        // The box fits only its height to its font (its preferred width is that of its text); the item is TextBoxWidth wide.
+        public override Size GetPreferredSize(Size constrainingSize) => AutoSize ? new Size(TextBoxWidth, box.PreferredHeight) : Size;
         public Color WatermarkColor { get; set; }
         public Font WatermarkFont { get; set; }
         public System.Collections.Generic.List<eShortcut> Shortcuts { get; } = new System.Collections.Generic.List<eShortcut>();

@@ -52,8 +52,12 @@ namespace vlpgm.Tests
                 Run(c, "ItemContainer2_MouseEnter", Lines(c, "RgPanel").Single());
                 Assert.Equal("Test 4797", TestEnv.Field<LabelItem>(c, "lbname1").Text);
                 Run(c, "rp_tabitem_Click", c);
-                TestEnv.Field<TextBoxItem>(c, "tb_pos_text").ControlText = "Nachbuchung";
-                TestEnv.Field<TextBoxItem>(c, "tb_pos_betrag").ControlText = "2,50";
+                // The strip shows the text box, the amount box and "EUR" side by side, each box where its item stands.
+                TextBoxItem text = TestEnv.Field<TextBoxItem>(c, "tb_pos_text"), betrag = TestEnv.Field<TextBoxItem>(c, "tb_pos_betrag");
+                Assert.Equal(new[] { 400, text.Bounds.Right, betrag.Bounds.Right }, new[] { text.Width, betrag.Bounds.Left, TestEnv.Field<LabelItem>(c, "LabelItem3").Bounds.Left });
+                Assert.Equal(new[] { text.Bounds, betrag.Bounds }.Select(r => new { r.Left, r.Width }), new[] { text.TextBox, betrag.TextBox }.Select(b => new { b.Left, b.Width }));
+                text.ControlText = "Nachbuchung";
+                betrag.ControlText = "2,50";
                 Run(c, "ButtonItem9_Click", c);
                 Assert.Equal(new[] { "Grundgebühr", "Nachbuchung" }, c.rptable.Rows.Cast<System.Data.DataRow>().Select(r => r["RP_REMARK"].ToString()));
                 Assert.Equal("12.50", TestEnv.Sql("SELECT RG_AMOUNT FROM RECHNUNGEN WHERE RG_ID=9001"));
