@@ -69,19 +69,28 @@ namespace DevComponents.DotNetBar
             get { return HasDropDownItems && DropDown.Visible; }
             set { if (value) ShowDropDown(); else HideDropDown(); }
         }
-        // Items paint in their own coordinates, so the item's origin is 0,0.
-        public int LeftInternal => 0;
-        public int TopInternal => 0;
+        // Items paint on their container's surface, where the item stands at LeftInternal, TopInternal.
+        public int LeftInternal => Bounds.X;
+        public int TopInternal => Bounds.Y;
         public int WidthInternal { get { return Width; } set { AutoSize = false; Width = value; } }
         public int HeightInternal { get { return Height; } set { AutoSize = false; Height = value; } }
-        public new Rectangle Bounds => new Rectangle(0, 0, Width, Height);
         public void Refresh() { Invalidate(); }
         public void Focus() { Select(); }
-        public virtual void Paint(ItemPaintArgs e) { }
+        PaintEventArgs painting;
+        /// <summary>Without a Paint of its own an item draws as the tool strip item it is.</summary>
+        public virtual void Paint(ItemPaintArgs e)
+        {
+            e.Graphics.TranslateTransform(LeftInternal, TopInternal);
+            base.OnPaint(painting);
+        }
         protected override void OnPaint(PaintEventArgs e)
         {
-            base.OnPaint(e);
+            painting = e;
+            // The strip hands the surface shifted to the item; Paint gets the container's.
+            var s = e.Graphics.Save();
+            e.Graphics.TranslateTransform(-LeftInternal, -TopInternal);
             Paint(new ItemPaintArgs(e.Graphics));
+            e.Graphics.Restore(s);
         }
         public int PulseSpeed { get; set; } = 20;
         Pulser Pulser => pulser ?? (pulser = new Pulser(() => BackColor, c => BackColor = c));
@@ -166,6 +175,12 @@ namespace DevComponents.DotNetBar
     {
         public CheckBoxItem() { CheckOnClick = true; }
         public bool TextVisible { get { return DisplayStyle != ToolStripItemDisplayStyle.Image; } set { DisplayStyle = value ? ToolStripItemDisplayStyle.ImageAndText : ToolStripItemDisplayStyle.Image; } }
+        // A menu item on a strip shows no check mark: the item draws its box, ticked when checked.
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            ControlPaint.DrawCheckBox(e.Graphics, 2, (Height - 13) / 2, 13, 13, Checked ? ButtonState.Checked : ButtonState.Normal);
+        }
     }
 
     public class RibbonTabItem : ButtonItem
@@ -232,7 +247,7 @@ namespace DevComponents.DotNetBar
                 Place();
             }
         }
-        void Place()
+        internal void Place()
         {
             if (control == null) return;
             ToolStrip p = Owner;
@@ -256,7 +271,7 @@ namespace DevComponents.DotNetBar
     /// <summary>A container of items laid out in a row or column on their own strip.</summary>
     public class ItemContainer : ControlContainerItem
     {
-        readonly ItemControl strip = new ItemControl();
+        readonly ItemControl strip = new ItemControl { Dock = DockStyle.None };
         public ItemContainer() { strip.AutoSize = true; strip.ContainerItem = this; strip.Click += (s, e) => OnClick(e); Control = strip; }
         public override ToolStripItemCollection SubItems => strip.Items;
         public ElementStyle BackgroundStyle => strip.BackgroundStyle;
@@ -304,7 +319,9 @@ namespace DevComponents.DotNetBar
         public string Caption { get; set; }
         public string ControlText { get { return box.Text; } set { box.Text = value; } }
         public int MaxLength { get { return box.MaxLength; } set { box.MaxLength = value; } }
-        public int TextBoxWidth { get { return box.Width; } set { box.Width = value; } }
+        public int TextBoxWidth { get; set; } = 100;
+        // The box fits only its height to its font (its preferred width is that of its text); the item is TextBoxWidth wide.
+        public override Size GetPreferredSize(Size constrainingSize) => AutoSize ? new Size(TextBoxWidth, box.PreferredHeight) : Size;
         public Color WatermarkColor { get; set; }
         public Font WatermarkFont { get; set; }
         public System.Collections.Generic.List<eShortcut> Shortcuts { get; } = new System.Collections.Generic.List<eShortcut>();
