@@ -17,6 +17,11 @@ namespace vlpgm.Tests
 
         static TestEnv()
         {
+            // The runtime takes its number separators from the culture at its first use, as the program at its start:
+            // before a test switches to the German culture for a while.
+            RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.SysUtils).TypeHandle);
+            // Mono's hover timer can fail when windows open and close under the pointer: it waits in a corner.
+            Cursor.Position = new System.Drawing.Point(1279, 1023);
             Directory.CreateDirectory(Path.GetDirectoryName(IniPath));
             File.WriteAllText(IniPath, "[CONFIG]\r\nURL=" + Url + "\r\nKEYURL=" + Url.Replace("/logsvc/logsvc1.asmx", "/cs5svc.txt") + "\r\nINVOICEURL=" + Url.Replace("/logsvc/logsvc1.asmx", "/cgi-bin/") + "\r\nCLOSEDAYURL=" + Url.Replace("/logsvc/logsvc1.asmx", "/cgi-bin/stscan.exe/closeday") + "\r\nWEBHOST=" + Url.Replace("/logsvc/logsvc1.asmx", "") + "\r\nSERVERHOST=" + new Uri(Url).Authority + "\r\nROUTINGURL=" + Url.Replace("/logsvc/logsvc1.asmx", "/routing/IWebService_Routing")
                 + "\r\nMAPURL=" + Url.Replace("/logsvc/logsvc1.asmx", "/map/") + "\r\nSTATUSURL=" + Url.Replace("/logsvc/logsvc1.asmx", "/cgi-bin/stscan.exe/set_state") + "\r\n");
