@@ -29,16 +29,7 @@ namespace vlpgm.Tests
         }
 
         /// <summary>Logs in an account that the setup SQL (run after the account is made) changes.</summary>
-        public static Mainform.Tmainform LoginAs(string custno, string setup, string kind = "MASTER")
-        {
-            Account(custno, "geheim", kind);
-            Sql(setup);
-            var f = Start();
-            f.autouser = custno;
-            f.autopassword = "geheim";
-            if (!f.loginok(f, EventArgs.Empty)) throw new InvalidOperationException("login failed");
-            return f;
-        }
+        public static Mainform.Tmainform LoginAs(string custno, string setup, string kind = "MASTER") => Login(custno, "geheim", kind, setup: setup);
 
         public static void Ini(string section, string key, string value)
             => Cs5func.Units.Cs5func.set_inistring(netfunc.Units.netfunc.glnetfunc.ProgramIniPath, section, key, value);

@@ -10,15 +10,7 @@ namespace vlpgm.Tests
     public static partial class TestEnv
     {
         /// <summary>The main form logged in with an account of the given kind and client (MANDANT).</summary>
-        public static Tmainform LoginMandant(string custno, string kind, string mandant)
-        {
-            Account(custno, "geheim", kind, mandant);
-            var f = Start();
-            f.autouser = custno;
-            f.autopassword = "geheim";
-            if (!f.loginok(f, EventArgs.Empty)) throw new InvalidOperationException("login failed");
-            return f;
-        }
+        public static Tmainform LoginMandant(string custno, string kind, string mandant) => Login(custno, "geheim", kind, mandant);
 
         /// <summary>How many pixels of the rectangle are of the kind asked, as the control (a strip with its items) draws itself.</summary>
         public static int Pixels(System.Windows.Forms.Control c, Rectangle r, Func<Color, bool> kind)
