@@ -567,7 +567,7 @@ namespace sqlwheredlg
 			{
 				case 1:  return "'" + escapequote(value) + "'" + " ";
 				case 2:  return glnetfunc.inttostring(glnetfunc.stringtoint(value));
-				case 3:  return glnetfunc.floattostring(global::Cs5func.Units.Cs5func.stringtofloat(value));
+				case 3:  return glnetfunc.sqlfloattostring(global::Cs5func.Units.Cs5func.stringtofloat(value));
 			}
 			return "";
 		}

@@ -7,15 +7,22 @@ namespace vlpgm.Tests
 {
     public class ParcelSearchTests
     {
-        static void Parcels() => TestEnv.Sql("DELETE FROM PAKETE WHERE PAKET_NR BETWEEN 7000 AND 7099; INSERT INTO PAKETE (PAKET_NR,MANDANT,KOSTENSTELLE,DATUM,PLZ,EMPFAENGER1,STATUS) VALUES "
-            + "(7001,'100','4711',NOW(),'12345','Anna',1),(7002,'100','4711',NOW(),'12345','Berta',1),(7003,'100','4711',NOW(),'54321','Bernd',1),(7004,'200','4711',NOW(),'12345','Bella',1);");
+        static void Parcels() => TestEnv.Sql("DELETE FROM PAKETE WHERE PAKET_NR BETWEEN 7000 AND 7099; INSERT INTO PAKETE (PAKET_NR,MANDANT,KOSTENSTELLE,DATUM,PLZ,EMPFAENGER1,STATUS,GEWICHT) VALUES "
+            + "(7001,'100','4711',NOW(),'12345','Anna',1,2.4),(7002,'100','4711',NOW(),'12345','Berta',1,2.6),(7003,'100','4711',NOW(),'54321','Bernd',1,3),(7004,'200','4711',NOW(),'12345','Bella',1,3);");
         static string[] Names(datenliste.Tdatenliste dl) => dl.dt.Rows.Cast<System.Data.DataRow>().Select(r => r["EMPFAENGER1"].ToString()).OrderBy(x => x).ToArray();
 
-        [Fact]
-        public void a_search_by_postcode_with_a_condition_from_the_where_dialog_lists_the_matching_parcels_of_the_client()
+        // A decimal is typed as the program's German culture (and so its runtime) writes it and goes into the SQL with a point.
+        [Theory]
+        [InlineData("EMPFAENGER1", "rblike", "Be", "")]
+        [InlineData("GEWICHT", "rbgroesser", "2,5", "de-DE")]
+        public void a_search_by_postcode_with_a_condition_from_the_where_dialog_lists_the_matching_parcels_of_the_client(string field, string rb, string value, string culture)
         {
             Parcels();
             var f = TestEnv.Login();
+            var old = System.Threading.Thread.CurrentThread.CurrentCulture;
+            var sep = Borland.Vcl.Units.SysUtils.DecimalSeparator;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo(culture);
+            Borland.Vcl.Units.SysUtils.DecimalSeparator = System.Threading.Thread.CurrentThread.CurrentCulture.NumberFormat.NumberDecimalSeparator;
             datenliste.Tdatenliste dl;
             using (var d = new Dialogs())
             {
@@ -26,9 +33,11 @@ namespace vlpgm.Tests
                     TestEnv.Call(fp, "btwhere_Click", fp, EventArgs.Empty);
                 }, d, w =>
                 {
-                    TestEnv.Where(w, "EMPFAENGER1", "rblike", "Be");
+                    TestEnv.Where(w, field, rb, value);
                     w.DialogResult = DialogResult.OK;
                 });
+                System.Threading.Thread.CurrentThread.CurrentCulture = old;
+                Borland.Vcl.Units.SysUtils.DecimalSeparator = sep;
                 Assert.Empty(d.Messages);
             }
             Assert.Equal(new[] { "Berta" }, Names(dl));
