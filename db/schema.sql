@@ -36,8 +36,9 @@ CREATE TABLE PKSTAT (
   PKS_DATE VARCHAR(8), PKS_COUNTRY VARCHAR(4), PKS_COUNT INT, PKS_WEIGHT DECIMAL(12,3), PKS_POSTAGE_EK DECIMAL(12,2),
   PKS_POSTAGE_VK DECIMAL(12,2));
 
--- Carriers: the rows of getcarrierlistmr, ICON32/ICON16 for getcarriericon.
-CREATE TABLE FF (FF_ID INT PRIMARY KEY, FF_NAME VARCHAR(60), FF_BASE_ID INT, ICON32 MEDIUMBLOB, ICON16 MEDIUMBLOB);
+-- Carriers: the rows of getcarrierlistmr ("id|name|background|text|", the colours as Win32 colour values: 16777215
+-- white, 0 black), ICON32/ICON16 for getcarriericon.
+CREATE TABLE FF (FF_ID INT PRIMARY KEY, FF_NAME VARCHAR(60), FF_BACKCOLOR INT DEFAULT 16777215, FF_FORECOLOR INT DEFAULT 0, ICON32 MEDIUMBLOB, ICON16 MEDIUMBLOB);
 -- Carrier products: the rows of getcarrierproductlistmr ("ffid|group|code|multi|name|"; code "_" is the group's
 -- header, multi 1 there lets several codes of the group be chosen).
 CREATE TABLE FFPRODUKTE (PR_ID INT PRIMARY KEY, PR_FF_ID INT, PR_GROUP VARCHAR(4), PR_CODE VARCHAR(20), PR_NAME VARCHAR(60), PR_MULTI VARCHAR(1));

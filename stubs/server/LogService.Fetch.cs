@@ -7,13 +7,14 @@ using MySqlConnector;
 public partial class LogService
 {
     // Pickup orders of the carrier and depot from the given parcel status on, with the columns the list shows
-    // (LS_SORT: zip|town|street|name1|name2||||customer, FF_ETIKETT: the label record).
+    // (LS_SORT: zip|town|street|name1|name2||||customer, last of the shown ones: the grid draws it and every column after
+    // it as the address cell; FF_ETIKETT: the label record, hidden).
     [OperationContract] public string get_fetchorders(string sid, string ffid, string country, string depot, string custno, string func, string table)
     {
         var s = S(sid);
         using var c = db.Open();
-        var cmd = new MySqlCommand("SELECT P.PAKET_NR AS LS_PAKET_NR, CONCAT_WS('|', P.PLZ, P.ORT, P.STRASSE, P.EMPFAENGER1, IFNULL(P.EMPFAENGER2, ''), '', '', '', P.KOSTENSTELLE) AS LS_SORT, P.STATUS AS LS_STATUS, "
-            + "P.IDENTCODE, F.FO_DATE, F.FO_DEPOT AS LS_DEPOT_NR, F.FO_REMARK AS LS_REMARK, P.LABEL AS FF_ETIKETT FROM FETCHORDERS F JOIN PAKETE P ON P.PAKET_NR = F.FO_PAKET_NR "
+        var cmd = new MySqlCommand("SELECT P.PAKET_NR AS LS_PAKET_NR, P.STATUS AS LS_STATUS, P.IDENTCODE, F.FO_DATE, F.FO_DEPOT AS LS_DEPOT_NR, F.FO_REMARK AS LS_REMARK, "
+            + "CONCAT_WS('|', P.PLZ, P.ORT, P.STRASSE, P.EMPFAENGER1, IFNULL(P.EMPFAENGER2, ''), '', '', '', P.KOSTENSTELLE) AS LS_SORT, P.LABEL AS FF_ETIKETT FROM FETCHORDERS F JOIN PAKETE P ON P.PAKET_NR = F.FO_PAKET_NR "
             + "WHERE F.FO_FF_ID = @f AND (F.FO_DEPOT = @d OR @d = '') AND (F.FO_CUSTNO = @c OR @c = '') AND P.STATUS >= @st AND (F.FO_MANDANT = @m OR @k = 'GOD') ORDER BY F.FO_ID", c);
         foreach (var (n, v) in new[] { ("@f", ffid), ("@d", depot ?? ""), ("@c", custno ?? ""), ("@st", func), ("@m", s.Mandant), ("@k", s.AccKind) }) cmd.Parameters.AddWithValue(n, v);
         var ds = new DataSet();

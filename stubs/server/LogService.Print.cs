@@ -61,10 +61,14 @@ public partial class LogService
             long no = Math.Max(Convert.ToInt64(nk[2] is DBNull ? 0L : nk[2]) + 1, Convert.ToInt64(nk[3] is DBNull ? 1L : nk[3]));
             if (!(nk[4] is DBNull) && no > Convert.ToInt64(nk[4])) return Error(2, "Nummernkreis erschöpft für Kunde " + s.User);
             Cmd("UPDATE FFNUMMERNKREISE SET NK_ID_COUNTER = @p0 WHERE NK_ID = @p1", no, nk[0]).ExecuteNonQuery();
-            // The next parcel number, past every parcel the table already holds.
-            Cmd("INSERT INTO SEQUENCES (SEQNAME, SEQVALUE) VALUES ('PAKET_NR', 0) ON DUPLICATE KEY UPDATE SEQVALUE = SEQVALUE").ExecuteNonQuery();
-            Cmd("UPDATE SEQUENCES SET SEQVALUE = GREATEST(SEQVALUE, (SELECT COALESCE(MAX(PAKET_NR), 0) FROM PAKETE)) + 1 WHERE SEQNAME = 'PAKET_NR'").ExecuteNonQuery();
-            var nr = Convert.ToInt64(Cmd("SELECT SEQVALUE FROM SEQUENCES WHERE SEQNAME = 'PAKET_NR'").ExecuteScalar());
+            // The label's parcel number (given it for its contents, get_next_seqvalue), else the next one of the same
+            // sequence, past every parcel the table already holds.
+            if (!long.TryParse(v.GetValueOrDefault("ff_paket_nr"), out var nr) || nr <= 0)
+            {
+                Cmd("INSERT INTO SEQUENCES (SEQNAME, SEQVALUE) VALUES ('PAKETE_SEQ', 0) ON DUPLICATE KEY UPDATE SEQVALUE = SEQVALUE").ExecuteNonQuery();
+                Cmd("UPDATE SEQUENCES SET SEQVALUE = GREATEST(SEQVALUE, (SELECT COALESCE(MAX(PAKET_NR), 0) FROM PAKETE)) + 1 WHERE SEQNAME = 'PAKETE_SEQ'").ExecuteNonQuery();
+                nr = Convert.ToInt64(Cmd("SELECT SEQVALUE FROM SEQUENCES WHERE SEQNAME = 'PAKETE_SEQ'").ExecuteScalar());
+            }
             var weight = Num(v.GetValueOrDefault("ff_pos_weight"));
             v["ff_pos_identcode"] = nk[1] + no.ToString() + nk[5];
             v["ff_paket_nr"] = nr.ToString();

@@ -70,8 +70,9 @@ public partial class LogService(Db db, Sessions sessions, IHttpContextAccessor h
         var n = s.Dec(seqname);
         using var c = db.Open();
         using var t = c.BeginTransaction();
-        // SEQ_RG numbers the number ranges (NK_ID): it goes past the ids the table already holds.
-        var used = n == "SEQ_RG" ? "SELECT COALESCE(MAX(NK_ID), 0) FROM FFNUMMERNKREISE" : "SELECT 0";
+        // SEQ_RG numbers the number ranges (NK_ID), PAKETE_SEQ the parcels (PAKET_NR, also drawn by ffgetlabelxml): each
+        // goes past the ids its table already holds.
+        var used = n == "SEQ_RG" ? "SELECT COALESCE(MAX(NK_ID), 0) FROM FFNUMMERNKREISE" : n == "PAKETE_SEQ" ? "SELECT COALESCE(MAX(PAKET_NR), 0) FROM PAKETE" : "SELECT 0";
         var cmd = new MySqlConnector.MySqlCommand($"INSERT INTO SEQUENCES (SEQNAME, SEQVALUE) VALUES (@n, ({used}) + 1) ON DUPLICATE KEY UPDATE SEQVALUE = GREATEST(SEQVALUE + 1, VALUES(SEQVALUE))", c, t);
         cmd.Parameters.AddWithValue("@n", n); cmd.ExecuteNonQuery();
         cmd.CommandText = "SELECT SEQVALUE FROM SEQUENCES WHERE SEQNAME = @n";
@@ -121,7 +122,7 @@ public partial class LogService(Db db, Sessions sessions, IHttpContextAccessor h
     [OperationContract] public string getcarrierlistmr(string sid, string filter)
     {
         var s = S(sid);
-        return s.Enc(Lines(db.Rows("SELECT FF_ID, FF_NAME, FF_BASE_ID FROM FF WHERE FF_NAME LIKE @p0 ORDER BY FF_ID", "%" + s.Dec(filter) + "%")));
+        return s.Enc(Lines(db.Rows("SELECT FF_ID, FF_NAME, FF_BACKCOLOR, FF_FORECOLOR FROM FF WHERE FF_NAME LIKE @p0 ORDER BY FF_ID", "%" + s.Dec(filter) + "%")));
     }
     // The id list comes plain (Tmainform.vorhangauf).
     [OperationContract] public string getcarrierproductlistmr(string sid, string idlist)

@@ -41,6 +41,8 @@ namespace vlpgm.Tests
                 Assert.Equal(3, dl.Table.Rows.Count);
                 // The grid fills its panel, its column heads stand side by side, each order has its line and a tick box that shows its tick.
                 var g = dl.Grid;
+                // Each shown column shows its own value; the address (LS_SORT) is the five-line cell.
+                Assert.All(g.dt.Columns.Cast<System.Data.DataColumn>().Where(c => c.Caption[0] != '@' && c.ColumnName != "LS_SORT"), c => Assert.Equal(g.dt.Rows[0][c].ToString(), (g.objar[c.Ordinal][0] as LabelItem)?.Text));
                 Assert.Equal(g.mainpanel.Parent.DisplayRectangle, g.mainpanel.Bounds);
                 var heads = g.title_columns.Where(p => p != null).ToArray();
                 Assert.All(heads.Skip(1), (h, i) => Assert.True(h.Left > heads[i].Right));

@@ -155,17 +155,28 @@ namespace vlpgm.Tests
             f.Dispose();
         }
 
+        // Contents entered before F2 (the editor's Inhalt button) give the label a parcel number no parcel holds yet; the
+        // printed parcel is booked under it, so Inhalte nacherfassen on its identcode shows them again.
         [Fact]
-        public void add_inhalt_stores_the_parcel_contents_and_shows_them_again()
+        public void contents_entered_before_printing_are_shown_again_by_Inhalte_nacherfassen_on_the_printed_parcel()
         {
-            TestEnv.Sql("DELETE FROM FFARTSTAMM WHERE ART_ID=501; INSERT INTO FFARTSTAMM (ART_ID,ART_ART_NO,ART_DESCRIPTION,ART_UOM,ART_VK,ART_WEIGHT) VALUES (501,'A501','Schraube','ST',0.5,0.01);");
+            TestEnv.Sql("DELETE FROM FFARTSTAMM WHERE ART_ID=501; INSERT INTO FFARTSTAMM (ART_ID,ART_ART_NO,ART_DESCRIPTION,ART_UOM,ART_VK,ART_WEIGHT) VALUES (501,'A501','Schraube','ST',0.5,0.01); DELETE FROM PAKETE WHERE IDENTCODE='LI1000';");
+            // Another account's parcel under the number after the parcel sequence's last one.
+            TestEnv.Sql("REPLACE INTO PAKETE (PAKET_NR,MANDANT,KOSTENSTELLE) VALUES (" + TestEnv.Sql("SELECT IFNULL(MAX(SEQVALUE),0)+1 FROM SEQUENCES WHERE SEQNAME='PAKETE_SEQ'") + ",'200','4799');");
+            TestEnv.NumberRange("4711", 5, "LI", 1000);
             var f = TestEnv.Login();
+            Assert.NotEqual(IntPtr.Zero, f.Handle);
+            f.printername.Text = "ZEBRA-ZPLII";
+            f.printerport.Text = Path.Combine(Path.GetTempPath(), "h3inhalt.prn");
+            TestEnv.Queue(f, 5, "Erika Muster|10115|Berlin");
             var l = new TFF_Etikett(null);
-            int shown = -1;
+            l.Insertstr(TestEnv.Queue(f).get_Strings(0));
+            int shown = -1, asked = 0;
             using (var d = new Dialogs())
             {
                 d.OnForm = x =>
                 {
+                    if (x is Inputdlg.Inputbox) return Answer(x, asked++ == 0 ? "LI1000" : "");
                     if (!(x is ffinhalt.Tffinhalt)) return false;
                     x.BeginInvoke((Action)(() =>
                     {
@@ -185,7 +196,10 @@ namespace vlpgm.Tests
                 };
                 Assert.Equal("ok", ffinhalt.Units.ffinhalt.add_inhalt(ref l));
                 Assert.Equal("A501|12345678901234|Schraube|100|4711", TestEnv.Sql("SELECT CONCAT_WS('|',ARTBW_ART_NO,ARTBW_CHARGENNUMMER,ARTBW_DESCR,ARTBW_MANDANT,ARTBW_PPCUSTNO) FROM FFARTBEWEG WHERE ARTBW_PAKET_NR=" + l.ff_paket_nr));
-                ffinhalt.Units.ffinhalt.add_inhalt(ref l);
+                TestEnv.Queue(f).Clear();
+                TestEnv.Queue(f).Add(l.get_string());
+                f.printall(f, EventArgs.Empty);
+                TestEnv.Call(f, "label_add_inhalt", f, EventArgs.Empty);
             }
             Assert.Equal(1, shown);
             f.Dispose();

@@ -84,21 +84,26 @@ namespace vlpgm.Tests
         }
 
         [Fact]
-        public void The_product_picker_lists_the_carriers_package_kinds()
+        public void The_product_picker_lists_the_carriers_package_kinds_in_its_colours()
         {
             TestEnv.Sql("DELETE FROM FFPRODUKTE; INSERT INTO FFPRODUKTE VALUES (1,40,'a','_','Packstück','0'),(2,40,'a','p','Palette','0')");
             using (var d = new Dialogs())
             {
                 var (f, t) = Open(d);
+                int[] colours = null;
                 d.OnForm = g =>
                 {
                     if (!(g is ffSelProdukt.TSelform s)) return false;
-                    TestEnv.Ctl<Panel>(s, "ppanel").Controls[0].Controls.OfType<RadioButton>().Single(r => r.Text == "p-Palette").PerformClick();
+                    var p = TestEnv.Ctl<Panel>(s, "ppanel").Controls[0].Controls.OfType<RadioButton>().Single(r => r.Text == "p-Palette");
+                    colours = new[] { p.BackColor.ToArgb(), p.ForeColor.ToArgb() };
+                    p.PerformClick();
                     s.DialogResult = DialogResult.OK;
                     return true;
                 };
                 TestEnv.Handler(t, "BtnProdukt_Click");
                 Assert.Equal("ap", TestEnv.Ctl<TextBox>(t, "tbprodukt").Text);
+                // The options in the carrier's colours (fields 3 and 4 of its carrier line): white background, black text.
+                Assert.Equal(new[] { System.Drawing.Color.White.ToArgb(), System.Drawing.Color.Black.ToArgb() }, colours);
                 t.Dispose(); f.Dispose();
             }
         }
