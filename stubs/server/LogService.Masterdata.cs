@@ -29,7 +29,7 @@ public partial class LogService
     [OperationContract] public string getdepotsmr(string sid, string arg, int func)
     {
         var s = S(sid);
-        if (func == 1) db.Exec("INSERT INTO FFDEPOTS (DP_ID, DP_DEPOT_NR, DEPOT) SELECT COALESCE(MAX(DP_ID), 0) + 1, @p0, @p0 FROM FFDEPOTS", arg);
+        if (func == 1) db.Exec("INSERT INTO FFDEPOTS (DP_ID, DP_DEPOT_NR, DEPOT, MANDANT) SELECT COALESCE(MAX(DP_ID), 0) + 1, @p0, @p0, @p1 FROM FFDEPOTS", arg, s.Mandant);
         if (func == 2) db.Exec("DELETE FROM FFDEPOTS WHERE DP_ID = @p0", arg);
         return DsOf(s, "SELECT * FROM FFDEPOTS ORDER BY DP_ID", "FFDEPOTS");
     }

@@ -35,14 +35,15 @@ namespace vlpgm.Tests
         }
 
         [Theory]
-        [InlineData("J", "12.50", 5233, "32.50")]
-        [InlineData("J", "zwölf", 5232, "20.00")]
-        [InlineData("N", "12.50", 0, "20.00")]
-        public void Betrag_buchen_books_on_a_prepaid_account_only_and_a_number_only(string prepaid, string amount, int text, string balance)
+        [InlineData("J", "12.50", 5233, "32.50", "4720")]
+        [InlineData("J", "zwölf", 5232, "20.00", "4720")]
+        [InlineData("N", "12.50", 0, "20.00", "4720")]
+        [InlineData("J", "12.50", 5231, "20.00", "4721")]   // another depot's customer
+        public void Betrag_buchen_books_on_a_prepaid_account_of_the_depot_only_and_a_number_only(string prepaid, string amount, int text, string balance, string depot)
         {
             var f = TestEnv.Login("4720", "geheim", "DEPOT");
             TestEnv.Account("4791", "x", "CUSTOMER");
-            TestEnv.Sql("UPDATE WEBUSER SET PREPAYEDACCOUNT='" + prepaid + "', PREPAYED_BALANCE=20 WHERE CUSTNO='4791'");
+            TestEnv.Sql("UPDATE WEBUSER SET PREPAYEDACCOUNT='" + prepaid + "', PREPAYED_BALANCE=20, MAKLERNO='" + depot + "' WHERE CUSTNO='4791'");
             int picks = 0;
             using (var d = new Dialogs())
             {
