@@ -43,6 +43,21 @@ namespace DevComponents.DotNetBar
         public int ItemPaddingTop { get; set; }
         public int ItemPaddingBottom { get; set; }
         public BaseItem HitTest(int x, int y) { return GetItemAt(x, y) as BaseItem; }
+        /// <summary>Items of a fixed size scale with the form as the controls do (Mono scales a form to its wider font). The outermost
+        /// item control scales the items of all within it before any control, as a control that scales may size items itself
+        /// (a grid's column heads size the cells under them).</summary>
+        protected override void ScaleCore(float dx, float dy)
+        {
+            for (Control p = Parent; p != null; p = p.Parent) if (p is ItemControl) { base.ScaleCore(dx, dy); return; }
+            ScaleItems(this, dx, dy);
+            base.ScaleCore(dx, dy);
+        }
+        static void ScaleItems(Control c, float dx, float dy)
+        {
+            if (c is ItemControl k)
+                foreach (ToolStripItem i in k.Items) if (!i.AutoSize) i.Size = new Size((int)Math.Round(i.Width * dx), (int)Math.Round(i.Height * dy));
+            foreach (Control x in c.Controls) ScaleItems(x, dx, dy);
+        }
         /// <summary>Beside its items it lays out its own controls as a panel does: the docked ones at its edges, the last added
         /// outermost, and item controls that size themselves to their items; the controls of items stand where their items stand
         /// (also after the form scaled the controls).</summary>
@@ -96,14 +111,19 @@ namespace DevComponents.DotNetBar
         public void EndInit() { }
     }
 
+    /// <summary>Holds the context menus it hands to controls; it is not shown itself.</summary>
     public class ContextMenuBar : ItemControl
     {
+        public ContextMenuBar() { Visible = false; }
         public eDockSide DockSide { get; set; }
         public event EventHandler ItemClick;
         protected override void OnItemClicked(ToolStripItemClickedEventArgs e) { base.OnItemClicked(e); ItemClick?.Invoke(e.ClickedItem, e); }
         public void SetContextMenuEx(Control control, BaseItem item)
         {
-            control.MouseUp += (s, e) => { if (e.Button == MouseButtons.Right && item.HasDropDownItems) item.DropDown.Show(control, e.Location); };
+            MouseEventHandler up = (s, e) => { if (e.Button == MouseButtons.Right && item.HasDropDownItems) item.DropDown.Show((Control)s, e.Location); };
+            control.MouseUp += up;
+            // The item containers of an item control are controls of their own here: they open the menu too.
+            control.ControlAdded += (s, e) => e.Control.MouseUp += up;
         }
     }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -39,6 +40,12 @@ namespace vlpgm.Tests
                 var (f, c) = Open(d);
                 Run(c, button, c);
                 Assert.Equal(new[] { rgid }, Lines(c, "RgPanel").Select(l => l.Tag.ToString()));
+                // Nothing lies over the invoice's line, and a right click on it opens the invoice menu.
+                var line = Lines(c, "RgPanel").Single().Control;
+                Assert.Same(line, line.Parent.GetChildAtPoint(line.Location + new Size(1, 1), GetChildAtPointSkip.Invisible));
+                TestEnv.Raise(line, "MouseUp", new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0));
+                Assert.True(TestEnv.Field<ButtonItem>(c, "ButtonItem17").DropDown.Visible);
+                TestEnv.Field<ButtonItem>(c, "ButtonItem17").DropDown.Close();
                 c.Close(); f.Dispose();
             }
         }

@@ -45,6 +45,9 @@ namespace vlpgm.Tests
                 var heads = g.title_columns.Where(p => p != null).ToArray();
                 Assert.All(heads.Skip(1), (h, i) => Assert.True(h.Left > heads[i].Right));
                 Assert.All(g.lines_panel.Items.Cast<ToolStripItem>(), l => Assert.True(l.Placement == ToolStripItemPlacement.Main && l.Bounds.Bottom <= g.lines_panel.Height));
+                // Each cell of a line is on its strip and stands under the head of its column, as wide as the head and its splitter.
+                var cells = heads.SelectMany(h => g.objar[Array.IndexOf(g.title_columns, h)].Cast<ToolStripItem>(), (h, c) => (h: h.RectangleToScreen(h.ClientRectangle), c, s: c.Owner.RectangleToScreen(c.Bounds)));
+                Assert.All(cells, x => Assert.True(x.c.Placement == ToolStripItemPlacement.Main && Math.Abs(x.s.Left - x.h.Left) <= 10 && x.s.Width - x.h.Width >= 0 && x.s.Width - x.h.Width <= 8, x.c.Name + " " + x.s + " under " + x.h));
                 var mark = (CheckBoxItem)g.marker_array[0];
                 Func<int> ink = () => TestEnv.Pixels(mark.Owner, mark.Bounds, c => c.R + c.G + c.B < 200);
                 int unticked = ink();

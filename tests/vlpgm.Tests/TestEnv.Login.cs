@@ -16,8 +16,8 @@ namespace vlpgm.Tests
         /// <summary>Clicks the form's menu item of that field name, as the user does.</summary>
         public static void Click(object f, string menuitem) => Field<MenuItem>(f, menuitem).PerformClick();
 
-        /// <summary>Raises a control's event (e.g. "Leave") through the handlers the form registered.</summary>
-        public static void Raise(Control c, string ev) => typeof(Control).GetMethod("On" + ev, Any).Invoke(c, new object[] { EventArgs.Empty });
+        /// <summary>Raises a control's event (e.g. "Leave", or "MouseUp" with its mouse arguments) through the handlers the form registered.</summary>
+        public static void Raise(Control c, string ev, EventArgs e = null) => typeof(Control).GetMethod("On" + ev, Any).Invoke(c, new object[] { e ?? EventArgs.Empty });
 
         /// <summary>OnForm for Dialogs: answers the input boxes in turn with the given texts.</summary>
         public static Func<Form, bool> Inputs(params string[] answers)
