@@ -8,12 +8,12 @@ namespace vlpgm.Tests
 {
     public class TariffTests
     {
-        // The main form logged in with one carrier, the tariff dialog opened from the Tarife menu for customer 4795.
+        // The main form logged in with one carrier, the tariff dialog opened from the Tarife menu for customer 4795 (the depot's).
         static (Mainform.Tmainform, fftarife.Tfftarifedlg) Open(Dialogs d)
         {
-            TestEnv.Sql("DELETE FROM FF; INSERT INTO FF (FF_ID, FF_NAME, ICON32, ICON16) VALUES (40, 'Carrier 40', X'" + Png + "', X'" + Png + "'); DELETE FROM FFTARIFE; DELETE FROM FFTARIFREF;");
-            var f = TestEnv.Login("4720", "geheim", "DEPOT");
             TestEnv.Account("4795", "x", "CUSTOMER");
+            TestEnv.Sql("UPDATE WEBUSER SET MAKLERNO='4720' WHERE CUSTNO='4795'; DELETE FROM FF; INSERT INTO FF (FF_ID, FF_NAME, ICON32, ICON16) VALUES (40, 'Carrier 40', X'" + Png + "', X'" + Png + "'); DELETE FROM FFTARIFE; DELETE FROM FFTARIFREF;");
+            var f = TestEnv.Login("4720", "geheim", "DEPOT");
             d.OnForm = g =>
             {
                 if (!(g is Inputdlg.Inputbox ib)) return false;
