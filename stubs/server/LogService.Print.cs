@@ -63,12 +63,7 @@ public partial class LogService
             Cmd("UPDATE FFNUMMERNKREISE SET NK_ID_COUNTER = @p0 WHERE NK_ID = @p1", no, nk[0]).ExecuteNonQuery();
             // The label's parcel number (given it for its contents, get_next_seqvalue), else the next one of the same
             // sequence, past every parcel the table already holds.
-            if (!long.TryParse(v.GetValueOrDefault("ff_paket_nr"), out var nr) || nr <= 0)
-            {
-                Cmd("INSERT INTO SEQUENCES (SEQNAME, SEQVALUE) VALUES ('PAKETE_SEQ', 0) ON DUPLICATE KEY UPDATE SEQVALUE = SEQVALUE").ExecuteNonQuery();
-                Cmd("UPDATE SEQUENCES SET SEQVALUE = GREATEST(SEQVALUE, (SELECT COALESCE(MAX(PAKET_NR), 0) FROM PAKETE)) + 1 WHERE SEQNAME = 'PAKETE_SEQ'").ExecuteNonQuery();
-                nr = Convert.ToInt64(Cmd("SELECT SEQVALUE FROM SEQUENCES WHERE SEQNAME = 'PAKETE_SEQ'").ExecuteScalar());
-            }
+            if (!long.TryParse(v.GetValueOrDefault("ff_paket_nr"), out var nr) || nr <= 0) nr = NextSeq(c, t, "PAKETE_SEQ");
             var weight = Num(v.GetValueOrDefault("ff_pos_weight"));
             v["ff_pos_identcode"] = nk[1] + no.ToString() + nk[5];
             v["ff_paket_nr"] = nr.ToString();

@@ -67,18 +67,21 @@ public partial class LogService(Db db, Sessions sessions, IHttpContextAccessor h
     [OperationContract] public string get_next_seqvalue(string sid, string seqname)
     {
         var s = S(sid);
-        var n = s.Dec(seqname);
         using var c = db.Open();
         using var t = c.BeginTransaction();
-        // SEQ_RG numbers the number ranges (NK_ID), PAKETE_SEQ the parcels (PAKET_NR, also drawn by ffgetlabelxml): each
-        // goes past the ids its table already holds.
+        var v = NextSeq(c, t, s.Dec(seqname));
+        t.Commit();
+        return Str(v);
+    }
+    // SEQ_RG numbers the number ranges (NK_ID), PAKETE_SEQ the parcels (PAKET_NR, also drawn by ffgetlabelxml): each
+    // goes past the ids its table already holds.
+    static long NextSeq(MySqlConnector.MySqlConnection c, MySqlConnector.MySqlTransaction t, string n)
+    {
         var used = n == "SEQ_RG" ? "SELECT COALESCE(MAX(NK_ID), 0) FROM FFNUMMERNKREISE" : n == "PAKETE_SEQ" ? "SELECT COALESCE(MAX(PAKET_NR), 0) FROM PAKETE" : "SELECT 0";
         var cmd = new MySqlConnector.MySqlCommand($"INSERT INTO SEQUENCES (SEQNAME, SEQVALUE) VALUES (@n, ({used}) + 1) ON DUPLICATE KEY UPDATE SEQVALUE = GREATEST(SEQVALUE + 1, VALUES(SEQVALUE))", c, t);
         cmd.Parameters.AddWithValue("@n", n); cmd.ExecuteNonQuery();
         cmd.CommandText = "SELECT SEQVALUE FROM SEQUENCES WHERE SEQNAME = @n";
-        var v = cmd.ExecuteScalar();
-        t.Commit();
-        return Str(v);
+        return Convert.ToInt64(cmd.ExecuteScalar());
     }
 
     string GetConfig(string section, string name) => (string)db.Scalar("SELECT CONTENT FROM CONFIGFILES WHERE SECTION = @p0 AND NAME = @p1", section, name) ?? "";
