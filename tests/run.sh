@@ -21,7 +21,8 @@ mkdir -p "$USERPROFILE/Dalvonex" && ln -s Dalvonex "$USERPROFILE/dalvonex"
 # The runner is started from the program's folder, so that the program finds its files beside it (Application.StartupPath).
 BIN=tests/vlpgm.Tests/bin/Debug/net48
 cp ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/* $BIN/
-OUT=$(cd $BIN && xvfb-run -a -s "-screen 0 1280x1024x24" mono xunit.console.exe vlpgm.Tests.dll -noshadow -parallel none "$@" 2>&1 | tee /dev/stderr)
+# -noappdomain: unloading the tests' domain once aborted Mono's timer thread mid-sort and the runner spun without ending.
+OUT=$(cd $BIN && xvfb-run -a -s "-screen 0 1280x1024x24" mono xunit.console.exe vlpgm.Tests.dll -noshadow -noappdomain -parallel none "$@" 2>&1 | tee /dev/stderr)
 TOTAL=$(echo "$OUT" | grep -oE 'Total: [0-9]+' | tail -1 | grep -oE '[0-9]+')
 FAILED=$(echo "$OUT" | grep -oE 'Failed: [0-9]+' | tail -1 | grep -oE '[0-9]+')
 ERRS=$(echo "$OUT" | grep -oE 'Errors: [0-9]+' | tail -1 | grep -oE '[0-9]+')
