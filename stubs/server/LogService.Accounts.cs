@@ -53,12 +53,13 @@ public partial class LogService
         return r.Count == 0 ? "" : Str(r[0][0] ?? 0m);
     }
     // Custno and amount come zwangs_encodemr, the amount with 'A' for the decimal point; the new balance when booked,
-    // "5231" (not allowed) for an account that is not a prepaid customer of the session's depot (MAKLERNO the depot).
+    // "5231" (not allowed) for an amount it can't read or not above 0, and for an account that is not a prepaid customer
+    // of the session's depot (MAKLERNO the depot).
     [OperationContract] public string set_prepayed_amount(string sid, string custno, string amount)
     {
         var s = S(sid);
         string no = s.Dec(custno), a = s.Dec(amount).Replace('A', '.');
-        if (!decimal.TryParse(a, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out var d) || d <= 0) return "5232";
+        if (!decimal.TryParse(a, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out var d) || d <= 0) return "5231";
         if (get_prepayed_amount(sid, no) == "" || Str(db.Scalar("SELECT MAKLERNO FROM WEBUSER WHERE CUSTNO = @p0", no)) != s.User) return "5231";
         db.Exec("UPDATE WEBUSER SET PREPAYED_BALANCE = COALESCE(PREPAYED_BALANCE, 0) + @p0 WHERE CUSTNO = @p1", d, no);
         return get_prepayed_amount(sid, no);

@@ -61,9 +61,10 @@ public partial class LogService
             long no = Math.Max(Convert.ToInt64(nk[2] is DBNull ? 0L : nk[2]) + 1, Convert.ToInt64(nk[3] is DBNull ? 1L : nk[3]));
             if (!(nk[4] is DBNull) && no > Convert.ToInt64(nk[4])) return Error(2, "Nummernkreis erschöpft für Kunde " + s.User);
             Cmd("UPDATE FFNUMMERNKREISE SET NK_ID_COUNTER = @p0 WHERE NK_ID = @p1", no, nk[0]).ExecuteNonQuery();
-            // The label's parcel number (given it for its contents, get_next_seqvalue), else the next one of the same
-            // sequence, past every parcel the table already holds.
-            if (!long.TryParse(v.GetValueOrDefault("ff_paket_nr"), out var nr) || nr <= 0) nr = NextSeq(c, t, "PAKETE_SEQ");
+            // The label's parcel number (given it for its contents, get_next_seqvalue) unless a parcel holds it already
+            // (a queue printed again), else the next one of the same sequence, past every parcel the table already holds.
+            if (!long.TryParse(v.GetValueOrDefault("ff_paket_nr"), out var nr) || nr <= 0
+                || Convert.ToInt64(Cmd("SELECT COUNT(*) FROM PAKETE WHERE PAKET_NR = @p0", nr).ExecuteScalar()) > 0) nr = NextSeq(c, t, "PAKETE_SEQ");
             var weight = Num(v.GetValueOrDefault("ff_pos_weight"));
             v["ff_pos_identcode"] = nk[1] + no.ToString() + nk[5];
             v["ff_paket_nr"] = nr.ToString();

@@ -39,9 +39,10 @@ namespace vlpgm.Tests
         [InlineData("J", "zwölf", 5232, "20.00", "4720")]
         [InlineData("N", "12.50", 0, "20.00", "4720")]
         [InlineData("J", "12.50", 5231, "20.00", "4721")]   // another depot's customer
-        public void Betrag_buchen_books_on_a_prepaid_account_of_the_depot_only_and_a_number_only(string prepaid, string amount, int text, string balance, string depot)
+        [InlineData("J", "12.50", 5231, "20.00", "4720", ":UNCODED")]   // the /U start's session can't read the encoded amount
+        public void Betrag_buchen_books_on_a_prepaid_account_of_the_depot_only_and_a_number_only(string prepaid, string amount, int text, string balance, string depot, string login = "")
         {
-            var f = TestEnv.Login("4720", "geheim", "DEPOT");
+            var f = TestEnv.Login("4720" + login, "geheim", "DEPOT");
             TestEnv.Account("4791", "x", "CUSTOMER");
             TestEnv.Sql("UPDATE WEBUSER SET PREPAYEDACCOUNT='" + prepaid + "', PREPAYED_BALANCE=20, MAKLERNO='" + depot + "' WHERE CUSTNO='4791'");
             int picks = 0;

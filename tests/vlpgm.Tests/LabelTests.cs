@@ -156,11 +156,12 @@ namespace vlpgm.Tests
         }
 
         // Contents entered before F2 (the editor's Inhalt button) give the label a parcel number no parcel holds yet; the
-        // printed parcel is booked under it, so Inhalte nacherfassen on its identcode shows them again.
+        // printed parcel is booked under it, so Inhalte nacherfassen on its identcode shows them again. The same queue
+        // printed again (a saved .VLP reopened) is booked under a new number.
         [Fact]
-        public void contents_entered_before_printing_are_shown_again_by_Inhalte_nacherfassen_on_the_printed_parcel()
+        public void contents_entered_before_printing_are_shown_again_by_Inhalte_nacherfassen_on_the_printed_parcel_after_a_reprint_of_the_queue()
         {
-            TestEnv.Sql("DELETE FROM FFARTSTAMM WHERE ART_ID=501; INSERT INTO FFARTSTAMM (ART_ID,ART_ART_NO,ART_DESCRIPTION,ART_UOM,ART_VK,ART_WEIGHT) VALUES (501,'A501','Schraube','ST',0.5,0.01); DELETE FROM PAKETE WHERE IDENTCODE='LI1000';");
+            TestEnv.Sql("DELETE FROM FFARTSTAMM WHERE ART_ID=501; INSERT INTO FFARTSTAMM (ART_ID,ART_ART_NO,ART_DESCRIPTION,ART_UOM,ART_VK,ART_WEIGHT) VALUES (501,'A501','Schraube','ST',0.5,0.01); DELETE FROM PAKETE WHERE IDENTCODE IN ('LI1000','LI1001');");
             // Another account's parcel under the number after the parcel sequence's last one.
             TestEnv.Sql("REPLACE INTO PAKETE (PAKET_NR,MANDANT,KOSTENSTELLE) VALUES (" + TestEnv.Sql("SELECT IFNULL(MAX(SEQVALUE),0)+1 FROM SEQUENCES WHERE SEQNAME='PAKETE_SEQ'") + ",'200','4799');");
             TestEnv.NumberRange("4711", 5, "LI", 1000);
@@ -199,9 +200,13 @@ namespace vlpgm.Tests
                 TestEnv.Queue(f).Clear();
                 TestEnv.Queue(f).Add(l.get_string());
                 f.printall(f, EventArgs.Empty);
+                TestEnv.Queue(f).Add(l.get_string());
+                f.printall(f, EventArgs.Empty);
                 TestEnv.Call(f, "label_add_inhalt", f, EventArgs.Empty);
             }
             Assert.Equal(1, shown);
+            Assert.Equal(l.ff_paket_nr, TestEnv.Sql("SELECT PAKET_NR FROM PAKETE WHERE IDENTCODE='LI1000'"));
+            Assert.Equal("1", TestEnv.Sql("SELECT COUNT(*) FROM PAKETE WHERE IDENTCODE='LI1001' AND PAKET_NR<>" + l.ff_paket_nr));
             f.Dispose();
         }
 

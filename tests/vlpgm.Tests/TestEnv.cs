@@ -58,10 +58,10 @@ namespace vlpgm.Tests
             return f;
         }
 
-        /// <summary>The main form logged in through loginok with the AUTOLOGIN credentials; setup SQL, if any, changes the account first.</summary>
+        /// <summary>The main form logged in through loginok with the AUTOLOGIN credentials (custno:UNCODED as the /U start); setup SQL, if any, changes the account first.</summary>
         public static Tmainform Login(string custno = "4711", string password = "geheim", string kind = "MASTER", string mandant = "100", string setup = null)
         {
-            Account(custno, password, kind, mandant);
+            Account(custno.Split(':')[0], password, kind, mandant);
             if (setup != null) Sql(setup);
             var f = Start();
             f.autouser = custno;
