@@ -59,8 +59,8 @@ public partial class LogService
     {
         var s = S(sid);
         string no = s.Dec(custno), a = s.Dec(amount).Replace('A', '.');
-        if (!decimal.TryParse(a, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out var d) || d <= 0) return "5231";
-        if (get_prepayed_amount(sid, no) == "" || Str(db.Scalar("SELECT MAKLERNO FROM WEBUSER WHERE CUSTNO = @p0", no)) != s.User) return "5231";
+        if (!decimal.TryParse(a, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out var d) || d <= 0
+            || get_prepayed_amount(sid, no) == "" || Str(db.Scalar("SELECT MAKLERNO FROM WEBUSER WHERE CUSTNO = @p0", no)) != s.User) return "5231";
         db.Exec("UPDATE WEBUSER SET PREPAYED_BALANCE = COALESCE(PREPAYED_BALANCE, 0) + @p0 WHERE CUSTNO = @p1", d, no);
         return get_prepayed_amount(sid, no);
     }
