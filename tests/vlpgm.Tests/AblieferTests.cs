@@ -30,6 +30,8 @@ namespace vlpgm.Tests
         public void a_scan_booked_on_the_status_tab_writes_its_EVVANO_row_and_an_unknown_identcode_is_refused()
         {
             var f = Depot();
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
             using (var d = new Dialogs())
             {
                 ablview.Units.ablview.show_abliefernachweise(f, f, 2);
@@ -46,6 +48,7 @@ namespace vlpgm.Tests
                 Assert.Equal(new[] { "Identcode unbekannt: NIXDA" }, d.Messages);
                 g.Dispose();
             }
+            Thread.CurrentThread.CurrentCulture = culture;
             f.Dispose();
         }
     
