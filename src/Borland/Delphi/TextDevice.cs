@@ -141,6 +141,7 @@ namespace Borland.Delphi
 			}
 			if (t.Writer != null)
 			{
+				((System.IO.StreamWriter)t.Writer).Flush();
 				((System.IO.StreamWriter)t.Writer).BaseStream.Close();
 			}
 			// Both streams are dropped and the mode is reset even when neither was open, so Close
