@@ -102,6 +102,8 @@ namespace Cs5func.Units
     
     public static bool nodlg = false;
     
+    private static bool web_plot_laeuft = false;
+    
     public static bool still_working = false;
     
     public static System.Byte[] real_zusleistcode = new System.Byte[31];
@@ -377,6 +379,12 @@ namespace Cs5func.Units
     {
       System.IO.StreamWriter da_out = null;
       System.String fname = "";
+      if (web_plot_laeuft)
+      {
+        return;
+      }
+
+      web_plot_laeuft = true;
       try
       {
         fname = pgmdir + "webprot.txt";
@@ -404,6 +412,10 @@ namespace Cs5func.Units
       {
         set_inistring(get_usrini_name(), "webplot", "exception 2", e.Message);
         set_inistring(get_usrini_name(), "webplot", "fname", fname);
+      }
+      finally
+      {
+        web_plot_laeuft = false;
       }
     }
     
@@ -779,7 +791,7 @@ namespace Cs5func.Units
           s1 = "01." + nformat(System.Convert.ToString(m), 2) + "." + nformat(System.Convert.ToString(j), 4);
           break;
         case 2: 
-          // Last day of the month. February is always 28 here.
+          // Last day of the month. February is 29 in leap years and 28 otherwise.
           switch((int)m)
           {
             case 1: 
@@ -792,7 +804,7 @@ namespace Cs5func.Units
               s1 = "31." + nformat(System.Convert.ToString(m), 2) + "." + nformat(System.Convert.ToString(j), 4);
               break;
             case 2: 
-              s1 = "28." + nformat(System.Convert.ToString(m), 2) + "." + nformat(System.Convert.ToString(j), 4);
+              s1 = (System.DateTime.IsLeapYear(j) ? "29." : "28.") + nformat(System.Convert.ToString(m), 2) + "." + nformat(System.Convert.ToString(j), 4);
               break;
             case 4: 
             case 6: 
@@ -1613,8 +1625,8 @@ namespace Cs5func.Units
     public static System.String ansioem(string hs)
     {
       System.String ansioem = "";
-      // The result always ends with "qqq" after the code-page 437 text.
-      ansioem = pageencode(hs, 437) + "qqq";
+      // The result is the code-page 437 text.
+      ansioem = pageencode(hs, 437);
       return ansioem;
     }
     
@@ -2627,6 +2639,10 @@ namespace Cs5func.Units
             i--;
           }
           while (!(i < 1 || zahl));
+          if (!zahl)
+          {
+            rest = "";
+          }
 
           // Example: "Hauptstr. 12a" gives str_trans "Hauptstr.", hausnr 12 and zusatz "a". For
           // "Hauptstr. 12-14" the second group is kept in zusatz as "-14".
