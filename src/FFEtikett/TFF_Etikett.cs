@@ -1150,6 +1150,10 @@ namespace FFEtikett
 			{
 				w = Pascal.Copy(w, 13, 2);
 			}
+			else
+			{
+				w = "01";
+			}
 			if (!netfunc.Units.netfunc.glnetfunc.strnumerisch(w))
 			{
 				w = "01";
@@ -2107,6 +2111,8 @@ namespace FFEtikett
 						a = Pascal.Copy(ff_productcode, 1, i - 1);
 						b = Pascal.Copy(ff_productcode, i + X, j - X);
 						ff_productcode = a + b;
+						j = ff_productcode.Length;
+						i = (int) (i - 2);
 					}
 				}
 			}
@@ -2213,7 +2219,7 @@ namespace FFEtikett
 		/// </summary>
 		public bool  create_schema_ini(string fname)
 		{
-			int i = 0;
+			int i = 1;
 			bool result = false;
 			bool floatasfloat;
 			Borland.Delphi.Text txt = default(Borland.Delphi.Text);
@@ -2276,6 +2282,7 @@ namespace FFEtikett
 					i2 = (int) (glcount - 1);
 					for (j = i1; j <= i2; j++)
 					{
+						i++;
 						feigenschaft = glproplist[j];
 						if (Borland.Vcl.TTypeInfoHelper.Kind(Borland.Vcl.TPropInfoHelper.PropType(glproplist[j])) == Borland.Vcl.TTypeKind.tkLString)
 						{

@@ -64,6 +64,7 @@ namespace vlpgm.Tests
         [InlineData("aced", "+e", "aced")]
         [InlineData("acedff", "-ed", "acff")]
         [InlineData("acedff", "-e*", "acff")]
+        [InlineData("aceded", "-e*", "ac")]
         public void product_codes_are_inserted_in_order_and_deleted(string code, string op, string expected)
         {
             var l = Label();
