@@ -556,8 +556,10 @@ namespace IFTMIN
       
       // Pairs are reduced from left to right without precedence, and double spaces are collapsed.
       // For example "TRUE AND FALSE OR TRUE" becomes "FALSE OR TRUE" and then "TRUE".
+      string vorher;
       do
       {
+        vorher = zzeile;
         zzeile = Cs5func.Units.Cs5func.suchen_ersetzen(zzeile, "TRUE AND TRUE", "TRUE", 0);
         zzeile = Cs5func.Units.Cs5func.suchen_ersetzen(zzeile, "TRUE AND FALSE", "FALSE", 0);
         zzeile = Cs5func.Units.Cs5func.suchen_ersetzen(zzeile, "FALSE AND TRUE", "FALSE", 0);
@@ -567,7 +569,7 @@ namespace IFTMIN
         zzeile = Cs5func.Units.Cs5func.suchen_ersetzen(zzeile, "TRUE OR FALSE", "TRUE", 0);
         zzeile = Cs5func.Units.Cs5func.suchen_ersetzen(zzeile, "FALSE OR FALSE", "FALSE", 0);
         zzeile = Cs5func.Units.Cs5func.suchen_ersetzen(zzeile, "  ", " ", 0);
-      } while ((Pos("AND ", zzeile) != 0) || (Pos("OR ", zzeile) != 0));
+      } while (((Pos("AND ", zzeile) != 0) || (Pos("OR ", zzeile) != 0)) && (ciw(vorher, zzeile) != 0));
       zzeile = zzeile.Trim();
       Cs5func.Units.Cs5func.plot_protokoll("    IFTMIN.parse_if zzeile am ende:" + zzeile);
       // Any text that does not reduce to exactly "TRUE" counts as false.
@@ -659,7 +661,7 @@ namespace IFTMIN
                   {
                     if (Pos(">", hsstr) > 0)
                     {
-                      hsstr = Cs5func.Units.Cs5func.suchen_ersetzen(hsstr, "<", "", 0);
+                      hsstr = Cs5func.Units.Cs5func.suchen_ersetzen(hsstr, ">", "", 0);
                       dez = (int)Cs5func.Units.Cs5func.stringtoint(hsstr);
                     }
                     else
@@ -1174,12 +1176,12 @@ namespace IFTMIN
           }
           if (ciw(sstr.ToUpper(), "FF_SPMT_VOLUME") == 0)
           {
-            sstr = Borland.Vcl.Units.SysUtils.FloatToStrF(volume, TFloatFormat.ffFixed, 3, 4);
+            sstr = Borland.Vcl.Units.SysUtils.FloatToStrF(volume, TFloatFormat.ffFixed, 12, 4);
             gl_value_setted = true;
           }
           if (ciw(sstr.ToUpper(), "FF_POS_VOLUME") == 0)
           {
-            sstr = Borland.Vcl.Units.SysUtils.FloatToStrF(volume, TFloatFormat.ffFixed, 3, 4);
+            sstr = Borland.Vcl.Units.SysUtils.FloatToStrF(volume, TFloatFormat.ffFixed, 12, 4);
             gl_value_setted = true;
           }
           if (ciw(sstr.ToUpper(), "FF_POS_LENGTH_MM") == 0)
@@ -1504,7 +1506,7 @@ namespace IFTMIN
               // Otherwise the same "&#" would be found again and the loop would never end.
               if (b > 10)
               {
-                r3 = r3.Replace("&#" + Convert.ToString(b) + ";", Borland.Delphi.Units.System.cjm((char)b));
+                r3 = r3.Replace("&#" + r4 + ";", Borland.Delphi.Units.System.cjm((char)b));
               }
               else
               {

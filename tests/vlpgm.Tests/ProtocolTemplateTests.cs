@@ -13,7 +13,7 @@ namespace vlpgm.Tests
             var l = new TFF_Etikett(null);
             l.setdefaults();
             l.ff_ca_id = 5; l.ff_cse_name1 = "Erika Muster"; l.ff_cse_zip = "10115"; l.ff_cse_cc = "DE"; l.ff_pos_identcode = "LX1000";
-            l.ff_pos_weight = 12.5f; l.ff_productcode = "ab"; l.ff_spmt_colli_count = 1; l.ff_pos_no = 1;
+            l.ff_pos_weight = 12.5f; l.ff_productcode = "ab"; l.ff_spmt_colli_count = 1; l.ff_pos_no = 1; l.ff_pos_dimension = "30x20x10";
             return l;
         }
 
@@ -25,6 +25,7 @@ namespace vlpgm.Tests
         [InlineData("$ff_cse_name1[<5]|", "Erika|")]
         [InlineData("$ff_cse_zip[8]|", "10115   |")]
         [InlineData("REM $ff_cse_name1", "REM $ff_cse_name1")]
+        [InlineData("$ff_pos_volume", "6000.0000")]
         public void line_filldata_fills_placeholders_and_formats(string template, string expected)
         {
             var s = template;
