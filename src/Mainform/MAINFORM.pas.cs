@@ -601,8 +601,7 @@ namespace Mainform
                 sqlp.Add(" and P.KOSTENSTELLE=W.CUSTNO");
 
                 string groupBlank = SysUtils.QuotedStr(" ", '\'');
-                string zeroPad = SysUtils.QuotedStr("0000", '\'');
-                sqlp.Add(" GROUP BY  W.MAKLERNO," + "CONCAT(P.KOSTENSTELLE," + groupBlank + ",W.USERNAME1),LPAD(TRUNCATE(ROUND(P.GEWICHT+0.5),0),4," + zeroPad + ")");
+                sqlp.Add(" GROUP BY  W.MAKLERNO," + "CONCAT(P.KOSTENSTELLE," + groupBlank + ",W.USERNAME1),LPAD(TRUNCATE(ROUND(P.GEWICHT+0.5),0),4," + padding + ")");
 
                 datehis = (externals.Units.externals.gettext(1005) + ":" + this.netfunc.ddvon + " - " + this.netfunc.ddbis);
                 datehis2 = (externals.Units.externals.gettext(1005) + ":" + this.netfunc.ddvon + " - " + this.netfunc.ddbis);
@@ -741,7 +740,7 @@ namespace Mainform
         {
             try
             {
-                WebService.Proxy = new System.Net.WebProxy();
+                WebService.Proxy = System.Net.WebRequest.GetSystemWebProxy();
 
             }
             catch (System.Exception e)

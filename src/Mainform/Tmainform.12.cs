@@ -30,7 +30,7 @@ namespace Mainform
 			if (Borland.Delphi.Units.System.CompareStrings(proxyserver, "AUTO") == 0)
 			{
 				plot_protokoll(" getproxy 2.1");
-				this.WebService.Proxy = new System.Net.WebProxy();
+				this.WebService.Proxy = System.Net.WebRequest.GetSystemWebProxy();
 				plot_protokoll(" getproxy 2.2");
 				proxyserver = "";
 			}
