@@ -250,7 +250,7 @@ namespace Mainform
 			do 
 			{
 				thisprint.Clear();
-				if (i <= drucken.Count)
+				if (i < drucken.Count)
 				{
 					QuadView.qv_bar3.Value = 0;
 					QuadView.qv_bar3.Text = "";
@@ -304,6 +304,10 @@ namespace Mainform
 					{
 						footerbreak = true;
 					}
+				}
+				else
+				{
+					footerbreak = true;
 				}
 				cancelbreak = QuadView.btn_cancel.Checked;
 			}

@@ -38,6 +38,21 @@ namespace vlpgm.Tests
             f.Dispose();
         }
 
+        // Started with a data source, the print goes through splitprint: an empty queue prints nothing, and the run
+        // ends with its progress window freed and the print question as it was.
+        [Fact]
+        public void printing_an_empty_queue_of_a_data_source_start_ends_the_run()
+        {
+            var f = TestEnv.Login("4720");
+            TestEnv.Queue(f).Clear();
+            f.startparamdb = "KUNDEN";
+            using (var d = new Dialogs())
+                f.printall(f, EventArgs.Empty);
+            Assert.Null(f.QuadView);
+            Assert.False(f.self_auto_clear);
+            f.Dispose();
+        }
+
         // Datei > "Label per Mail versenden": the labels are booked, and their mail is kept with the address and the label PDF.
         [Fact]
         public void labels_sent_by_mail_are_booked_and_their_mail_kept_with_the_label_pdf()
