@@ -103,7 +103,6 @@ public partial class Tmainform : System.Windows.Forms.Form
       string ee = default(string); //AnsiString
       string ef = default(string); //AnsiString
       string fb2 = default(string); //AnsiString
-      string fc2 = default(string); //AnsiString
       b = false;
       e = 0;
       lb_offline.ForeColor = System.Drawing.Color.Yellow;
@@ -134,22 +133,6 @@ public partial class Tmainform : System.Windows.Forms.Form
         {
           al = global::netfunc.Units.netfunc.glnetfunc.get_inistring(global::netfunc.Units.netfunc.glnetfunc.ProgramIniPath
           , "CONFIG", "URL");
-          if (webservice_accessible_total_counter > 2)
-          {
-            if (!System.String.IsNullOrEmpty(al))
-            {
-              fc2 = al.ToUpper();
-            }
-            else
-            {
-              fc2 = "";
-            }
-            if (fc2.IndexOf("HTTPS:", 0) + 1 > 0)
-            {
-              al = al.Replace("https:/", "http:/");
-              al = al.Replace("HTTPS:/", "HTTP:/");
-            }
-          }
           global::netfunc.Units.netfunc.glnetfunc.wsurl = al;
           WebService.Url = al;
           if (!System.String.IsNullOrEmpty(al))
@@ -320,10 +303,16 @@ public partial class Tmainform : System.Windows.Forms.Form
         string i;
         if (!b)
         {
-          i = WebService.ping();
-          if (i.IndexOf("IP:", 0) + 1 > 0)
+          try 
           {
-            b = true;
+            i = WebService.ping();
+            if (i.IndexOf("IP:", 0) + 1 > 0)
+            {
+              b = true;
+            }
+          }
+          catch (System.Exception) 
+          {
           }
         }
         if (!b)
