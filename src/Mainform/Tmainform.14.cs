@@ -445,6 +445,7 @@ public partial class Tmainform : Form
         this.plot_protokoll("print_formulars identblatt länge l:" + num2.ToString());
         if (num2 <= 200)
         {
+          this.netfunc.waitoff(this);
           MessageBox.Show(callbackstring);
         }
         else
@@ -479,6 +480,7 @@ public partial class Tmainform : Form
           }
           catch (Exception ex)
           {
+            this.netfunc.waitoff(this);
             MessageBox.Show("Identschein exc:" + ex.Message + "\r" + "fname:" + formularPdfName);
           }
         }
