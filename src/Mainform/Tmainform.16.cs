@@ -321,10 +321,13 @@ namespace Mainform
             return count;
         }
 
+        private bool accountconfigloadfailed;
+
         public void get_accountconfigxml(object sender)
         {
             // Nulling the field first means a fresh empty document is always built. Nothing from
             // an earlier load survives.
+            this.accountconfigloadfailed = false;
             this.xmlconfigaccount = null;
             if (this.xmlconfigaccount == null)
             {
@@ -374,6 +377,7 @@ namespace Mainform
             catch (Exception ex)
             {
                 // Any failure leaves xmlconfigaccount as the fresh document created above.
+                this.accountconfigloadfailed = true;
                 object wrapped = ((ex is RuntimeWrappedException) ? ((RuntimeWrappedException)ex).WrappedException : ex);
                 System.chf = wrapped;
                 System.chf = null;
@@ -441,6 +445,11 @@ namespace Mainform
 
         public void set_accountconfigxml(object sender)
         {
+            if (this.accountconfigloadfailed)
+            {
+                return;
+            }
+
             WebService.set_configfile(this.netfunc.encodersa(this.SessionId, false), this.netfunc.encodersa("ACCOUNT", false), this.netfunc.encodemr(this.xmlconfigaccount.XML.Text));
         }
 
