@@ -137,6 +137,10 @@ namespace Mainform
 					else
 					{
 						MessageBox.Show(externals.Units.externals.gettext( 22));
+						if (Borland.Delphi.Units.System.ciw(acc_kind, "GOD") != 0)
+						{
+							sqlstring = "";
+						}
 					}
 				}
 				else
