@@ -776,7 +776,7 @@ namespace Mainform
         {
             string ac5pfad;
 
-            ac5pfad = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\App Paths\AcroRD32.exe").GetValue("Path").ToString()
+            ac5pfad = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\App Paths\AcroRD32.exe")?.GetValue("Path")?.ToString()
                 + @"acrord32.exe";
 
             MessageBox.Show(ac5pfad);
