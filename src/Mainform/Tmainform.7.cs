@@ -424,14 +424,14 @@ namespace Mainform
 
 
 
-                    // The counter instance is looked up by the WMI process name.
-                    pca[I] = new System.Diagnostics.PerformanceCounter("Process", "% Processor Time", propredw);
-
                     idproc = global::netfunc.Units.netfunc.glnetfunc.stringtoint(managementObject["IDProcess"].ToString());
                     prx = System.Diagnostics.Process.GetProcessById(((int) idproc));
+
+                    // The counter instance is looked up by the WMI process name.
+                    pca[result_l.Count] = new System.Diagnostics.PerformanceCounter("Process", "% Processor Time", propredw);
                     try
                     {
-                        pc = pca[I];
+                        pc = pca[result_l.Count];
                         // The first NextValue of a processor-time counter only sets the baseline.
                         // The real readings come from the timed rounds below.
                         pc.NextValue();
