@@ -711,6 +711,7 @@ namespace Paketkarte {
                 if (((System.Windows.Forms.CheckBox)(sender)).Checked) {
                     if ((System.Object.Equals(sender, this.CheckBox7) || (System.Object.Equals(sender, this.CheckBox8) || (System.Object.Equals(sender, this.CheckBox9) || System.Object.Equals(sender, this.CheckBox10))))) {
                         this.CheckBox6.Checked = true;
+                        this.CheckBox5.Checked = false;
                     }
                 }
             }
@@ -973,7 +974,13 @@ namespace Paketkarte {
             if (this.templabel.ffincludes("bg")) {
                 this.Label1.Text = "ECONOMY";
             }
-            this.tbszreur.Text = netfunc.Units.netfunc.glnetfunc.floattostring(this.templabel.ff_pos_duty_szr);
+            // The stored value is in SZR. It is shown converted back to EUR, and the stored value
+            // is kept as it was.
+            float storedSzr = this.templabel.ff_pos_duty_szr;
+            if ((this.exchangeRate != 0F)) {
+                this.tbszreur.Text = netfunc.Units.netfunc.glnetfunc.floattostring(((float)((storedSzr / this.exchangeRate))));
+            }
+            this.templabel.ff_pos_duty_szr = storedSzr;
             this.tb_atlas_mrn.Text = this.templabel.ff_atlas_mrn;
             // A malformed remark3 makes the parse throw and leaves the instruction boxes
             // unchanged. The refresh below still runs afterwards.

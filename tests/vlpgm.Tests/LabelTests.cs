@@ -9,6 +9,19 @@ namespace vlpgm.Tests
 {
     public class LabelTests
     {
+        // The parcel card (Paketkarte) shows a label's customs value, stored in SZR, and keeps it when closed with OK.
+        [Fact]
+        public void the_parcel_card_keeps_the_labels_customs_value_in_SZR()
+        {
+            TestEnv.Start().Dispose();
+            var l = new TFF_Etikett(null);
+            l.setdefaults();
+            l.ff_pos_duty_szr = 50;
+            using (var d = new Dialogs { OnForm = g => g is Paketkarte.ParcelCardDialog p && (p.DialogResult = DialogResult.OK) == DialogResult.OK })
+                Assert.True(Paketkarte.Units.pktkrte.paketkarte(null, ref l));
+            Assert.Equal(50f, l.ff_pos_duty_szr, 2);
+        }
+
         [Fact]
         public void Label_hinzufuegen_neu_takes_the_label_from_the_editor_into_the_queue_and_lastjob_restores_it()
         {

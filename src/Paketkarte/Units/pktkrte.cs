@@ -54,7 +54,6 @@ namespace Paketkarte.Units
 			glpaketkarte.templabel.Insertstr(llabel.get_string());
 			// An empty rate string leaves the rate at 0, so the fixed default below is used.
 			string s = glnetfunc.WebService.get_cur("EURXDR");
-			glpaketkarte.label2screen(sender, null);
 			float d;
 			if (!string.IsNullOrEmpty(s))
 			{
@@ -67,6 +66,7 @@ namespace Paketkarte.Units
 			{
 				glpaketkarte.exchangeRate = 0.968044f;
 			}
+			glpaketkarte.label2screen(sender, null);
 			glpaketkarte.exchangeRateLabel.Text = "Kurs SZR:" + glnetfunc.floattostrf(glpaketkarte.exchangeRate, 2, 4);
 			if (glpaketkarte.ShowDialog() == DialogResult.OK)
 			{
