@@ -1109,7 +1109,7 @@ namespace ablview
 			
 			if (dt != null && dt.Columns["IDENTCODE"] != null)
 			{
-				if (dt.Columns["PASSWORT"] != null)
+				if (dt.Columns["PASSWORT"] != null && DataGrid1.CurrentRowIndex >= 0 && DataGrid1.CurrentRowIndex < dv.Count)
 				{
 					dr = dv[DataGrid1.CurrentRowIndex].Row;
 					s = "http://www.parcel-tracking.example/cgi-bin/tt.exe/tt?" + "ID=" + dr["IDENTCODE"].ToString() + "&PW=" + dr["PASSWORT"].ToString() + "&SID=" + netfunc.SessionId;
@@ -1671,8 +1671,10 @@ namespace ablview
 				}
 				processstatus = pstatus.PS_errcode;
 			}
-			catch (System.Exception)
+			catch (System.Exception ex)
 			{
+				netfunc.waitoff(this);
+				System.Windows.Forms.MessageBox.Show(ex.Message);
 			}
 			
 			netfunc.waitoff(this);
@@ -1930,10 +1932,13 @@ namespace ablview
 				pstatus.PS_Sort = "";
 				pstatus.PS_Remark = TextBox2.Text;
 				pstatus.PS_errcode = 99999;
-				process_status_online(pstatus);
+				int rc = process_status_online(pstatus);
 				laststatusresult.insertstr(pstatus.get_string());
 				pstatus.Free();
-				tbidentcode.Text = "";
+				if (rc != 99)
+				{
+					tbidentcode.Text = "";
+				}
 				tbidentcode.Select();
 			}
 		}

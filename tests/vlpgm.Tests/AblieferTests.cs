@@ -46,6 +46,14 @@ namespace vlpgm.Tests
                 }
                 Assert.Equal("73011\t1\t20\tVT001\t005\t610", TestEnv.Sql("SELECT PS_PAKET_NR, PS_ID, PS_CA_ID, PS_DEPOT_NR, PS_TOUR_NR, PS_STATUS FROM EVVANO WHERE PS_PAKET_NR IN (73011,73012)"));
                 Assert.Equal(new[] { "Identcode unbekannt: NIXDA" }, d.Messages);
+                // A status address that does not answer: the error shows and the scan stays in its box.
+                var statusurl = TestEnv.Url.Replace("/logsvc/logsvc1.asmx", "/cgi-bin/stscan.exe/set_state");
+                TestEnv.Ini("CONFIG", "STATUSURL", "http://127.0.0.1:1/set_state");
+                g.tbidentcode.Text = "ID73012";
+                TestEnv.Field<Button>(g, "Button4").PerformClick();
+                TestEnv.Ini("CONFIG", "STATUSURL", statusurl);
+                Assert.Equal(2, d.Messages.Count);
+                Assert.Equal("ID73012", g.tbidentcode.Text);
                 g.Dispose();
             }
             Thread.CurrentThread.CurrentCulture = culture;
