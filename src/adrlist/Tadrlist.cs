@@ -245,7 +245,11 @@ namespace adrlist
             string st;
             try
             {
+                System.Windows.Forms.Control[] oldctrls = new System.Windows.Forms.Control[Panel3.Controls.Count];
+                Panel3.Controls.CopyTo(oldctrls, 0);
                 Panel3.Controls.Clear();
+                foreach (System.Windows.Forms.Control oc in oldctrls)
+                    oc.Dispose();
             }
             catch ( System.Exception er )
             {
