@@ -398,6 +398,7 @@ namespace basedlg1
 								}
 								break;
 							case 3: 
+							case 8: 
 								try {
 									d = netfunc.datasetfromstr(WebService.setnummernkreisemr(netfunc.SessionId, netfunc.dataset2str(d, true)), true);
 								}
