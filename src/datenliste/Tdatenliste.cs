@@ -869,8 +869,8 @@ namespace datenliste
 		private void MenuItem9_Click(object sender, System.EventArgs e)
 		{
 			//show pakete of customer
-			if (Borland.Delphi.Units.System.ciw(this.netfunc.ddvon, "") == 0) this.netfunc.ddvon = Convert.ToString(DateTime.Today);
-			if (Borland.Delphi.Units.System.ciw(this.netfunc.ddbis, "") == 0) this.netfunc.ddbis = Convert.ToString(DateTime.Today);
+			if (Borland.Delphi.Units.System.ciw(this.netfunc.ddvon, "") == 0) this.netfunc.ddvon = this.netfunc.datetimetostr(System.DateTime.Now, 0, 0d);
+			if (Borland.Delphi.Units.System.ciw(this.netfunc.ddbis, "") == 0) this.netfunc.ddbis = this.netfunc.datetimetostr(System.DateTime.Now, 0, 0d);
 			int colind;
 			colind = dt.Columns.IndexOf("KUNDE");
 			if (colind < 0) colind = dt.Columns.IndexOf("CUSTNO");
@@ -1184,7 +1184,7 @@ namespace datenliste
 			dt.Columns["NK_EKP_NR"].DefaultValue  = tmpstr;
 			tmpstr = this.netfunc.strinput("ILN ", "ILN ? ", "", false);
 			dt.Columns["NK_ILN"].DefaultValue = tmpstr;
-			dt.Columns["NK_ID_FIX1"].DefaultValue = (byte) 1;
+			if (i != 34) dt.Columns["NK_ID_FIX1"].DefaultValue = (byte) 1;
 			dt.Columns["NK_ID_ELL_NR"].DefaultValue = (byte) 1;
 			dt.Columns["NK_ID_DFU_NR"].DefaultValue = (byte) 1;
 			dt.Columns["NK_ID_SPMT_NR"].DefaultValue = (byte) 1;
