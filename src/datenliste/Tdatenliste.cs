@@ -1607,7 +1607,7 @@ namespace datenliste
 											futurepanel.drawtext5 = drow["PLZ"].ToString() + " " + drow["ORT"].ToString();
 										if (drow["LAND"] != null)
 											futurepanel.drawtext6 = drow["LAND"].ToString();
-										if (drow["FRACHTFUEHRER"] != null)
+										if (drow["FRACHTFUEHRER"] != null && drow["FRACHTFUEHRER"] != System.DBNull.Value)
 										{
 											tmpstr = externals.Units.externals.gettext(100000 + Convert.ToInt16(drow["FRACHTFUEHRER"].ToString()));
 											if (Borland.Delphi.Units.System.ciw(tmpstr, "") != 0)

@@ -599,7 +599,7 @@ namespace dbgrid
       }
 
       {
-        if (rw["STRASSE"] != null)
+        if (rw["STRASSE"] != null && rw["STRASSE"].ToString() != "")
         {
           // Existing occurrences of the street text are removed first, so the street appears once,
           // at the end of the lines built so far.
@@ -623,7 +623,7 @@ namespace dbgrid
       }
 
       {
-        if (rw["FRACHTFUEHRER"] != null)
+        if (rw["FRACHTFUEHRER"] != null && rw["FRACHTFUEHRER"] != System.DBNull.Value)
         {
           // The carrier text is looked up at 100000 plus the carrier code; for example, code 12
           // looks up 100012. Convert.ToInt16 throws for non-numeric values or values outside the
@@ -1105,7 +1105,7 @@ namespace dbgrid
                 {
                   futurepanel.drawtext6 = rw["LAND"].ToString();
                 }
-                if (rw["FRACHTFUEHRER"] != null)
+                if (rw["FRACHTFUEHRER"] != null && rw["FRACHTFUEHRER"] != System.DBNull.Value)
                 {
                   buf = externals.Units.externals.gettext(100000 + System.Convert.ToInt16(rw["FRACHTFUEHRER"].ToString()));
                   if (Borland.Delphi.Units.System.ciw(buf, "") != 0)
@@ -1155,7 +1155,7 @@ namespace dbgrid
                 // The ribbon panel is cleared next, so the three blocks below replace rather than
                 // add to earlier ones.
                 this.globallabel.Insertstr(buf);
-                ((datenliste2.Tdatenliste2) this.top_panel.TopLevelControl).RibbonPanel2.Controls.Clear();
+                clear_infobar();
 
                 //1 Block
                 rb = new DevComponents.DotNetBar.RibbonBar();
@@ -1330,7 +1330,7 @@ namespace dbgrid
         //die infoleiste bei etiketten löschen
         try
         {
-          ((datenliste2.Tdatenliste2) this.top_panel.TopLevelControl).RibbonPanel2.Controls.Clear();
+          clear_infobar();
           ((datenliste2.Tdatenliste2) this.top_panel.TopLevelControl).RibbonPanel2.Refresh();
         }
         catch (System.Exception ex)
@@ -1338,6 +1338,21 @@ namespace dbgrid
           object E = ex is System.Runtime.CompilerServices.RuntimeWrappedException ? ((System.Runtime.CompilerServices.RuntimeWrappedException) ex).WrappedException : ex;
           Borland.Delphi.Units.System.chf = E;
           Borland.Delphi.Units.System.chf = null;
+        }
+      }
+    }
+    
+    private void clear_infobar()
+    {
+      System.Windows.Forms.Control.ControlCollection ctl = ((datenliste2.Tdatenliste2) this.top_panel.TopLevelControl).RibbonPanel2.Controls;
+      System.Windows.Forms.Control[] old = new System.Windows.Forms.Control[ctl.Count];
+      ctl.CopyTo(old, 0);
+      ctl.Clear();
+      foreach (System.Windows.Forms.Control c in old)
+      {
+        if (c is DevComponents.DotNetBar.RibbonBar)
+        {
+          c.Dispose();
         }
       }
     }
