@@ -509,7 +509,10 @@ namespace editdlg1
 
 		private void TEditdlg_Closing(object sender, CancelEventArgs e)
 		{
-			this.SaveDocument(sender, e);
+			if (!this.SaveDocument(sender, e) && Borland.Delphi.Units.System.ciw(this.fname, "") != 0)
+			{
+				e.Cancel = true;
+			}
 		}
 
 		private void suchbegriff_Click(object sender, System.EventArgs e)
@@ -695,10 +698,10 @@ namespace editdlg1
 				{
 					do
 					{
-						string text = Borland.Delphi.Units.System.cjd(this.TextBox1.Text, pos - this.suchbegriff.ControlText.Length, this.suchbegriff.ControlText.Length);
+						string text = Borland.Delphi.Units.System.cjd(this.TextBox1.Text, pos - this.suchbegriff.ControlText.Length + 1, this.suchbegriff.ControlText.Length);
 						if (Borland.Delphi.Units.System.ciw(text.ToUpper(), this.suchbegriff.ControlText.ToUpper()) == 0 && pos - this.suchbegriff.ControlText.Length != this.lastpos)
 						{
-							pos -= this.suchbegriff.ControlText.Length;
+							pos -= this.suchbegriff.ControlText.Length - 1;
 							this.lastpos = pos - 1;
 							found = true;
 						}
@@ -707,7 +710,7 @@ namespace editdlg1
 							pos--;
 						}
 					}
-					while (pos - this.suchbegriff.ControlText.Length > 0 && !found);
+					while (pos - this.suchbegriff.ControlText.Length >= 0 && !found);
 				}
 				// If nothing matches, the selection is left as it was.
 				if (found)
