@@ -54,6 +54,7 @@ namespace ffinhalt.Units
 			// With no valid number the dialog never opens and an empty string comes back.
 			if (glnetfunc.stringtoint(llabel.ff_paket_nr) <= 0)
 			{
+				glnetfunc.waitoff(null);
 				MessageBox.Show(gettext(141));
 			}
 			else
