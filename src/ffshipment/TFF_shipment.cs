@@ -320,6 +320,8 @@ namespace ffshipment
 			}
 			finally
 			{
+				DelphiSystem.CloseFile(text);
+				DelphiSystem.TryToFixPendingException();
 			}
 			// The return value is the pending I/O error code, 0 on success.
 			result = DelphiSystem.IOResult();
