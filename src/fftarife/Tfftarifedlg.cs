@@ -1816,6 +1816,7 @@ namespace fftarife {
 			    {
 			     return;
 			    }
+			this.templabel.FF_Depot = "";
 			try
 			   {
 			    str = kdnr + "|" + this.templabel.ff_ca_id;
@@ -2004,7 +2005,7 @@ namespace fftarife {
 		    this.dv.AllowEdit = true;
 		    this.DataGrid1.DataSource = this.dv;
             this.DataGrid1_CurrentCellChanged (sender, e);
-		    this.bm = this.BindingContext [this.Dataset1, "FFTARIFE"];
+		    this.bm = this.BindingContext [this.dv];
 		}
 
 		private void Button4_Click (object sender, EventArgs e)
@@ -2023,6 +2024,8 @@ namespace fftarife {
 		/// </summary>
 		private void Tfftarifedlg_KeyUp (object sender, KeyEventArgs e)
 		{
+		     if (this.ActiveControl is TextBoxBase || this.ActiveControl is ComboBox)
+		         return;
 		     switch (e.KeyValue)
 		     {
 				 case 45:
@@ -2201,7 +2204,7 @@ namespace fftarife {
 				  MessageBox.Show (externals.gettext (63));
 				 }
 
-		 	else if (this.dt.Rows.Count == 0)
+		 	else if (this.dt == null || this.dt.Rows.Count == 0)
 				{
 				 MessageBox.Show (externals.gettext (64));
 				}

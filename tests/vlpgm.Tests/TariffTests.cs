@@ -44,9 +44,19 @@ namespace vlpgm.Tests
                 t.Dataset1 = null;
                 TestEnv.Handler(t, "rbek_Click");
                 Assert.Equal(5.5m, (decimal)t.Dataset1.Tables["FFTARIFE"].Rows[0]["TA_TARIF"]);
+                // A tariff still being edited in the grid's current row, here a second band, is saved too.
+                TestEnv.Sql("INSERT INTO FFTARIFE (TA_ID, TA_MANDANT, TA_PPKDNR, TA_FF_ID, TA_DEPOT_NR, TA_PR_ID, TA_LAND, TA_ZIELLAND, TA_VON_PLZ, TA_BIS_PLZ, TA_BIS, TA_TARIF, TA_KG_AUFPREIS, TA_CALCART, TA_TYP, TA_GUELTIG_AB) "
+                    + "SELECT TA_ID + 1, TA_MANDANT, TA_PPKDNR, TA_FF_ID, TA_DEPOT_NR, TA_PR_ID, TA_LAND, TA_ZIELLAND, TA_VON_PLZ, TA_BIS_PLZ, 10, TA_TARIF, TA_KG_AUFPREIS, TA_CALCART, TA_TYP, TA_GUELTIG_AB FROM FFTARIFE WHERE TA_PPKDNR='4795' AND TA_FF_ID=40");
+                t.Dataset1 = null;
+                TestEnv.Handler(t, "rbek_Click");
+                int row = Enumerable.Range(0, t.dv.Count).Single(i => (decimal)t.dv[i]["TA_BIS"] == 10m);
+                t.BindingContext[t.dv].Position = row;
+                ((System.ComponentModel.IEditableObject)t.dv[row]).BeginEdit();
+                t.dv[row]["TA_TARIF"] = 6.1m;
+                TestEnv.Handler(t, "Button2_Click");
                 t.Dispose(); f.Dispose();
             }
-            Assert.Equal("00049\t5.000\t5.50", TestEnv.Sql(Bands));
+            Assert.Equal("00049\t5.000\t5.50\n00049\t10.000\t6.10", TestEnv.Sql(Bands + ", TA_BIS"));
         }
 
         [Fact]
