@@ -694,7 +694,7 @@ namespace findparcels
 					von = von.AddDays(0);
 					break;
 				case 2:    /* gestern und heute */
-					von = von.AddDays(-2);
+					von = von.AddDays(-1);
 					break;
 				case 3:    /* diesen monat */
 					von = System.Convert.ToDateTime(global::netfunc.Units.netfunc.glnetfunc.get_datestring("01." + global::netfunc.Units.netfunc.glnetfunc.nformat(von.Month.ToString(), 2, true) + "." + von.Year.ToString()));

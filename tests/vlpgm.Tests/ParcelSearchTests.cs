@@ -45,6 +45,21 @@ namespace vlpgm.Tests
         }
 
         [Fact]
+        public void yesterday_and_today_lists_the_parcels_of_both_days_and_none_older()
+        {
+            Parcels();
+            TestEnv.Sql("INSERT INTO PAKETE (PAKET_NR,MANDANT,KOSTENSTELLE,DATUM,PLZ,EMPFAENGER1,STATUS) VALUES (7005,'100','4711',NOW() - INTERVAL 1 DAY,'12345','Gestern',1),(7006,'100','4711',NOW() - INTERVAL 2 DAY,'12345','Vorgestern',1);");
+            var f = TestEnv.Login();
+            var dl = TestEnv.Search(f, fp =>
+            {
+                TestEnv.Set(fp, "wzip", "12345");
+                TestEnv.Field<RadioButton>(fp, "rbgesternheute").Checked = true;
+            });
+            Assert.Equal(new[] { "Anna", "Berta", "Gestern" }, Names(dl));
+            dl.Dispose(); f.Dispose();
+        }
+
+        [Fact]
         public void a_search_without_a_match_shows_the_no_data_message_and_no_list()
         {
             Parcels();
