@@ -64,6 +64,7 @@ namespace geocoder1
         public ComboBox gc_town;
         public ComboBox gc_state;
         public TStrings HtmlDocument;
+        private bool nav_complete;
 
         private void InitializeComponent()
 		{
@@ -500,6 +501,7 @@ namespace geocoder1
 		/// </summary>
 		public Tgeocoder() {
 			this.InitializeComponent();
+			AxWebBrowser1.DocumentComplete += new DWebBrowserEvents2_DocumentCompleteEventHandler(AxWebBrowser1_DocumentComplete);
 			HtmlDocument = new TStringList();
             load_countries();
             netfunc = global::netfunc.Units.netfunc.glnetfunc;
@@ -564,6 +566,10 @@ namespace geocoder1
 		/// </summary>
 		private void Timer1_Tick(object sender, System.EventArgs e) {
 			refresh_coords(sender,e);
+		}
+
+		private void AxWebBrowser1_DocumentComplete(object sender, DWebBrowserEvents2_DocumentCompleteEvent e) {
+			nav_complete = true;
 		}
 
 		/// <summary>
@@ -735,7 +741,10 @@ namespace geocoder1
 					}
 					StatusBar1.Refresh();
 				}
-			} catch (Exception) {
+			} catch (Exception E) {
+				netfunc.waitoff(this);
+				StatusBar1.Text = "";
+				MessageBox.Show(E.Message);
 			}
 		}
 
@@ -1020,7 +1029,7 @@ namespace geocoder1
 
 		/// <summary>
 		/// With an empty tournr, the tree must already hold a root with a tour under it, otherwise
-		/// indexing Nodes[0].Nodes[0] throws.
+		/// nothing is done.
 		/// </summary>
 		public void code_tour(string tournr, object sender, System.EventArgs e) {
 			TreeNode NewNode, NewItem;
@@ -1038,7 +1047,10 @@ namespace geocoder1
 				tv_touren.SelectedNode = NewNode;
 				tourselect(NewNode,sender,e);
 			}
-			else tournr = tv_touren.Nodes[0].Nodes[0].Text;
+			else {
+				if (tv_touren.Nodes.Count==0 || tv_touren.Nodes[0].Nodes.Count==0) return;
+				tournr = tv_touren.Nodes[0].Nodes[0].Text;
+			}
 			int j;
 			j = tv_touren.Nodes[0].Nodes[0].Nodes.Count;
 			// Switches tourselect into batch mode until the run ends.
@@ -1099,19 +1111,23 @@ namespace geocoder1
 				SL.SaveToFile(tmpfile);
 				StatusBar1.Text = "navigating..";
 				StatusBar1.Refresh();
+				nav_complete = false;
 				AxWebBrowser1.Navigate("file:///"+tmpfile);
 				bool done;
 				done = false;
 				mshtml.IHTMLDocument2 doc;
-				// Polls the browser until the document body can be read, and every failed read is
-				// retried. The method returns only after that, and HtmlDocument then holds the
-				// body text.
+				// Pumps messages until the new page has finished loading and its body can be read,
+				// and every failed read is retried. The method returns only after that, and
+				// HtmlDocument then holds the body text.
 				do {
+					Application.DoEvents();
 					try {
-						 doc =  (mshtml.IHTMLDocument2)AxWebBrowser1.Document;
-						SL.Text = doc.body.innerHTML;
-						HtmlDocument.Text = SL.Text;
-						done = true;
+						if (nav_complete) {
+							 doc =  (mshtml.IHTMLDocument2)AxWebBrowser1.Document;
+							SL.Text = doc.body.innerHTML;
+							HtmlDocument.Text = SL.Text;
+							done = true;
+						}
 					} catch (Exception E) {
 						 done = false;
 					}

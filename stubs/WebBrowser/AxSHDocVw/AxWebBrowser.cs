@@ -1,4 +1,4 @@
-// Stand-in for AxSHDocVw.AxWebBrowser: loads a page (file or http) and offers it as an mshtml document; shows its text.
+// Stand-in for AxSHDocVw.AxWebBrowser: loads a page (file or http), offers it as an mshtml document and reports it loaded (DocumentComplete); shows its text.
 using System;
 using System.ComponentModel;
 using System.IO;
@@ -16,6 +16,7 @@ namespace AxSHDocVw
         public AxHost.State OcxState { get; set; }
         public string LocationURL { get; private set; } = "";
         public object Document { get; private set; }
+        public event DWebBrowserEvents2_DocumentCompleteEventHandler DocumentComplete;
         public void BeginInit() { }
         public void EndInit() { }
 
@@ -33,6 +34,7 @@ namespace AxSHDocVw
                 using (var wc = new WebClient()) html = wc.DownloadString(URL);
             Document = Microsoft.mshtml.HtmlParser.Parse(html);
             Invalidate();
+            DocumentComplete?.Invoke(this, new DWebBrowserEvents2_DocumentCompleteEvent(this, URL));
         }
 
         protected override void OnPaint(PaintEventArgs e)
@@ -42,5 +44,14 @@ namespace AxSHDocVw
             text = Regex.Replace(text, @"[ \t]+", " ").Trim();
             TextRenderer.DrawText(e.Graphics, text, Font, ClientRectangle, ForeColor, TextFormatFlags.WordBreak);
         }
+    }
+
+    public delegate void DWebBrowserEvents2_DocumentCompleteEventHandler(object sender, DWebBrowserEvents2_DocumentCompleteEvent e);
+
+    public class DWebBrowserEvents2_DocumentCompleteEvent
+    {
+        public object pDisp;
+        public object uRL;
+        public DWebBrowserEvents2_DocumentCompleteEvent(object pDisp, object uRL) { this.pDisp = pDisp; this.uRL = uRL; }
     }
 }
