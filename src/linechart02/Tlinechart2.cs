@@ -83,6 +83,7 @@ private System.ComponentModel.Container Components = null;
 		DataLines = new Borland.Vcl.TStringList();
 		DataLines.Text = wt.Text;
 		InitializeComponent();
+		this.Name = name;
 	}
 	public Tlinechart2()
 	{

@@ -51,6 +51,23 @@ namespace vlpgm.Tests
         }
 
         // Bars stand on the bottom edge; their height is the value times the chart height over the scale's top band line.
+        // Hovering a row's chart opens its enlarged chart; hovering the enlarged chart opens none of its own.
+        [Fact]
+        public void hovering_a_chart_opens_its_enlarged_chart_and_that_one_opens_no_other()
+        {
+            TestEnv.Start().Dispose();
+            var lines = new Borland.Vcl.TStringList();
+            lines.Add("01|5");
+            var parent = new DevComponents.DotNetBar.Office2007RibbonForm();
+            var chart = new linechart02.Tlinechart2("lc", 200, 120, lines) { parentform = parent };
+            chart.linechart2_MouseMove(chart, new MouseEventArgs(MouseButtons.None, 0, 5, 5, 0));
+            var big = TestEnv.Field<linechart02.Tlinechart2>(chart, "biglinechart");
+            big.linechart2_MouseMove(big, new MouseEventArgs(MouseButtons.None, 0, 5, 5, 0));
+            Assert.Null(TestEnv.Field<linechart02.Tlinechart2>(big, "biglinechart"));
+            chart.linechart2_MouseLeave(chart, EventArgs.Empty);
+            parent.Dispose();
+        }
+
         [Theory]
         [InlineData("8,3,0", "80,30,0")]          // ceiling 10, steps of 3: 4 bands up to 12
         [InlineData("73,25,40", "88,30,48")]     // ceiling 100, steps of 25: 4 bands up to 100
