@@ -435,11 +435,10 @@ namespace myqbe
                 {
                     this.odbctyp = 5;
                 }
-                // The check for "ORA" runs after the one for "MSDAORA" and also matches any string
-                // that contains ORA, so both branches set type 5. A source whose string holds
-                // "ORA" anywhere is therefore handled as Oracle, even when an earlier check
-                // matched MySQL or a file type.
-                if (Borland.Delphi.Units.System.Pos("ORA", this.dbconnstr.ToUpper()) > 0)
+                // The check for "ORA" runs after the one for "MSDAORA" and only applies when no
+                // earlier check matched, so a MySQL or file source whose string holds "ORA"
+                // keeps the type found before.
+                if (this.odbctyp == 0 && Borland.Delphi.Units.System.Pos("ORA", this.dbconnstr.ToUpper()) > 0)
                 {
                     this.odbctyp = 5;
                 }
@@ -633,7 +632,7 @@ namespace myqbe
         {
             // Runs on every text change, including each keystroke typed into the combo box. The
             // full table is fetched into dataSet just to read its column names, and an unknown
-            // name makes Fill throw.
+            // name makes Fill throw, which leaves the field lists as they were.
             this.sqlCommandText = "select * from " + this.cbtables.Text;
             if (this.isOdbc)
             {
@@ -644,9 +643,17 @@ namespace myqbe
                 this.dbadapter = new OleDbDataAdapter(this.sqlCommandText, this.dboleconnection);
             }
             this.dataSet = new DataSet();
-            ((System.Data.Common.DataAdapter) this.dbadapter).Fill(this.dataSet);
+            try
+            {
+                ((System.Data.Common.DataAdapter) this.dbadapter).Fill(this.dataSet);
+            }
+            catch (System.Exception)
+            {
+                return;
+            }
             this.dataTable = this.dataSet.Tables[0];
             this.ListBox1.Items.Clear();
+            this.ListBox2.Items.Clear();
             for (int i = 0; i <= this.dataTable.Columns.Count - 1; i++)
             {
                 this.ListBox1.Items.Add(this.dataTable.Columns[i].ColumnName);
