@@ -368,7 +368,6 @@ plot_protokoll("getlabelcallback 8");
             try {
                 callbackstring = "";
                 callbackstring = WebService.Endgetreportmr(ar);
-                svccalledback = true;
             }
             catch (System.Exception exc_catchvar) {
                 Borland.Delphi.Units.System.chf = exc_catchvar;
@@ -382,6 +381,7 @@ plot_protokoll("getlabelcallback 8");
                 }
                 Borland.Delphi.Units.System.chf = null;
             }
+            svccalledback = true;
         }
 
         protected override void Dispose(bool Disposing) {

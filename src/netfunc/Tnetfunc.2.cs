@@ -413,10 +413,16 @@ namespace netfunc {
 
 		public void get_abliefernachweis_callback(IAsyncResult ar) {
 			string pdfstr = "";
-			if (IsTakeoverVoucher)
-				pdfstr = WebService.Endget_abliefernachweissumpdfmr(ar);
-			else
-				pdfstr = WebService.Endget_abliefernachweispdfmr(ar);
+			try {
+				if (IsTakeoverVoucher)
+					pdfstr = WebService.Endget_abliefernachweissumpdfmr(ar);
+				else
+					pdfstr = WebService.Endget_abliefernachweispdfmr(ar);
+			}
+			catch (Exception gk) {
+				pdfstr = "";
+				MessageBox.Show("exc:" + gk.Message);
+			}
 			// An empty result skips the PDF; only the wait flag below is set.
 			if (ciw(pdfstr, "") != 0) {
 				try {

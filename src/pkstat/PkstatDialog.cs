@@ -1044,7 +1044,15 @@ namespace pkstat
         //-----------------------------------------------------------
         internal void commoncallback(IAsyncResult ar)
         {
-            commoncallbackstring = netfunc.Units.netfunc.glnetfunc.WebService.Endget_datasetmr(ar);
+            try
+            {
+                commoncallbackstring = netfunc.Units.netfunc.glnetfunc.WebService.Endget_datasetmr(ar);
+            }
+            catch (System.Exception ex)
+            {
+                commoncallbackstring = "";
+                MessageBox.Show("exc:" + ex.Message);
+            }
             commoncallbackready = true;
         }
 

@@ -673,7 +673,15 @@ namespace regiecenter
 
         internal void commoncallback(IAsyncResult ar)
         {
-            commoncallbackstring = DataWebService.Endget_datasetmr(ar);
+            try
+            {
+                commoncallbackstring = DataWebService.Endget_datasetmr(ar);
+            }
+            catch (System.Exception ex)
+            {
+                commoncallbackstring = "";
+                MessageBox.Show("exc:" + ex.Message);
+            }
             commoncallbackready = true;
         }
 

@@ -1210,7 +1210,15 @@ namespace reroute01
 		/// </summary>
 		internal void commoncallback(System.IAsyncResult ar)
 		{
-			commoncallbackstring = Service.Endget_datasetmr(ar);
+			try
+			{
+				commoncallbackstring = Service.Endget_datasetmr(ar);
+			}
+			catch (System.Exception ex)
+			{
+				commoncallbackstring = "";
+				MessageBox.Show("exc:" + ex.Message);
+			}
 			commoncallbackready = true;
 		}
 
