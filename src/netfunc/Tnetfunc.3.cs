@@ -112,6 +112,7 @@ namespace netfunc
 				{
 					try
 					{
+						result = 0;
 						k11 = k.ChildNodes.FindNode(k2);
 						if (k11!=null)
 						{
@@ -130,6 +131,7 @@ namespace netfunc
 					k = k11;
 					try
 					{
+						result = 0;
 						k11 = k.ChildNodes.FindNode(k3);
 						if (k11!=null)
 						{
@@ -148,6 +150,7 @@ namespace netfunc
 					k = k11;
 					try
 					{
+						result = 0;
 						k11 = k.ChildNodes.FindNode(k4);
 						if (k11!=null)
 						{
@@ -809,7 +812,7 @@ namespace netfunc
 			int ziel;
 			dt = TDateTime.TheTime();
 			dt.Second();
-			ziel = 0;
+			ziel = (int)Borland.Delphi.Units.System.chh(dauer);
 			i = 0;
 			stop = false;
 			do

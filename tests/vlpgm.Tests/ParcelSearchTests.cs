@@ -59,6 +59,19 @@ namespace vlpgm.Tests
             dl.Dispose(); f.Dispose();
         }
 
+        // A query saved while the account file holds no saved queries yet becomes the first of them.
+        [Fact]
+        public void a_query_saved_before_any_other_is_kept_as_the_first_saved_query()
+        {
+            TestEnv.Start().Dispose();
+            var p = new findparcels.Tfindparcels { netfunc = netfunc.Units.netfunc.glnetfunc };
+            p.xmlconfigaccount.LoadFromXML("<ACCOUNT><MAIL/><PRINTER/></ACCOUNT>");
+            p.Show();
+            p.query_save("Heute");
+            Assert.Equal("Heute", p.netfunc.get_xmlstr(p.xmlconfigaccount, "ACCOUNT", "QUERIES", "ID1", "NAME", ""));
+            p.Dispose();
+        }
+
         [Fact]
         public void a_search_without_a_match_shows_the_no_data_message_and_no_list()
         {
