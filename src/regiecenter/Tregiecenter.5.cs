@@ -548,6 +548,11 @@ namespace regiecenter
                 show_hide_invoicecompos(false);
             }
 
+            if (RgDataSet == null || !RgDataSet.Tables.Contains(tablename))
+            {
+                this.netfunc.waitoff(this);
+                return;
+            }
             rgtable = RgDataSet.Tables[tablename];
             RgDataView = RgDataSet.DefaultViewManager.CreateDataView(rgtable);
             #region "tablestyleaktuell"
