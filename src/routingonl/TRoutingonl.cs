@@ -194,7 +194,7 @@ namespace routingonl
                             }
 							// The routing code variant depends on the cash-on-delivery amount:
 							// routingcode00 when it is exactly zero, routingcode01 otherwise.
-							// Either one may be absent, and then nothing is added for this
+							// Either one may be absent, and then an empty code is added for this
 							// alternative.
 							try {
 								if (llabel.ff_pos_cashservice_amount == (float) (0)) {
@@ -206,6 +206,7 @@ namespace routingonl
 							}
                         catch (Exception E) {
                             System.chf = E;
+                            rc1.Add("");
                             System.chf = null;
                             }
 							try {
@@ -213,6 +214,7 @@ namespace routingonl
 							}
                         catch (Exception E) {
                             System.chf = E;
+                            rc2.Add("");
                             System.chf = null;
                             }
 							// The house numbers are read from the response's main address node,
@@ -242,12 +244,15 @@ namespace routingonl
 							}
 							s1 = s1 + ts1 + "|";
 							s1 = s1 + stt + "|";
-							// Identical display lines are added only once, but rc1 and rc2 get an
-							// entry for every alternative. A chosen index p therefore points to
-							// the same position in rc1 and rc2 only while no line has been dropped
-							// as a duplicate.
+							// Identical display lines are added only once, and the routing codes
+							// of a dropped duplicate are removed again, so a chosen index p
+							// points to the same position in rc1 and rc2.
 							if (l1.IndexOf(s1) < 0) {
 								l1.Add(s1);
+							}
+							else {
+								rc1.Delete(rc1.Count - 1);
+								rc2.Delete(rc2.Count - 1);
 							}
 						}
 					}
