@@ -2907,11 +2907,11 @@ namespace FFEtikett
 			int fx;
 			string zeile;
 			string routing = "";
-			string strasse1, beaufort;
+			string strasse1, ort1;
 			strasse1 = Cs5func.Units.Cs5func.PhoneticKey(ff_cse_street, 3);
-			beaufort = Cs5func.Units.Cs5func.PhoneticKey(ff_cse_town, 3);
+			ort1 = Cs5func.Units.Cs5func.PhoneticKey(ff_cse_town, 3);
 			int strasseLen = strasse1 == null ? 0 : strasse1.Length;
-			int ortLen = beaufort == null ? 0 : beaufort.Length;
+			int ortLen = ort1 == null ? 0 : ort1.Length;
 			// Street and town together are limited to 28 characters. A street longer than 18 is
 			// cut to 18 and the town to 10. Otherwise the town gets whatever the street leaves.
 			// For example, street 20 and town 15 gives 18 + 10; street 12 and town 20 gives 12 +
@@ -2923,7 +2923,7 @@ namespace FFEtikett
 					strasse1 = Pascal.Copy(strasse1, 1, 18);
 					if (ortLen > 10)
 					{
-						beaufort = Pascal.Copy(beaufort, 1, 10);
+						ort1 = Pascal.Copy(ort1, 1, 10);
 					}
 				}
 				else
@@ -2931,12 +2931,12 @@ namespace FFEtikett
 					fx = 28 - strasseLen;
 					if (ortLen > fx)
 					{
-						beaufort = Pascal.Copy(beaufort, 1, fx);
+						ort1 = Pascal.Copy(ort1, 1, fx);
 					}
 				}
 			}
 			w += strasse1 + ControlCodes.GroupSeparator;
-			w += beaufort + ControlCodes.GroupSeparator;
+			w += ort1 + ControlCodes.GroupSeparator;
 			// A routing code is only included for US consignees. It is taken from the first two
 			// characters, and only when the key is longer than 2; otherwise the field stays empty.
 			if (Pascal.Compare(PR_ff_cse_cc, "US") == 0)

@@ -433,9 +433,9 @@ using DelphiSystem = Borland.Delphi.Units.System;
                 }
                 plot_protokoll( " refreshlistbox 10.1");
                 string strtext;
-                string Strings_List = labeltable.get_Strings(i);
+                string labelzeile = labeltable.get_Strings(i);
                 plot_protokoll( " refreshlistbox 10.2");
-                ffetikett.Insertstr(Strings_List);
+                ffetikett.Insertstr(labelzeile);
                 plot_protokoll( " refreshlistbox 10.3");
                 strtext = ffetikett.ff_productcode;
                 plot_protokoll( " refreshlistbox 10.4");

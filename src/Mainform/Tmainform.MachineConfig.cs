@@ -522,12 +522,12 @@ namespace Mainform
 					string str3 = global::netfunc.Units.netfunc.glnetfunc.get_inistring(global::netfunc.Units.netfunc.glnetfunc.ProgramIniPath, "PROTOKOLL", "DEFSTR");
 					if (Borland.Delphi.Units.System.ciw(str3, "") != 0)
 					{
-						bool human = false;
+						bool mit_zeitstempel = false;
 						string s = global::netfunc.Units.netfunc.glnetfunc.get_inistring(global::netfunc.Units.netfunc.glnetfunc.ProgramIniPath, "PROTOKOLL", "TIMESTAMP");
 						// Only "JA" turns on the timestamp here; "YES" is not checked.
 						if (Borland.Delphi.Units.System.ciw(s, "JA") == 0)
 						{
-							human = true;
+							mit_zeitstempel = true;
 						}
 						TFF_Etikett worklabel = new TFF_Etikett(null);
 						TIFTMIN iftmin = new TIFTMIN();
@@ -577,7 +577,7 @@ namespace Mainform
 										Borland.Delphi.Units.System.chf = e4;
 										Borland.Delphi.Units.System.chf = null;
 									}
-									global::netfunc.Units.netfunc.glnetfunc.file_plot(ss, format, true, human);
+									global::netfunc.Units.netfunc.glnetfunc.file_plot(ss, format, true, mit_zeitstempel);
 									try
 									{
 										if (Borland.Delphi.Units.System.ciw(p, "") != 0)

@@ -815,18 +815,18 @@ namespace Paketkarte {
         private void TextBox3_TextChanged(System.Object sender, System.EventArgs e) {
             System.Int32 lastLine;
             System.Int32 lineIndex;
-            Borland.Vcl.TStrings troublemaker;
+            Borland.Vcl.TStrings laenderzeilen;
             System.Boolean wrongtext = false;
-            troublemaker = new Borland.Vcl.TStringList();
-            troublemaker.Text = this.TextBox3.Text;
-            lastLine = (troublemaker.Count - 1);
+            laenderzeilen = new Borland.Vcl.TStringList();
+            laenderzeilen.Text = this.TextBox3.Text;
+            lastLine = (laenderzeilen.Count - 1);
             for (lineIndex = 0; lineIndex <= lastLine; lineIndex++) {
-                string line = troublemaker.get_Strings(lineIndex);
+                string line = laenderzeilen.get_Strings(lineIndex);
                 if (((line != null ? line.Length : 0) > 2)) {
                     wrongtext = true;
                 }
             }
-            troublemaker.Free();
+            laenderzeilen.Free();
             if (wrongtext) {
                 this.Label4.BackColor = System.Drawing.Color.Red;
                 this.Label4.ForeColor = System.Drawing.Color.White;

@@ -9,7 +9,7 @@ public partial class Tnetfunc {
     auswahldlg1.Tauswahldlg dlg=null;
     int t=0;
 
-    int halligalli=-1;
+    int auswahl=-1;
     int minbreite=160;
     int maxbreite=420;
 
@@ -87,18 +87,18 @@ if (ls.Count != 0) {
   
   dlg.AlphaBlendValue=0;
   dlg.RadioGroup1.ItemIndex=-1;
-  int zzebene=dlg.RadioGroup1.Items.Count-1;
+  int esc_index=dlg.RadioGroup1.Items.Count-1;
   
   dlg.ShowModal();
-  if (dlg.RadioGroup1.ItemIndex >= 0 && dlg.RadioGroup1.ItemIndex != zzebene) {
-    halligalli=dlg.RadioGroup1.ItemIndex;
+  if (dlg.RadioGroup1.ItemIndex >= 0 && dlg.RadioGroup1.ItemIndex != esc_index) {
+    auswahl=dlg.RadioGroup1.ItemIndex;
   } else {
-    halligalli=-1;
+    auswahl=-1;
   }
   dlg.Free();
 }
 
-return halligalli; }
+return auswahl; }
 
   public string getkeyfilename() {
     string Result=null;

@@ -397,7 +397,7 @@ namespace routingonl
 			string s;
 			string wstr;
 			string dstr;
-			string taro;
+			string gewicht;
 		
 			s = "";
 			s = llabel.ff_in_acc_no;
@@ -407,8 +407,8 @@ namespace routingonl
 			}
 			// The weight is written with two decimals and a comma as decimal separator, for
 			// example 12.5 becomes "12,50", whatever the culture.
-			taro = global::netfunc.Units.netfunc.glnetfunc.floattostrf(llabel.ff_pos_weight, 4, 2);
-			taro = taro.Replace('.', ',');
+			gewicht = global::netfunc.Units.netfunc.glnetfunc.floattostrf(llabel.ff_pos_weight, 4, 2);
+			gewicht = gewicht.Replace('.', ',');
 			// The package id is position number over parcel count, for example position 2 of 3
 			// parcels gives "2/3".
 			wstr = global::netfunc.Units.netfunc.glnetfunc.inttostr(llabel.ff_pos_no) + "/" + global::netfunc.Units.netfunc.glnetfunc.inttostr(llabel.ff_spmt_colli_count);
@@ -423,7 +423,7 @@ namespace routingonl
 					outstr = outstr.Replace("$ff_depot", dstr);
 					outstr = outstr.Replace("$ff_user", System.cjp(global::netfunc.Units.netfunc.glnetfunc.UserId.Data));
 					outstr = outstr.Replace("$ag_no", s);
-					outstr = outstr.Replace("$ff_pos_weight", taro);
+					outstr = outstr.Replace("$ff_pos_weight", gewicht);
 					outstr = outstr.Replace("$pack_id", wstr);
 					// After the fixed placeholders are replaced, each template line is also passed
 					// to the IFTMIN line filler with the label.

@@ -1254,7 +1254,7 @@ namespace Cs5func.Units
     public static void delete_inisection(string fname, 
                                          string abschnitt)
     {
-      bool sction;
+      bool zeile_behalten;
       System.String txt, outfile;
       try
       {
@@ -1267,7 +1267,7 @@ namespace Cs5func.Units
         using (System.IO.StreamReader da_in = new System.IO.StreamReader(fname, System.Text.Encoding.Default))
         using (System.IO.StreamWriter da_out = new System.IO.StreamWriter(outfile, false, System.Text.Encoding.Default))
         {
-          sction = true;
+          zeile_behalten = true;
           while ((txt = da_in.ReadLine()) != null)
           {
             if (Pos("[", txt) > 0)
@@ -1276,16 +1276,16 @@ namespace Cs5func.Units
                        + "]", 
                                      PhoneticKey(txt, 1)) > 0)
               {
-                sction = false;
+                zeile_behalten = false;
               }
               else
               {
-                sction = true;
+                zeile_behalten = true;
               }
             }
 
             
-            if (sction)
+            if (zeile_behalten)
             {
               da_out.WriteLine(txt);
             }
@@ -1363,16 +1363,16 @@ namespace Cs5func.Units
     
     /// <summary>
     /// Copies source to dest, up to 5 attempts 0.5 s apart. The flag is inverted before the call,
-    /// so ueberschreiben = true does not overwrite an existing target. Identical paths (compared
+    /// so nicht_ueberschreiben = true does not overwrite an existing target. Identical paths (compared
     /// after uppercasing) count as success without copying. A missing source returns false without
     /// a message.
     /// </summary>
     public static bool filecopy(string source, 
                                 string dest, 
-                                bool ueberschreiben)
+                                bool nicht_ueberschreiben)
     {
       bool result = default;
-      ueberschreiben = !ueberschreiben;
+      bool ueberschreiben = !nicht_ueberschreiben;
       if (System.String.CompareOrdinal(PhoneticKey(source, 1), 
                       PhoneticKey(dest, 1)) == 0)
       {

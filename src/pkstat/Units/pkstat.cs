@@ -35,7 +35,7 @@ namespace pkstat.Units
         /// </summary>
         public static void start_statistikmodul(System.Object sender)
         {
-            bool noerr = true;
+            bool neu_anlegen = true;
 
             try
             {
@@ -47,7 +47,7 @@ namespace pkstat.Units
                     ((Control)(StatisticsDialog)).Show();
                     ((Control)(StatisticsDialog)).BringToFront();
                     // The existing window was reused, so the rebuild below is skipped.
-                    noerr = false;
+                    neu_anlegen = false;
                 }
             }
             catch (Exception e)
@@ -56,13 +56,13 @@ namespace pkstat.Units
                 // an exception.
                 Borland.Delphi.Units.System.chf = e;
                 // Any failure while reusing falls through to building a fresh window.
-                noerr = true;
+                neu_anlegen = true;
                 Borland.Delphi.Units.System.chf = null;
             }
 
             try
             {
-                if (noerr)
+                if (neu_anlegen)
                 {
                     // Runs before the dialog is created so the date range is settled before
                     // fill_pkstat runs.
