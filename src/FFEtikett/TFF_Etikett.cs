@@ -2112,7 +2112,7 @@ namespace FFEtikett
 						b = Pascal.Copy(ff_productcode, i + X, j - X);
 						ff_productcode = a + b;
 						j = ff_productcode.Length;
-						i = (int) (i - 2);
+						i = i - 2;
 					}
 				}
 			}

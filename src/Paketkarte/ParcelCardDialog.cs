@@ -978,7 +978,7 @@ namespace Paketkarte {
             // is kept as it was.
             float storedSzr = this.templabel.ff_pos_duty_szr;
             if ((this.exchangeRate != 0F)) {
-                this.tbszreur.Text = netfunc.Units.netfunc.glnetfunc.floattostring(((float)((storedSzr / this.exchangeRate))));
+                this.tbszreur.Text = netfunc.Units.netfunc.glnetfunc.floattostring(storedSzr / this.exchangeRate);
             }
             this.templabel.ff_pos_duty_szr = storedSzr;
             this.tb_atlas_mrn.Text = this.templabel.ff_atlas_mrn;

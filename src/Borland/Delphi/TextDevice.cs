@@ -106,9 +106,9 @@ namespace Borland.Delphi
 			int num = 0;
 			// Mode is accepted only when it lies in the three values just above the closed value
 			// that Close stores, so any other mode leaves the file unopened and still returns 0.
-			if (t.Mode - 55217 <= 2)
+			if (t.Mode - Text.fmInput <= 2)
 			{
-				if (Mode == 55217)
+				if (Mode == Text.fmInput)
 				{
 					// Reading mode opens the file with the runtime's ANSI encoding and lets a
 					// byte-order mark override it, and clears any writer so Close only touches the
@@ -116,11 +116,11 @@ namespace Borland.Delphi
 					t.Reader = new System.IO.StreamReader(t.Filename, Borland.Delphi.Units.System.AnsiEncoding, true);
 					t.Writer = null;
 				}
-				else if ((Mode & 55218) == 55218)
+				else if ((Mode & Text.fmOutput) == Text.fmOutput)
 				{
 					// The writer appends only for the highest of the three modes; the middle one
 					// truncates the file.
-					t.Writer = new System.IO.StreamWriter(t.Filename, Mode == 55219);
+					t.Writer = new System.IO.StreamWriter(t.Filename, Mode == Text.fmInOut);
 					t.Reader = null;
 				}
 				if (num == 0)
@@ -141,14 +141,14 @@ namespace Borland.Delphi
 			}
 			if (t.Writer != null)
 			{
-				((System.IO.StreamWriter)t.Writer).Flush();
+				t.Writer.Flush();
 				((System.IO.StreamWriter)t.Writer).BaseStream.Close();
 			}
 			// Both streams are dropped and the mode is reset even when neither was open, so Close
 			// can be called twice without failing.
 			t.Reader = null;
 			t.Writer = null;
-			t.Mode = 55216;
+			t.Mode = Text.fmClosed;
 			return 0;
 		}
 	}
