@@ -1999,8 +1999,8 @@ namespace fftarife {
 			    value = this.get_tablestyle (this.dt);
 		    	this.DataGrid1.TableStyles.Add (value);
 
-		    // bm is taken after binding, so EndCurrentEdit in insert, delete and save acts on this
-		    // data set.
+		    // bm is taken after binding, so EndCurrentEdit in insert, delete and save acts on dv, the
+		    // view the grid and the text boxes are bound to.
 		    this.DataGrid1.SetDataBinding (this.Dataset1, "FFTARIFE");
 		    this.dv.AllowEdit = true;
 		    this.DataGrid1.DataSource = this.dv;
@@ -2020,7 +2020,7 @@ namespace fftarife {
 
 		/// <summary>
 		/// KeyValue 45 is Insert and 46 is Delete. Both open the same prompts as the + and -
-		/// buttons.
+		/// buttons, unless a text or combo box has the focus: there the keys edit the text.
 		/// </summary>
 		private void Tfftarifedlg_KeyUp (object sender, KeyEventArgs e)
 		{
