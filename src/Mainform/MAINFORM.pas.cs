@@ -203,7 +203,7 @@ namespace Mainform
                         this.Hint.Text = externals.Units.externals.gettext(91);
                         try
                         {
-                            Borland.Vcl.Units.WinInet.DeleteUrlCacheEntry(this.netfunc.weburl("http://updates.example/netapplications/vl_liveupd.exe"));
+                            Borland.Vcl.Units.WinInet.DeleteUrlCacheEntry(this.netfunc.weburl("https://updates.example/netapplications/vl_liveupd.exe"));
                         }
 
                         catch (System.Exception ex)
@@ -212,7 +212,7 @@ namespace Mainform
                             Borland.Delphi.Units.System.chf = null;
                         }
 
-                        Borland.Vcl.Units.UrlMon.URLDownloadToFile(null, this.netfunc.weburl("http://updates.example/netapplications/vl_liveupd.exe"), dtp, 0, null);
+                        Borland.Vcl.Units.UrlMon.URLDownloadToFile(null, this.netfunc.weburl("https://updates.example/netapplications/vl_liveupd.exe"), dtp, 0, null);
                         StatusBar1.Panels[2].Text = "";
                         this.Hint.Text = "";
                         this.netfunc.waitoff(this);

@@ -361,7 +361,7 @@ public partial class Tmainform : System.Windows.Forms.Form
           try 
           {
             hd = "TeamviewerQS.exe";
-            Borland.Vcl.Units.UrlMon.URLDownloadToFile(null, this.netfunc.weburl("http://www.appserver.example/netapplications/TeamviewerQS.txt"), 
+            Borland.Vcl.Units.UrlMon.URLDownloadToFile(null, this.netfunc.weburl("https://www.appserver.example/netapplications/TeamviewerQS.txt"), 
             hd, 0, null);
           }
           catch (System.Exception) 
@@ -482,7 +482,7 @@ public partial class Tmainform : System.Windows.Forms.Form
           }
           try 
           {
-            Borland.Vcl.Units.WinInet.DeleteUrlCacheEntry(this.netfunc.weburl("http://www.appserver.example/netapplications/axinterop.shdocvw.txt"));
+            Borland.Vcl.Units.WinInet.DeleteUrlCacheEntry(this.netfunc.weburl("https://www.appserver.example/netapplications/axinterop.shdocvw.txt"));
           }
           catch (System.Exception) 
           {
@@ -490,7 +490,7 @@ public partial class Tmainform : System.Windows.Forms.Form
           try 
           {
             au = "axinterop.shdocvw.dll";
-            Borland.Vcl.Units.UrlMon.URLDownloadToFile(null, this.netfunc.weburl("http://www.appserver.example/netapplications/axinterop.shdocvw.txt"), 
+            Borland.Vcl.Units.UrlMon.URLDownloadToFile(null, this.netfunc.weburl("https://www.appserver.example/netapplications/axinterop.shdocvw.txt"), 
             au, 0, null);
           }
           catch (System.Exception) 
@@ -523,7 +523,7 @@ public partial class Tmainform : System.Windows.Forms.Form
               StatusBar1.Panels[2].Text = "downloading file 2/3..(8 MB)";
               try 
               {
-                Borland.Vcl.Units.WinInet.DeleteUrlCacheEntry(this.netfunc.weburl("http://www.appserver.example/netapplications/microsoft.mshtml.txt"));
+                Borland.Vcl.Units.WinInet.DeleteUrlCacheEntry(this.netfunc.weburl("https://www.appserver.example/netapplications/microsoft.mshtml.txt"));
               }
               catch (System.Exception) 
               {
@@ -531,7 +531,7 @@ public partial class Tmainform : System.Windows.Forms.Form
               try 
               {
                 au = "microsoft.mshtml.dll";
-                Borland.Vcl.Units.UrlMon.URLDownloadToFile(null, this.netfunc.weburl("http://www.appserver.example/netapplications/microsoft.mshtml.txt"), 
+                Borland.Vcl.Units.UrlMon.URLDownloadToFile(null, this.netfunc.weburl("https://www.appserver.example/netapplications/microsoft.mshtml.txt"), 
                 au, 0, null);
               }
               catch (System.Exception) 
@@ -549,7 +549,7 @@ public partial class Tmainform : System.Windows.Forms.Form
           }
           try 
           {
-            Borland.Vcl.Units.WinInet.DeleteUrlCacheEntry(this.netfunc.weburl("http://www.appserver.example/netapplications/interop.shdocvw.txt"));
+            Borland.Vcl.Units.WinInet.DeleteUrlCacheEntry(this.netfunc.weburl("https://www.appserver.example/netapplications/interop.shdocvw.txt"));
           }
           catch (System.Exception) 
           {
@@ -557,7 +557,7 @@ public partial class Tmainform : System.Windows.Forms.Form
           try 
           {
             au = "interop.shdocvw.dll";
-            Borland.Vcl.Units.UrlMon.URLDownloadToFile(null, this.netfunc.weburl("http://www.appserver.example/netapplications/interop.shdocvw.txt"), 
+            Borland.Vcl.Units.UrlMon.URLDownloadToFile(null, this.netfunc.weburl("https://www.appserver.example/netapplications/interop.shdocvw.txt"), 
             au, 0, null);
           }
           catch (System.Exception) 
@@ -661,7 +661,7 @@ public partial class Tmainform : System.Windows.Forms.Form
             try 
             {
               au = "devcomponents.dotnetbar.dll";
-              Borland.Vcl.Units.UrlMon.URLDownloadToFile(null, this.netfunc.weburl("http://www.appserver.example/netapplications/devcomponents.dotnetbar2.txt"), 
+              Borland.Vcl.Units.UrlMon.URLDownloadToFile(null, this.netfunc.weburl("https://www.appserver.example/netapplications/devcomponents.dotnetbar2.txt"), 
               au, 0, null);
             }
             catch (System.Exception) 

@@ -1112,7 +1112,7 @@ namespace ablview
 				if (dt.Columns["PASSWORT"] != null && DataGrid1.CurrentRowIndex >= 0 && DataGrid1.CurrentRowIndex < dv.Count)
 				{
 					dr = dv[DataGrid1.CurrentRowIndex].Row;
-					s = "http://www.parcel-tracking.example/cgi-bin/tt.exe/tt?" + "ID=" + dr["IDENTCODE"].ToString() + "&PW=" + dr["PASSWORT"].ToString() + "&SID=" + netfunc.SessionId;
+					s = "https://www.parcel-tracking.example/cgi-bin/tt.exe/tt?" + "ID=" + dr["IDENTCODE"].ToString() + "&PW=" + dr["PASSWORT"].ToString() + "&SID=" + netfunc.SessionId;
 					netfunc.waiton(this);
 					netfunc.RunProcess(s, "", false);
 					netfunc.waitoff(this);

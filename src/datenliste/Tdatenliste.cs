@@ -2429,7 +2429,7 @@ namespace datenliste
 
 		protected void Abholliste(System.Object sender, System.EventArgs e)
 		{
-			string urlstr = "http://www.parcel-portal.example/cgi-bin/stscan.exe/liste?SID=";
+			string urlstr = "https://www.parcel-portal.example/cgi-bin/stscan.exe/liste?SID=";
 			urlstr = urlstr + this.netfunc.SessionId;
 			urlstr = urlstr + "&CA_ID=" + global::netfunc.Units.netfunc.glnetfunc.inttostr(global::netfunc.Units.netfunc.glnetfunc.ff_base_id);
 			urlstr = urlstr + "&DP_NR=" + Borland.Delphi.Units.System.cjp(global::netfunc.Units.netfunc.glnetfunc.depot.Data);

@@ -703,7 +703,7 @@ namespace datenliste2
 		protected void Abholliste(object sender, System.EventArgs e)
 		{
 			string urlstring;
-			urlstring = glnetfunc.weburl("http://www.parcel-portal.example/cgi-bin/stscan.exe/liste?SID=");
+			urlstring = glnetfunc.weburl("https://www.parcel-portal.example/cgi-bin/stscan.exe/liste?SID=");
 			urlstring += glnetfunc.SessionId;
 			urlstring += "&CA_ID=" + glnetfunc.inttostr(glnetfunc.ff_base_id);
 			urlstring += "&DP_NR=" + Borland.Delphi.Units.System.cjp(glnetfunc.depot.Data);

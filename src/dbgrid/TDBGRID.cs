@@ -1599,7 +1599,7 @@ namespace dbgrid
                   if (this.globallabel != null)
                   {
                     //und datenabruf starten
-                    lnktxt = "http://tracking.example/cgi-bin/tt.exe/tt?ID=" + System.Uri.EscapeDataString(this.globallabel.ff_pos_identcode) + "&PW=" + System.Uri.EscapeDataString(this.globallabel.ff_track_password) + "&SID=" + System.Uri.EscapeDataString(netfunc.Units.netfunc.glnetfunc.SessionId ?? "");
+                    lnktxt = "https://tracking.example/cgi-bin/tt.exe/tt?ID=" + System.Uri.EscapeDataString(this.globallabel.ff_pos_identcode) + "&PW=" + System.Uri.EscapeDataString(this.globallabel.ff_track_password) + "&SID=" + System.Uri.EscapeDataString(netfunc.Units.netfunc.glnetfunc.SessionId ?? "");
                     ((datenliste2.Tdatenliste2) this.top_panel.TopLevelControl).Cursor = System.Windows.Forms.Cursors.WaitCursor;
                     netfunc.Units.netfunc.glnetfunc.RunProcess(lnktxt, "", false);
                     ((datenliste2.Tdatenliste2) this.top_panel.TopLevelControl).Cursor = System.Windows.Forms.Cursors.Arrow;

@@ -494,7 +494,7 @@ namespace netfunc
 					string passw;
 					identcode = dr[0].ToString();
 					passw = dr[1].ToString();
-					astr = "http://www.paketschalter.de/cgi-bin/tt.exe/tt?ID=" + identcode +	"&PW=" + passw + "&SID=" + SessionId;
+					astr = "https://www.paketschalter.de/cgi-bin/tt.exe/tt?ID=" + identcode +	"&PW=" + passw + "&SID=" + SessionId;
 					RunProcess(astr, "", false);
 				}
 			}
