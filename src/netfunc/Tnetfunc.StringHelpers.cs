@@ -115,10 +115,10 @@ return auswahl; }
     if (feldnr > 1) {
       string ss=zzeile;
       int t=System.String.Compare(ss,null,StringComparison.Ordinal) != 0?ss.Length:0;
-      do {
+      while((felder < feldnr-1) && (i < t)) {
         i++;
         if (zzeile[i-1]==dc) felder++;
-      } while((felder < feldnr-1) && (i < t));
+      }
 
       string q1=null;
       q1=zzeile.Substring(1-1,i);
@@ -146,6 +146,7 @@ return auswahl; }
     i=0;
     int felder=0;
     int e=System.String.Compare(zzeile,null,StringComparison.Ordinal) != 0?zzeile.Length:0;
+    if (e==0) return l;
     do {
       i++;
       if (zzeile[i-1]==dc) felder++;
@@ -210,7 +211,7 @@ return auswahl; }
           }
         } while(!(fin || i>=l));
 
-        Result=anzahl_felder;
+        Result=fin?anzahl_felder:0;
       } catch(System.Exception) {
       }
     }
@@ -728,20 +729,20 @@ return auswahl; }
         ((System.Windows.Forms.RadioButton)(TComponentHelper.get_Components((System.Windows.Forms.GroupBox)rg,idx))).Checked=true;
       }
     }
-    if (rg is DevComponents.DotNetBar.Controls.GroupPanel && TComponentHelper.get_ComponentCount((System.Windows.Forms.GroupBox)rg) > 0) {
+    if (rg is DevComponents.DotNetBar.Controls.GroupPanel && TComponentHelper.get_ComponentCount((DevComponents.DotNetBar.Controls.GroupPanel)rg) > 0) {
       if (idx < 0) {
         int n=0;
-        int t=TComponentHelper.get_ComponentCount((System.Windows.Forms.GroupBox)rg)-1;
+        int t=TComponentHelper.get_ComponentCount((DevComponents.DotNetBar.Controls.GroupPanel)rg)-1;
         i=n;
         if (t >= i) {
           t++;
           do {
-            ((System.Windows.Forms.RadioButton)(TComponentHelper.get_Components((System.Windows.Forms.GroupBox)rg,i))).Checked=false;
+            ((System.Windows.Forms.RadioButton)(TComponentHelper.get_Components((DevComponents.DotNetBar.Controls.GroupPanel)rg,i))).Checked=false;
             i++;
           } while(i != t);
         }
       } else {
-        ((System.Windows.Forms.RadioButton)(TComponentHelper.get_Components((System.Windows.Forms.GroupBox)rg,idx))).Checked=true;
+        ((System.Windows.Forms.RadioButton)(TComponentHelper.get_Components((DevComponents.DotNetBar.Controls.GroupPanel)rg,idx))).Checked=true;
       }
     }
   }

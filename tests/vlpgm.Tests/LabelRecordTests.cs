@@ -86,5 +86,19 @@ namespace vlpgm.Tests
             l.ff_productcode = code;
             Assert.Equal(expected, l.ffincludes(search));
         }
+
+        // The '|' field helpers the server's lists are read with: an empty line has empty fields, a field set in an
+        // empty line is its text, and a name the header line does not hold has no field number.
+        [Fact]
+        public void the_field_helpers_take_an_empty_line_and_a_missing_name()
+        {
+            TestEnv.Start().Dispose();
+            var nf = netfunc.Units.netfunc.glnetfunc;
+            Assert.Equal("", nf.str_getfield("", '|', 1));
+            string line = "";
+            nf.str_setfield(ref line, '|', 2, "x");
+            Assert.Equal("x", line);
+            Assert.Equal(new[] { 2, 0 }, new[] { nf.str_getfieldno("ID|NAME|ORT|", '|', "name"), nf.str_getfieldno("ID|NAME|ORT|", '|', "PLZ") });
+        }
     }
 }
