@@ -519,6 +519,11 @@ namespace basedlg1
 							res = WebService.getffaddressesmr(netfunc.SessionId, key, 2);
 							DataSet = netfunc.datasetfromstr(res, true);
 							break;
+						case 3: 
+						case 8: 
+							res = WebService.getnummernkreisemr(netfunc.SessionId, key, 2);
+							DataSet = netfunc.datasetfromstr(res, true);
+							break;
 					}
 				}
 				refreshdata(sender, e, dlgarg, 0, true);

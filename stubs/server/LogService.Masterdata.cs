@@ -53,10 +53,11 @@ public partial class LogService
     }
     [OperationContract] public string setffaddressesmr(string sid, string ds) => SaveDs(S(sid), ds, "FFADDRESSES");
 
-    // arg is the caller's WHERE clause over FFNUMMERNKREISE.
+    // arg is the caller's WHERE clause over FFNUMMERNKREISE; with func 2 it is the NK_ID of the range to delete.
     [OperationContract] public string getnummernkreisemr(string sid, string arg, int func)
     {
         var s = S(sid);
+        if (func == 2) { db.Exec("DELETE FROM FFNUMMERNKREISE WHERE NK_ID = @p0", arg); arg = ""; }
         return DsOf(s, "SELECT * FROM FFNUMMERNKREISE " + (arg ?? "") + " ORDER BY NK_ID", "FFNUMMERNKREISE");
     }
     [OperationContract] public string setnummernkreisemr(string sid, string ds) => SaveDs(S(sid), ds, "FFNUMMERNKREISE");

@@ -116,13 +116,14 @@ namespace vlpgm.Tests
         }
 
         // Stammdaten > Depots, Bearbeiten > Nummernkreise: the ranges of the depot's client and account; a new depot is the session's client's.
+        // Löschen on a range, with the typed word, deletes it.
         [Fact]
         public void the_depot_editors_number_ranges_are_the_depots_and_a_new_depot_gets_the_client()
         {
             TestEnv.Sql("DELETE FROM FFDEPOTS; INSERT INTO FFDEPOTS (DP_ID, DP_DEPOT_NR, DP_NAME1, MANDANT, CUSTNO) VALUES (953,'045','Nord','100','118003');"
                 + "DELETE FROM FFNUMMERNKREISE WHERE NK_ID IN (99011,99012,99013); INSERT INTO FFNUMMERNKREISE (NK_ID, NK_MANDANT, NK_PPKDNR, NK_FF_ID) VALUES (99011,'100','118003',20),(99012,'100','118004',20),(99013,'200','118003',20);");
             var f = TestEnv.Login();
-            using (var d = new Dialogs { OnForm = TestEnv.Inputs("077") })
+            using (var d = new Dialogs { OnForm = TestEnv.Inputs("077", externals.Units.externals.gettext(9)) })
             {
                 var b = TestEnv.Editor(f, "MenuItem42_Click");
                 TestEnv.Call(b, "addbtn_Click", b.addbtn, EventArgs.Empty);
@@ -131,6 +132,10 @@ namespace vlpgm.Tests
                 TestEnv.Call(b, "MenuItem2_Click", b, EventArgs.Empty);
                 var n = TestEnv.Opened<basedlg1.basedlg>();
                 Assert.Equal(new[] { "99011" }, n.DataSet.Tables["FFNUMMERNKREISE"].Rows.Cast<System.Data.DataRow>().Select(r => r["NK_ID"].ToString()).Where(i => i.StartsWith("9901")));
+                n.BindingManager.Position = n.DataSet.Tables["FFNUMMERNKREISE"].Rows.IndexOf(n.DataSet.Tables["FFNUMMERNKREISE"].Select("NK_ID = 99011")[0]);
+                TestEnv.Call(n, "delbtn_Click", n, EventArgs.Empty);
+                Assert.Equal("0", TestEnv.Sql("SELECT COUNT(*) FROM FFNUMMERNKREISE WHERE NK_ID = 99011"));
+                Assert.Empty(n.DataSet.Tables["FFNUMMERNKREISE"].Select("NK_ID = 99011"));
                 n.Dispose(); b.Dispose();
             }
             f.Dispose();
