@@ -1367,7 +1367,7 @@ namespace pkstat
             }
 
 
-            if (CompareStrings(FieldText(netfunc.Units.netfunc.glnetfunc.acc_kind.Data), "GOD") == 0)
+            if (CompareStrings(FieldText(netfunc.Units.netfunc.glnetfunc.acc_kind.Data), "GOD") == 0 && CompareStrings(mmaster, "") == 0)
             {
                 showmode = 1;
             }//Gottaccount
@@ -1406,7 +1406,7 @@ namespace pkstat
 
                     par2 = par2 + " where pks_date >= " + netfunc.Units.netfunc.glnetfunc.quotedstr(lvon) + " AND pks_date <= " + netfunc.Units.netfunc.glnetfunc.quotedstr(lbis);
 
-                    par2 = par2 + " AND pks_mandant = " + netfunc.Units.netfunc.glnetfunc.quotedstr(FieldText(netfunc.Units.netfunc.glnetfunc.mandant.Data));
+                    par2 = par2 + " AND pks_mandant = " + netfunc.Units.netfunc.glnetfunc.quotedstr(CompareStrings(FieldText(netfunc.Units.netfunc.glnetfunc.acc_kind.Data), "GOD") == 0 ? mmaster : FieldText(netfunc.Units.netfunc.glnetfunc.mandant.Data));
                     par2 += " AND PKS_DEPOT = W.CUSTNO";
 
                     par2 = par2 + " GROUP BY pks_depot,W.USERNAME1,SUBSTR(PKS_DATE,1,6)," + netfunc.Units.netfunc.glnetfunc.quotedstr("99") +

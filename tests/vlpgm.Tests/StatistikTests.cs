@@ -8,8 +8,8 @@ namespace vlpgm.Tests
 {
     public class StatistikTests
     {
-        [Fact]
-        public void the_module_lists_the_depots_with_their_monthly_counts_and_a_range_without_rows_lists_none()
+        // Master 4720's depots 4721 and 4722 with three months of counts each.
+        static void Counts()
         {
             TestEnv.Account("4721", "x", "DEPOT", "4720");
             TestEnv.Account("4722", "x", "DEPOT", "4720");
@@ -17,6 +17,12 @@ namespace vlpgm.Tests
             TestEnv.Sql("DELETE FROM PKSTAT WHERE PKS_MANDANT='4720'; INSERT INTO PKSTAT (PKS_MANDANT,PKS_DEPOT,PKS_PPCUSTNO,PKS_DATE,PKS_COUNTRY,PKS_COUNT,PKS_WEIGHT,PKS_POSTAGE_EK,PKS_POSTAGE_VK) VALUES "
                 + $"('4720','4721','4721','{M(2)}','D',5,1,1,1),('4720','4721','4721','{M(1)}','D',7,1,1,1),('4720','4721','4721','{M(0)}','D',3,1,1,1),"
                 + $"('4720','4722','4722','{M(2)}','D',40,1,1,1),('4720','4722','4722','{M(1)}','D',12,1,1,1),('4720','4722','4722','{M(0)}','A',20,1,1,1);");
+        }
+
+        [Fact]
+        public void the_module_lists_the_depots_with_their_monthly_counts_and_a_range_without_rows_lists_none()
+        {
+            Counts();
             var f = TestEnv.LoginMandant("4720", "MASTER", "4720");
             using (var d = new Dialogs())
             {
@@ -45,6 +51,25 @@ namespace vlpgm.Tests
                 TestEnv.Field<Button>(dlg, "ButtonX1").PerformClick();
                 Assert.Empty(panel.Items);
                 Assert.Empty(d.Messages);
+            }
+            pkstat.Units.pkstat.close_statistikmodul(f);
+            f.Dispose();
+        }
+
+        // A GOD account's tree lists the masters; clicking one lists that master's depots.
+        [Fact]
+        public void a_master_clicked_in_the_god_accounts_tree_lists_its_depots()
+        {
+            Counts();
+            TestEnv.Account("4720", "geheim", "MASTER", "4720");
+            var f = TestEnv.Login("4712", "geheim", "GOD");
+            using (var d = new Dialogs())
+            {
+                TestEnv.Call(f, "Button4_Click1", f, EventArgs.Empty);
+                var dlg = pkstat.Units.pkstat.StatisticsDialog;
+                var master = TestEnv.Field<TreeView>(dlg, "AdvTree1").Nodes[0].Nodes.Cast<DevComponents.AdvTree.Node>().Single(n => n.Text == "4720");
+                TestEnv.Call(dlg, "Node_Click", master, EventArgs.Empty);
+                Assert.Equal(new object[] { "4721", "4722" }, TestEnv.Field<DevComponents.DotNetBar.ItemPanel>(dlg, "pkgraph_panel").Items.Cast<DevComponents.DotNetBar.ItemContainer>().Select(c => c.Tag));
             }
             pkstat.Units.pkstat.close_statistikmodul(f);
             f.Dispose();
