@@ -1000,9 +1000,12 @@ namespace reroute01
 			catch (System.Exception ex)
 			{
 				protokoll("reroute exc : " + ex.Message);
+				netfunc.Units.netfunc.glnetfunc.waitoff(this);
+				MessageBox.Show("exc:" + ex.Message);
+				return;
 			}
-			// The form is reset after both success and an exception. The early return for an
-			// unchanged routing skips this, so that entry stays in place.
+			// The form is reset after success. The early return for an unchanged routing and an
+			// exception skip this, so that entry stays in place.
 			ClearForm(sender, e);
 		}
 
@@ -1272,10 +1275,11 @@ namespace reroute01
 			this.lb_routingdepot.Text = pad_depot(rrlabel.ff_pos_routing_depot);
 			this.lb_ref.Text = rrlabel.ff_pos_routing_ref;
 			this.CB_TOUREN.Text = rrlabel.ff_pos_routingcode1;
+			string shownweight = this.lb_weight_old.Text;
 			this.lb_weight_old.Text = netfunc.Units.netfunc.glnetfunc.floattostring(rrlabel.ff_pos_weight);
-			// The new weight is filled in only when the field is empty, so an entry the user has
-			// already typed stays.
-			if (same_str(this.tb_weight_new.Text, ""))
+			// The new weight is filled in only when the field is empty or still shows the weight
+			// shown before, so an entry the user has already typed stays.
+			if (same_str(this.tb_weight_new.Text, "") || same_str(this.tb_weight_new.Text, shownweight))
 			{
 				this.tb_weight_new.Text = netfunc.Units.netfunc.glnetfunc.floattostring(rrlabel.ff_pos_weight);
 			}

@@ -51,7 +51,32 @@ namespace vlpgm.Tests
             f.Dispose();
             System.Threading.Thread.CurrentThread.CurrentCulture = culture;
         }
-            [Fact]
+        // A parcel fetched after another one shows its own weight as the new weight, not the one shown before.
+        [Fact]
+        public void the_next_parcel_fetched_shows_its_own_weight_as_the_new_one()
+        {
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            var f = TestEnv.Login("4742");
+            TestEnv.Parcel(f, 9403, "RR1003", "Max Muster", "045", "11");
+            TestEnv.Parcel(f, 9404, "RR1004", "Eva Muster", "045", "11", 7);
+            using (var d = new Dialogs())
+            {
+                TestEnv.Call(f, "MenuItem145_Click", f, EventArgs.Empty);   // Depot > Re-Route Label
+                var dlg = reroute01.Units.reroute01.RerouteDialog;
+                foreach (var code in new[] { "RR1003", "RR1004" })
+                {
+                    TestEnv.Ctl<TextBox>(dlg, "tb_identcode").Text = code;
+                    dlg.get_identcode(TestEnv.Ctl<Control>(dlg, "btn_search"), EventArgs.Empty);
+                }
+                Assert.Equal(new[] { "7", "7" }, new[] { TestEnv.Ctl<Control>(dlg, "lb_weight_old").Text, TestEnv.Ctl<TextBox>(dlg, "tb_weight_new").Text });
+                TestEnv.Call(dlg, "ClearForm", dlg, EventArgs.Empty);
+            }
+            f.Dispose();
+            System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+        }
+
+        [Fact]
         public void a_reprocessed_parcel_goes_into_the_queue_and_the_old_parcel_is_deleted()
         {
             var f = TestEnv.Login("4741");

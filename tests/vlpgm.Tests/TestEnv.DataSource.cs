@@ -37,16 +37,16 @@ namespace vlpgm.Tests
 
 
         /// <summary>A booked parcel of the account: its PAKETE row with the label record, routed to depot and tour.</summary>
-        public static void Parcel(Tmainform f, int nr, string ident, string name, string depot, string tour)
+        public static void Parcel(Tmainform f, int nr, string ident, string name, string depot, string tour, int weight = 3)
         {
             var l = new FFEtikett.TFF_Etikett(null);
             l.setdefaults();
             l.ff_ca_id = 20; l.ff_cse_name1 = name; l.ff_cse_street = "Hauptstr. 1"; l.ff_cse_zip = "10115"; l.ff_cse_town = "Berlin"; l.ff_cse_cc = "DE";
-            l.ff_pos_identcode = ident; l.ff_paket_nr = nr.ToString(); l.ff_pos_weight = 3;
+            l.ff_pos_identcode = ident; l.ff_paket_nr = nr.ToString(); l.ff_pos_weight = weight;
             l.ff_pos_routing_depot = depot; l.ff_pos_routingcode1 = tour; l.ff_pos_routing_ref = depot;
             l.ff_spmt_date = f.netfunc.datetimetostr(DateTime.Today, 0, 0);
             Sql("DELETE FROM PAKETE WHERE PAKET_NR = " + nr + "; INSERT INTO PAKETE (PAKET_NR, MANDANT, KOSTENSTELLE, FRACHTFUEHRER, DATUM, IDENTCODE, EMPFAENGER1, GEWICHT, STATUS, LABEL, ROUTING_DEPOT, LEITCODE) VALUES ("
-                + nr + ",'100','" + f.autouser + "',20,NOW(),'" + ident + "','" + name + "',3,105,'" + l.get_string() + "','" + depot + "','" + tour + "');");
+                + nr + ",'100','" + f.autouser + "',20,NOW(),'" + ident + "','" + name + "'," + weight + ",105,'" + l.get_string() + "','" + depot + "','" + tour + "');");
         }
     }
 }
