@@ -1058,8 +1058,9 @@ namespace ffinhalt
 					FFInsert = true;
 				}
 			}
-			catch (System.Exception )
+			catch (System.Exception e_)
 			{
+				MessageBox.Show(@"seq exc:"+e_.Message);
 			}
 			try
 			{
@@ -1088,8 +1089,11 @@ namespace ffinhalt
 				gl_ffartbeweg.ff_artbw_gpreis = gl_ffartbeweg.ff_artbw_epreis * gl_ffartbeweg.FF_artbw_menge;
 				gl_ffartbeweg.ff_artbw_dang_weight = (float) global::Cs5func.Units.Cs5func.stringtofloat(rw_artstamm["art_dang_weight"].ToString());
 			}
-			catch
+			catch (System.Exception e_)
 			{
+				FFInsert = false;
+				gl_ffartbeweg.FF_artbw_id = 0;
+				MessageBox.Show(@"artbw exc:"+e_.Message);
 			}
 			try
 			{
@@ -1360,6 +1364,7 @@ namespace ffinhalt
 			glnetfunc.waitoff(this);
 			if (rc==0)
 			{
+				rw_artstamm = null;
 				MessageBox.Show(gettext(54));
 			}
 			else
