@@ -2720,7 +2720,7 @@ namespace fftarife {
 
 		/// <summary>
 		/// Sends only the changed rows, after confirmation, and merges the server's answer back
-		/// into Dataset1. Without changes nothing is asked. Errors outside the merge are swallowed.
+		/// into Dataset1. Without changes nothing is asked. An error of the save call is shown.
 		/// </summary>
 		protected void save (object sender)
 		{
@@ -2766,6 +2766,8 @@ namespace fftarife {
 		       }
 			catch (Exception exc34)
 			   {
+				this.Cursor = Cursors.Arrow;
+				MessageBox.Show ("save exc:" + exc34.Message);
 			   }
 		}
 

@@ -59,6 +59,21 @@ namespace vlpgm.Tests
             Assert.Equal("00049\t5.000\t5.50\n00049\t10.000\t6.10", TestEnv.Sql(Bands + ", TA_BIS"));
         }
 
+        // A band the server refuses (a price too large for its column) is not saved, and the dialog says so.
+        [Fact]
+        public void A_band_the_server_refuses_shows_the_error_and_not_the_saved_message()
+        {
+            using (var d = new Dialogs())
+            {
+                var (f, t) = Open(d);
+                t.Dataset1.Tables["FFTARIFE"].Rows[0]["TA_TARIF"] = 99999999999m;
+                TestEnv.Handler(t, "Button2_Click");
+                Assert.Equal(new[] { X.gettext(2000), "save exc:" }, d.Messages.Select(m => m.StartsWith("save exc:") ? "save exc:" : m));
+                Assert.Equal(Cursors.Arrow, t.Cursor);
+                t.Dispose(); f.Dispose();
+            }
+        }
+
         [Fact]
         public void Copying_a_countrys_bands_makes_the_same_rows_in_the_other_country()
         {
