@@ -406,6 +406,14 @@ namespace regiecenter
 
         void recalcinvoicecallback(IAsyncResult ar)
         {
+            try
+            {
+                DataWebService.Endrecalc_invoicemr(ar);
+            }
+            catch (System.Exception ex)
+            {
+                MessageBox.Show("exc:" + ex.Message);
+            }
             commoncallbackready = true;
         }
 
@@ -504,7 +512,7 @@ namespace regiecenter
         {
             if ((tb_pos_text.ControlText != "") && (tb_pos_betrag.ControlText != ""))
             {
-                tb_pos_betrag.Text = tb_pos_betrag.Text.Replace(',', '.');
+                tb_pos_betrag.ControlText = tb_pos_betrag.ControlText.Replace(',', '.');
                 string urlmr = rgidselected + "|" + "0" + "|" + tb_pos_text.ControlText + "|" + tb_pos_betrag.ControlText + "|";
                 urlmr = global::netfunc.Units.netfunc.glnetfunc.WebService.modify_invoice_positionmr(global::netfunc.Units.netfunc.glnetfunc.SessionId, global::netfunc.Units.netfunc.glnetfunc.encodemr(urlmr), 1);
                 show_invoice_positions();
@@ -719,7 +727,7 @@ namespace regiecenter
         internal string invoiceurl()
         {
             string u = global::netfunc.Units.netfunc.glnetfunc.get_inistring(global::netfunc.Units.netfunc.glnetfunc.ProgramIniPath, "CONFIG", "INVOICEURL");
-            return u != "" ? u : "http://www.invoiceportal.example/cgi-bin/";
+            return u != "" ? u : "https://www.invoiceportal.example/cgi-bin/";
         }
 
         internal void show_pdf_invoice(string rgid, System.Int32 kdnrvon, System.Int32 kdnrbis, System.Int32 statusvon, System.Int32 statusbis, System.Int32 umfang, System.Boolean original)
